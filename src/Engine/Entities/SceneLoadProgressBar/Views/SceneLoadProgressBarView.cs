@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace Engine.Entities.SceneLoadProgressBar.Views
+{
+    public class SceneLoadProgressBarView : MonoBehaviour
+    {
+    }
+}

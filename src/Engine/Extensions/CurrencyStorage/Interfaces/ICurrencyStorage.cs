@@ -1,0 +1,6 @@
+namespace Engine.Extensions.CurrencyStorage.Interfaces
+{
+    public interface ICurrencyStorage<T>
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Engine.Extensions.Unity.UnityApi.Interfaces
+{
+    public interface IUnityAPI
+    {
+    }
+}

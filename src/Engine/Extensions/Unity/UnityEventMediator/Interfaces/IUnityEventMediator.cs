@@ -1,0 +1,6 @@
+namespace Engine.Extensions.Unity.UnityEventMediator.Interfaces
+{
+    public interface IUnityEventMediator
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Engine.Extensions.Unity.UnityResourceProviders.Interfaces
+{
+    public interface IUnityResourceProvider
+    {
+    }
+}

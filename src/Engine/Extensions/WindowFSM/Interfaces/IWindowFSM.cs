@@ -1,0 +1,6 @@
+namespace Engine.Extensions.WindowFSM.Interfaces
+{
+    public interface IWindowFSM<T>
+    {
+    }
+}

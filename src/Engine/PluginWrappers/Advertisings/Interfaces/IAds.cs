@@ -1,0 +1,6 @@
+namespace Engine.PluginWrappers.Advertisings.Interfaces
+{
+    public interface IAds
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace GameCore.Game.Common.Inventory.Weapons.Components
+{
+    public class WeaponHandPoints
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Infrastructures.CompositionRoots.Interfaces
+{
+    public interface IABTestsCompositionRoot
+    {
+    }
+}

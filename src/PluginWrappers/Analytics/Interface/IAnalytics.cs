@@ -1,0 +1,6 @@
+namespace PluginWrappers.Analytics.Interface
+{
+    public interface IAnalytics
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Scripts.ShooterEngine.GameCore.Game.Common.CameraControllerSwitcher.Interfaces.Builders
+{
+    public interface ICameraControllerSwitcherBuilder
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Shared.Interfaces
+{
+    public interface ISharedRestartGameDataController
+    {
+    }
+}

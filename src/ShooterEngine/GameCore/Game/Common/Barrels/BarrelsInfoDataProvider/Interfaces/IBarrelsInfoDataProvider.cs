@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.Barrels.BarrelsInfoDataProvider.Interfaces
+{
+    public interface IBarrelsInfoDataProvider
+    {
+    }
+}

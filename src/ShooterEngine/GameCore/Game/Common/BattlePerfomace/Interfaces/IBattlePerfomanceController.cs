@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.BattlePerfomace.Interfaces
+{
+    public interface IBattlePerfomanceController
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace ShooterEngine.GameCore.Game.Common.BattleResults.Views
+{
+    public class BattleResultsView : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.CameraControllerSwitcher.Interfaces
+{
+    public interface ICameraControllerSwitcher
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.Characters.Interfaces
+{
+    public interface ICharacter
+    {
+    }
+}

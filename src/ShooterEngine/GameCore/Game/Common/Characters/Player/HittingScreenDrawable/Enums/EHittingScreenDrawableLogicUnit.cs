@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.Characters.Player.HittingScreenDrawable.Enums
+{
+    public enum EHittingScreenDrawableLogicUnit
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace ShooterEngine.GameCore.Game.Common.Characters.Player.PlayerInfo
+{
+    public class PlayerInfoView : MonoBehaviour
+    {
+    }
+}

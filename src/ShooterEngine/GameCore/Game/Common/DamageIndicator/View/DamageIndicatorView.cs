@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace ShooterEngine.GameCore.Game.Common.DamageIndicator.View
+{
+    public class DamageIndicatorView : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace ShooterEngine.GameCore.Game.Common.GameEventsInfo.Views
+{
+    public class GameEventsInfoView : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.GameMode.Session.Interfaces
+{
+    public interface IGameSceneBuilder
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.GameRound.Enums
+{
+    public enum EGameRoundLogicUnit
+    {
+    }
+}

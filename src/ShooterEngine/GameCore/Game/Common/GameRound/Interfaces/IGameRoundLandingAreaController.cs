@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.GameRound.Interfaces
+{
+    public interface IGameRoundLandingAreaController
+    {
+    }
+}

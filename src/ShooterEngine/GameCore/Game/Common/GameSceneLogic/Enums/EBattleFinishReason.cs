@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.GameSceneLogic.Enums
+{
+    public enum EBattleFinishReason
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.GameTimeProvider
+{
+    public interface IGameTimeProvider
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.HudController.Enums
+{
+    public enum EHudControllerLogicUnit
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace ShooterEngine.GameCore.Game.Common.InputController.Views
+{
+    public class InputControllerView : MonoBehaviour
+    {
+    }
+}

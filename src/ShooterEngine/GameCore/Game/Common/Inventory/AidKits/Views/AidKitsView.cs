@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace ShooterEngine.GameCore.Game.Common.Inventory.AidKits.Views
+{
+    public class AidKitsView : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.Inventory.Structure.Interfaces
+{
+    public interface IInventoryItemFactory
+    {
+    }
+}

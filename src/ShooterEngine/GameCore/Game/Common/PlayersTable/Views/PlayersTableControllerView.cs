@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace ShooterEngine.GameCore.Game.Common.PlayersTable.Views
+{
+    public class PlayersTableControllerView : MonoBehaviour
+    {
+    }
+}

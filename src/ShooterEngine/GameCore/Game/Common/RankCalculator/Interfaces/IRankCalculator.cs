@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.RankCalculator.Interfaces
+{
+    public interface IRankCalculator
+    {
+    }
+}

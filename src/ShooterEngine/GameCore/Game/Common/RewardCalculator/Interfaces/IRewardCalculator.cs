@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.RewardCalculator.Interfaces
+{
+    public interface IRewardCalculator
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace ShooterEngine.GameCore.Game.Common.SpawnPoints.Views
+{
+    public class SpawnPointProviderDropItemView : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace ShooterEngine.GameCore.Game.Common.TabMenu.Views
+{
+    public class TabMenuControllerView : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.DangerCalculator.Interfaces
+{
+    public interface IDangerCalculator
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Polygon.Operations.Interfaces
+{
+    public interface IBotSpawnerPolygon
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Polygon.SpawnPoints.Interfaces
+{
+    public interface ISpawnPointProviderPolygon
+    {
+    }
+}

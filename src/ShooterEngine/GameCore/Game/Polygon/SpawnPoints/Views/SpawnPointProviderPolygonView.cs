@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace ShooterEngine.GameCore.Game.Polygon.SpawnPoints.Views
+{
+    public class SpawnPointProviderPolygonView : MonoBehaviour
+    {
+    }
+}

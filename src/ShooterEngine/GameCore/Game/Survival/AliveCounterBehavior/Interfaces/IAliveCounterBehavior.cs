@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Survival.AliveCounterBehavior.Interfaces
+{
+    public interface IAliveCounterBehavior
+    {
+    }
+}

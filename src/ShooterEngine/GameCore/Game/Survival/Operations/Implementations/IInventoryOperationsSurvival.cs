@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Survival.Operations.Implementations
+{
+    public interface IInventoryOperationsSurvival
+    {
+    }
+}

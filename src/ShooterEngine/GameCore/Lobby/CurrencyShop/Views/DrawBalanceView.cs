@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace ShooterEngine.GameCore.Lobby.CurrencyShop.Views
+{
+    public class DrawBalanceView : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Lobby.EntitiesBuilders.Interfaces
+{
+    public interface IWindowControllerBuilder
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Lobby.Enums
+{
+    public enum ELobbyWindowType
+    {
+    }
+}

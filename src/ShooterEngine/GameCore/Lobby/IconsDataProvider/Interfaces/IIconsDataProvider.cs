@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Lobby.IconsDataProvider.Interfaces
+{
+    public interface IIconsDataProvider
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Lobby.ItemAwardWindow.Enums
+{
+    public enum EItemAwardContentType
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Lobby.Leagues.LeagueDataProvider.Enums
+{
+    public enum ELeagueType
+    {
+    }
+}

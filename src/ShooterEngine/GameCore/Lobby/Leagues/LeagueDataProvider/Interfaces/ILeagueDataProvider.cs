@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Lobby.Leagues.LeagueDataProvider.Interfaces
+{
+    public interface ILeagueDataProvider
+    {
+    }
+}

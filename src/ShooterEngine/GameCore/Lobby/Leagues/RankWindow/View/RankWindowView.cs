@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace ShooterEngine.GameCore.Lobby.Leagues.RankWindow.View
+{
+    public class RankWindowView : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Lobby.LobbyAvatarAnimationController.Enums
+{
+    public enum EAnimationType
+    {
+    }
+}

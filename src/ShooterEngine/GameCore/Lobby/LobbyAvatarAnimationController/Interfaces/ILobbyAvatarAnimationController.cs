@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Lobby.LobbyAvatarAnimationController.Interfaces
+{
+    public interface ILobbyAvatarAnimationController
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Lobby.LobbyAvatarController.Data
+{
+    public class SkinModelData
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Lobby.LobbyAvatarController.Interfaces
+{
+    public interface ILobbyAvatarController
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Lobby.LobbyAvatarInputController.Interfaces
+{
+    public interface ILobbyAvatarInputController
+    {
+    }
+}

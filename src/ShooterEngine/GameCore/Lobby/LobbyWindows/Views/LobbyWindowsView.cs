@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace ShooterEngine.GameCore.Lobby.LobbyWindows.Views
+{
+    public class LobbyWindowsView : MonoBehaviour
+    {
+    }
+}

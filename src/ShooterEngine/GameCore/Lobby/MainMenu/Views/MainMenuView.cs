@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace ShooterEngine.GameCore.Lobby.MainMenu.Views
+{
+    public class MainMenuView : MonoBehaviour
+    {
+    }
+}

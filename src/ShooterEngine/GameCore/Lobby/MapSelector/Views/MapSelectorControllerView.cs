@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace ShooterEngine.GameCore.Lobby.MapSelector.Views
+{
+    public class MapSelectorControllerView : MonoBehaviour
+    {
+    }
+}

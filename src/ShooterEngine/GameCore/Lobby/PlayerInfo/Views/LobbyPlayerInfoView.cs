@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace ShooterEngine.GameCore.Lobby.PlayerInfo.Views
+{
+    public class LobbyPlayerInfoView : MonoBehaviour
+    {
+    }
+}

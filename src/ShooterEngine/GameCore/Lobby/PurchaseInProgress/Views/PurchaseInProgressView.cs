@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace ShooterEngine.GameCore.Lobby.PurchaseInProgress.Views
+{
+    public class PurchaseInProgressView : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace ShooterEngine.GameCore.Lobby.RoomCreator.Views
+{
+    public class RoomCreatorControllerView : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace ShooterEngine.GameCore.Lobby.RoomSelector.Views
+{
+    public class RoomSelectorControllerView : MonoBehaviour
+    {
+    }
+}

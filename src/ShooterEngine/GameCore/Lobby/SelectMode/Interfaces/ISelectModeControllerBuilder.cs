@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Lobby.SelectMode.Interfaces
+{
+    public interface ISelectModeControllerBuilder
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace ShooterEngine.GameCore.Lobby.SelectMode.Views
+{
+    public class SelectModeView : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace ShooterEngine.GameCore.Lobby.Shop.Bank.Views
+{
+    public class ShopBankView : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Shared
+{
+    public class SharedData
+    {
+    }
+}

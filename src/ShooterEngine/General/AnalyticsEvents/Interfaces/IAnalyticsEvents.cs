@@ -1,0 +1,6 @@
+namespace ShooterEngine.General.AnalyticsEvents.Interfaces
+{
+    public interface IAnalyticsEvents
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace ShooterEngine.General.DailyTasks.Lobby.Views
+{
+    public class DailyTasksWindowView : MonoBehaviour
+    {
+    }
+}

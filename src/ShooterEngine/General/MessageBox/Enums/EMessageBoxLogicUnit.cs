@@ -1,0 +1,6 @@
+namespace ShooterEngine.General.MessageBox.Enums
+{
+    public enum EMessageBoxLogicUnit
+    {
+    }
+}

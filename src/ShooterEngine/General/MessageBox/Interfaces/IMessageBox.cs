@@ -1,0 +1,6 @@
+namespace ShooterEngine.General.MessageBox.Interfaces
+{
+    public interface IMessageBox
+    {
+    }
+}

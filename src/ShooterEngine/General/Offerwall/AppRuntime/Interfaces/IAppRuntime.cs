@@ -1,0 +1,6 @@
+namespace ShooterEngine.General.Offerwall.AppRuntime.Interfaces
+{
+    public interface IAppRuntime
+    {
+    }
+}

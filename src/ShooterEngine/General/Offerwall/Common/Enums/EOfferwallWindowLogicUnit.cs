@@ -1,0 +1,6 @@
+namespace ShooterEngine.General.Offerwall.Common.Enums
+{
+    public enum EOfferwallWindowLogicUnit
+    {
+    }
+}

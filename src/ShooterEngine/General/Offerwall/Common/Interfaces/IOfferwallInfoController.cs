@@ -1,0 +1,6 @@
+namespace ShooterEngine.General.Offerwall.Common.Interfaces
+{
+    public interface IOfferwallInfoController
+    {
+    }
+}

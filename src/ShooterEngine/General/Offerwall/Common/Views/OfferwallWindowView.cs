@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace ShooterEngine.General.Offerwall.Common.Views
+{
+    public class OfferwallWindowView : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.General.Offerwall.Storage.Data
+{
+    public class OfferItemData
+    {
+    }
+}

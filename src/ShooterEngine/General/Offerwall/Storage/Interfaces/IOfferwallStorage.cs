@@ -1,0 +1,6 @@
+namespace ShooterEngine.General.Offerwall.Storage.Interfaces
+{
+    public interface IOfferwallStorage
+    {
+    }
+}

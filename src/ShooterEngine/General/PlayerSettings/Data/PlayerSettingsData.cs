@@ -1,0 +1,6 @@
+namespace ShooterEngine.General.PlayerSettings.Data
+{
+    public class PlayerSettingsData
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.General.PlayerSettings.Interfaces
+{
+    public interface IPlayerSettingsDataProvider
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.General.Pool.Interfaces
+{
+    public interface IPoolWrapper
+    {
+    }
+}

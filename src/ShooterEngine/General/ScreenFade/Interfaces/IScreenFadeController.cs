@@ -1,0 +1,6 @@
+namespace ShooterEngine.General.ScreenFade.Interfaces
+{
+    public interface IScreenFadeController
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace ShooterEngine.General.ScreenFade.Views
+{
+    public class ScreenFadeView : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace ShooterEngine.General.SettingsWindow.Views
+{
+    public class SettingsLanguageView : MonoBehaviour
+    {
+    }
+}

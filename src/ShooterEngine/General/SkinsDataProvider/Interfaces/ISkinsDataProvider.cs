@@ -1,0 +1,6 @@
+namespace ShooterEngine.General.SkinsDataProvider.Interfaces
+{
+    public interface ISkinsDataProvider
+    {
+    }
+}

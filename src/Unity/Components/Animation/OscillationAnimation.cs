@@ -1,0 +1,6 @@
+namespace Unity.Components.Animation
+{
+    public class OscillationAnimation
+    {
+    }
+}

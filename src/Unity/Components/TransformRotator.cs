@@ -1,0 +1,6 @@
+namespace Unity.Components
+{
+    public class TransformRotator
+    {
+    }
+}

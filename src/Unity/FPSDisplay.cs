@@ -1,0 +1,6 @@
+namespace Unity
+{
+    public class FPSDisplay
+    {
+    }
+}

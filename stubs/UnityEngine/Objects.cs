@@ -1,0 +1,394 @@
+// Stand-in for the Unity engine's object model (Object, GameObject, Component, Transform, MonoBehaviour)
+// and its runtime services (Time, Random, Debug, PlayerPrefs, Resources, Input, Physics, Application).
+// Only the members the game calls; objects live in memory, resources load from a Resources folder on disk.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+
+namespace UnityEngine
+{
+    public class Object
+    {
+        public string name { get; set; }
+        internal bool destroyed;
+
+        public static T Instantiate<T>(T original) where T : Object => Instantiate(original, null);
+        public static T Instantiate<T>(T original, Transform parent) where T : Object
+        {
+            if (original is GameObject go) return (T)(Object)go.Clone(parent);
+            if (original is Component c) return (T)(Object)c.gameObject.Clone(parent).GetComponent(c.GetType());
+            return original;
+        }
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
+        {
+            var copy = Instantiate(original, null);
+            var t = copy is GameObject g ? g.transform : (copy as Component)?.transform;
+            if (t != null) { t.position = position; t.rotation = rotation; }
+            return copy;
+        }
+        public static void Destroy(Object obj) => Destroy(obj, 0f);
+        public static void Destroy(Object obj, float delay)
+        {
+            if (obj == null) return;
+            obj.destroyed = true;
+            if (obj is GameObject go) GameObject.All.Remove(go);
+            if (obj is Component c) c.gameObject.components.Remove(c);
+        }
+        public static void DontDestroyOnLoad(Object obj) { }
+        public static T FindObjectOfType<T>() where T : Object =>
+            GameObject.All.ToList().SelectMany(g => g.components).OfType<T>().FirstOrDefault();
+
+        public static bool operator ==(Object a, Object b)
+        {
+            bool aNull = a is null || a.destroyed, bNull = b is null || b.destroyed;
+            return aNull || bNull ? aNull && bNull : ReferenceEquals(a, b);
+        }
+        public static bool operator !=(Object a, Object b) => !(a == b);
+        public static implicit operator bool(Object o) => o != null;
+        public override bool Equals(object o) => o is Object other ? this == other : o is null && this == null;
+        public override int GetHashCode() => base.GetHashCode();
+    }
+
+    public class GameObject : Object
+    {
+        internal static readonly List<GameObject> All = new List<GameObject>();
+        internal readonly List<Component> components = new List<Component>();
+        public GameObject() : this("New Game Object") { }
+        public GameObject(string name)
+        {
+            this.name = name;
+            transform = new Transform();
+            Attach(transform);
+            All.Add(this);
+        }
+        public Transform transform { get; private set; }
+        public GameObject gameObject => this;
+        public bool activeSelf { get; private set; } = true;
+        public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
+        public int layer { get; set; }
+        public string tag { get; set; } = "Untagged";
+        public void SetActive(bool value) => activeSelf = value;
+
+        public T AddComponent<T>() where T : Component, new() => (T)AddComponent(typeof(T));
+        public Component AddComponent(Type type)
+        {
+            var c = (Component)Activator.CreateInstance(type);
+            Attach(c);
+            (c as MonoBehaviour)?.CallAwake();
+            return c;
+        }
+        void Attach(Component c) { c.gameObject = this; c.name = name; components.Add(c); }
+        public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
+        public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
+        public T GetComponentInChildren<T>() => GetComponentsInChildren<T>().FirstOrDefault();
+        public T[] GetComponentsInChildren<T>() =>
+            components.OfType<T>().Concat(transform.children.SelectMany(c => c.gameObject.GetComponentsInChildren<T>())).ToArray();
+
+        internal GameObject Clone(Transform parent)
+        {
+            var copy = new GameObject(name);
+            copy.activeSelf = activeSelf;
+            copy.layer = layer;
+            copy.transform.localPosition = transform.localPosition;
+            copy.transform.localRotation = transform.localRotation;
+            copy.transform.localScale = transform.localScale;
+            foreach (var c in components.Where(c => !(c is Transform)))
+            {
+                var clone = (Component)c.MemberwiseCloneComponent();
+                copy.Attach(clone);
+            }
+            foreach (var child in transform.children.ToList()) child.gameObject.Clone(copy.transform);
+            copy.transform.SetParent(parent, false);
+            return copy;
+        }
+    }
+
+    public class Component : Object
+    {
+        public GameObject gameObject { get; internal set; }
+        public Transform transform => gameObject.transform;
+        public string tag { get => gameObject.tag; set => gameObject.tag = value; }
+        public T GetComponent<T>() => gameObject.GetComponent<T>();
+        public T GetComponentInChildren<T>() => gameObject.GetComponentInChildren<T>();
+        public T[] GetComponentsInChildren<T>() => gameObject.GetComponentsInChildren<T>();
+        internal object MemberwiseCloneComponent() => MemberwiseClone();
+    }
+
+    public class Behaviour : Component
+    {
+        public bool enabled { get; set; } = true;
+        public bool isActiveAndEnabled => enabled && gameObject.activeInHierarchy;
+    }
+
+    public class Coroutine
+    {
+        internal readonly IEnumerator Routine;
+        internal Coroutine(IEnumerator routine) { Routine = routine; }
+    }
+
+    public class YieldInstruction { }
+
+    public class WaitForSeconds : YieldInstruction
+    {
+        public readonly float Seconds;
+        public WaitForSeconds(float seconds) { Seconds = seconds; }
+    }
+
+    public class MonoBehaviour : Behaviour
+    {
+        static readonly List<(MonoBehaviour owner, Coroutine routine)> Running = new List<(MonoBehaviour, Coroutine)>();
+
+        internal void CallAwake() => GetType().GetMethod("Awake", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, Type.EmptyTypes, null)?.Invoke(this, null);
+
+        public Coroutine StartCoroutine(IEnumerator routine)
+        {
+            var c = new Coroutine(routine);
+            Running.Add((this, c));
+            return c;
+        }
+        public void StopCoroutine(Coroutine routine) => Running.RemoveAll(r => r.routine == routine);
+        public void StopAllCoroutines() => Running.RemoveAll(r => r.owner == this);
+
+        /// <summary>Advances every running coroutine by one frame; the host's frame loop calls it.</summary>
+        public static void TickCoroutines()
+        {
+            foreach (var r in Running.ToList())
+                if (r.owner.destroyed || !r.routine.Routine.MoveNext()) Running.Remove(r);
+        }
+
+        public void Invoke(string methodName, float time) =>
+            GetType().GetMethod(methodName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)?.Invoke(this, null);
+    }
+
+    public class Transform : Component, IEnumerable
+    {
+        internal readonly List<Transform> children = new List<Transform>();
+        Transform _parent;
+        public Vector3 localPosition { get; set; }
+        public Quaternion localRotation { get; set; } = Quaternion.identity;
+        public Vector3 localScale { get; set; } = Vector3.one;
+
+        public Transform parent { get => _parent; set => SetParent(value); }
+        public void SetParent(Transform p) => SetParent(p, true);
+        public void SetParent(Transform p, bool worldPositionStays)
+        {
+            var pos = position; var rot = rotation;
+            _parent?.children.Remove(this);
+            _parent = p;
+            p?.children.Add(this);
+            if (worldPositionStays) { position = pos; rotation = rot; }
+        }
+
+        public Vector3 position
+        {
+            get => _parent == null ? localPosition : _parent.TransformPoint(localPosition);
+            set => localPosition = _parent == null ? value : _parent.InverseTransformPoint(value);
+        }
+        public Quaternion rotation
+        {
+            get => _parent == null ? localRotation : _parent.rotation * localRotation;
+            set => localRotation = _parent == null ? value : Quaternion.Inverse(_parent.rotation) * value;
+        }
+        public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
+        public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
+        public Vector3 forward => rotation * Vector3.forward;
+        public Vector3 right => rotation * Vector3.right;
+        public Vector3 up => rotation * Vector3.up;
+
+        public Vector3 TransformPoint(Vector3 p)
+        {
+            var s = new Vector3(p.x * localScale.x, p.y * localScale.y, p.z * localScale.z);
+            return position + rotation * s;
+        }
+        public Vector3 InverseTransformPoint(Vector3 p)
+        {
+            var l = Quaternion.Inverse(rotation) * (p - position);
+            return new Vector3(l.x / localScale.x, l.y / localScale.y, l.z / localScale.z);
+        }
+
+        public int childCount => children.Count;
+        public Transform GetChild(int index) => children[index];
+        public Transform Find(string n) => children.FirstOrDefault(c => c.gameObject.name == n);
+        public void SetAsLastSibling() { var p = _parent; if (p == null) return; p.children.Remove(this); p.children.Add(this); }
+        public void LookAt(Vector3 worldPosition) => rotation = Quaternion.LookRotation(worldPosition - position);
+        public void LookAt(Transform target) => LookAt(target.position);
+        public void Rotate(Vector3 euler) => localRotation = localRotation * Quaternion.Euler(euler);
+        public void Rotate(float x, float y, float z) => Rotate(new Vector3(x, y, z));
+        public IEnumerator GetEnumerator() => children.ToList().GetEnumerator();
+    }
+
+    public class RectTransform : Transform
+    {
+        public Vector2 anchoredPosition { get; set; }
+        public Vector2 sizeDelta { get; set; }
+        public Vector2 anchorMin { get; set; }
+        public Vector2 anchorMax { get; set; }
+        public Vector2 pivot { get; set; }
+        public Rect rect => new Rect(-sizeDelta.x * pivot.x, -sizeDelta.y * pivot.y, sizeDelta.x, sizeDelta.y);
+    }
+
+    public static class Time
+    {
+        /// <summary>Set by the host's frame loop.</summary>
+        public static float deltaTime { get; set; }
+        public static float time { get; set; }
+        public static float unscaledDeltaTime { get; set; }
+        public static float timeScale { get; set; } = 1f;
+    }
+
+    public static class Random
+    {
+        static readonly System.Random Rng = new System.Random();
+        public static int Range(int min, int max) => max <= min ? min : Rng.Next(min, max);
+        public static float Range(float min, float max) => min + (float)Rng.NextDouble() * (max - min);
+        public static float value => (float)Rng.NextDouble();
+    }
+
+    public static class Debug
+    {
+        public static void Log(object message) => Console.WriteLine(message);
+        public static void LogWarning(object message) => Console.WriteLine("Warning: " + message);
+        public static void LogError(object message) => Console.Error.WriteLine(message);
+    }
+
+    public static class PlayerPrefs
+    {
+        static readonly Dictionary<string, object> Values = new Dictionary<string, object>();
+        public static bool HasKey(string key) => Values.ContainsKey(key);
+        public static void SetInt(string key, int value) => Values[key] = value;
+        public static int GetInt(string key, int defaultValue = 0) => Values.TryGetValue(key, out var v) && v is int i ? i : defaultValue;
+        public static void SetFloat(string key, float value) => Values[key] = value;
+        public static float GetFloat(string key, float defaultValue = 0) => Values.TryGetValue(key, out var v) && v is float f ? f : defaultValue;
+        public static void SetString(string key, string value) => Values[key] = value;
+        public static string GetString(string key, string defaultValue = "") => Values.TryGetValue(key, out var v) && v is string s ? s : defaultValue;
+        public static void DeleteKey(string key) => Values.Remove(key);
+        public static void DeleteAll() => Values.Clear();
+        public static void Save() { }
+    }
+
+    public class TextAsset : Object
+    {
+        public TextAsset(string text) { this.text = text; }
+        public string text { get; }
+    }
+
+    public static class Resources
+    {
+        /// <summary>The folder that stands for the game's Resources; the build copies src/Resources beside the assembly.</summary>
+        public static string Root { get; set; } = Path.Combine(AppContext.BaseDirectory, "Resources");
+
+        public static T Load<T>(string path) where T : Object => (T)Load(path, typeof(T));
+        public static Object Load(string path, Type type)
+        {
+            var dir = Path.GetDirectoryName(Path.Combine(Root, path));
+            var file = Directory.Exists(dir)
+                ? Directory.GetFiles(dir, Path.GetFileName(path) + ".*").FirstOrDefault()
+                : null;
+            if (file == null) return null;
+            if (type == typeof(TextAsset)) return new TextAsset(File.ReadAllText(file)) { name = Path.GetFileName(path) };
+            if (type == typeof(Sprite)) return new Sprite { name = Path.GetFileName(path) };
+            if (type == typeof(GameObject)) return new GameObject(Path.GetFileName(path));
+            if (typeof(Object).IsAssignableFrom(type)) { var o = (Object)Activator.CreateInstance(type); o.name = Path.GetFileName(path); return o; }
+            return null;
+        }
+        public static T[] LoadAll<T>(string path) where T : Object
+        {
+            var dir = Path.Combine(Root, path);
+            if (!Directory.Exists(dir)) return new T[0];
+            return Directory.GetFiles(dir).Select(f => Load<T>(Path.Combine(path, Path.GetFileNameWithoutExtension(f)))).Where(o => o != null).ToArray();
+        }
+    }
+
+    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+
+    public struct Touch
+    {
+        public int fingerId { get; set; }
+        public Vector2 position { get; set; }
+        public TouchPhase phase { get; set; }
+    }
+
+    public static class Input
+    {
+        /// <summary>Touches for the current frame, fed by the host.</summary>
+        public static Touch[] touches { get; set; } = new Touch[0];
+        public static int touchCount => touches.Length;
+        public static Touch GetTouch(int index) => touches[index];
+    }
+
+    public struct Ray
+    {
+        public Vector3 origin, direction;
+        public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; }
+    }
+
+    public struct RaycastHit
+    {
+        public Vector3 point { get; set; }
+        public Collider collider { get; set; }
+        public Transform transform => collider?.transform;
+    }
+
+    public class Collider : Component { public bool enabled { get; set; } = true; }
+
+    public class Collision
+    {
+        public GameObject gameObject { get; set; }
+        public Collider collider { get; set; }
+        public Transform transform => gameObject?.transform;
+    }
+
+    public static class Physics
+    {
+        /// <summary>The stand-in has no physics scene, so no ray hits anything.</summary>
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance)
+        {
+            hit = default;
+            return false;
+        }
+        public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance, int layerMask) => Raycast(ray.origin, ray.direction, out hit, maxDistance);
+    }
+
+    public static class LayerMask
+    {
+        static readonly List<string> Names = new List<string> { "Default" };
+        public static int NameToLayer(string layerName)
+        {
+            if (!Names.Contains(layerName)) Names.Add(layerName);
+            return Names.IndexOf(layerName);
+        }
+    }
+
+    public static class Application
+    {
+        public static void OpenURL(string url) => Debug.Log("OpenURL " + url);
+        public static bool isMobilePlatform => false;
+        public static string version => "1.0";
+    }
+
+    public static class Screen
+    {
+        public static int width { get; set; } = 1280;
+        public static int height { get; set; } = 720;
+    }
+
+    [AttributeUsage(AttributeTargets.Field)]
+    public class SerializeField : Attribute { }
+
+    [AttributeUsage(AttributeTargets.Field)]
+    public class HeaderAttribute : Attribute { public HeaderAttribute(string header) { } }
+
+    [AttributeUsage(AttributeTargets.Field)]
+    public class RangeAttribute : Attribute { public RangeAttribute(float min, float max) { } }
+
+    [AttributeUsage(AttributeTargets.Field)]
+    public class TooltipAttribute : Attribute { public TooltipAttribute(string tooltip) { } }
+
+    [AttributeUsage(AttributeTargets.Field)]
+    public class SpaceAttribute : Attribute { public SpaceAttribute(float height = 8) { } }
+
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+    public class RequireComponent : Attribute { public RequireComponent(Type type) { } }
+}
