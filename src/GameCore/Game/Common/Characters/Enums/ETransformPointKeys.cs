@@ -1,0 +1,6 @@
+namespace GameCore.Game.Common.Characters.Enums
+{
+    public enum ETransformPointKeys
+    {
+    }
+}
