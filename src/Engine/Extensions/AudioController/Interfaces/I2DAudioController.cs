@@ -1,0 +1,6 @@
+namespace Engine.Extensions.AudioController.Interfaces
+{
+	public interface I2DAudioController
+	{
+	}
+}

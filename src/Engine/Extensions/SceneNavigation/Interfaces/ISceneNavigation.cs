@@ -1,0 +1,6 @@
+namespace Engine.Extensions.SceneNavigation.Interfaces
+{
+	public interface ISceneNavigation<T>
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace Engine.Extensions.WindowController.Controllers
+{
+	public class WindowControllerGame<T>
+	{
+	}
+}

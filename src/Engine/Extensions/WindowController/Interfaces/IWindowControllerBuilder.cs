@@ -1,0 +1,6 @@
+namespace Engine.Extensions.WindowController.Interfaces
+{
+    public interface IWindowControllerBuilder
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Engine.Extensions.WindowFSM.Interfaces
+{
+    public enum EGameWindowType
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Engine.PluginWrappers.Advertisings.Enums
+{
+	public enum EAdsType
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace Engine.PluginWrappers.Advertisings.UnityAdsSDK
+{
+	public class UnityAdsController
+	{
+	}
+}

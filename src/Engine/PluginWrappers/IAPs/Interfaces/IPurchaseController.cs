@@ -1,0 +1,6 @@
+namespace Engine.PluginWrappers.IAPs.Interfaces
+{
+	public interface IPurchaseController
+	{
+	}
+}

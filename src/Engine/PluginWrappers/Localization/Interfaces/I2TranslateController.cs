@@ -1,0 +1,6 @@
+namespace Engine.PluginWrappers.Localization.Interfaces
+{
+	public interface I2TranslateController
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace Engine.PluginWrappers.ShowVideo.Controllers
+{
+	public class ShowVideoBuilder
+	{
+	}
+}

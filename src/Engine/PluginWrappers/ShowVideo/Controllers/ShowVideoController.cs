@@ -1,0 +1,8 @@
+using Engine.PluginWrappers.ShowVideo.Interfaces;
+
+namespace Engine.PluginWrappers.ShowVideo.Controllers
+{
+	public class ShowVideoController : IShowVideo
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace Engine.PluginWrappers.ShowVideo.Interfaces
+{
+	public interface IVideoTextureDataProvider
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace GameCore.Game.Common.InputController.Controllers
+{
+	public class LandingInputBuilder
+	{
+	}
+}

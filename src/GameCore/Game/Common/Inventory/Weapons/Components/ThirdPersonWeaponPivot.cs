@@ -1,0 +1,9 @@
+using UnityEngine;
+using UnityEngine;
+
+namespace GameCore.Game.Common.Inventory.Weapons.Components
+{
+	public class ThirdPersonWeaponPivot : MonoBehaviour
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace General.Enums
+{
+	public enum ESceneType
+	{
+	}
+}

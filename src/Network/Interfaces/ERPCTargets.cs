@@ -1,0 +1,6 @@
+namespace Network.Interfaces
+{
+	public enum ERPCTargets
+	{
+	}
+}

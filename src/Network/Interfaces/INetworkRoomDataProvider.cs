@@ -1,0 +1,6 @@
+namespace Network.Interfaces
+{
+	public interface INetworkRoomDataProvider<T>
+	{
+	}
+}

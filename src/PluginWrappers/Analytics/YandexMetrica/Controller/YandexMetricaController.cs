@@ -1,0 +1,6 @@
+namespace PluginWrappers.Analytics.YandexMetrica.Controller
+{
+	public class YandexMetricaController
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace PluginWrappers.IAPs.UnityIAP.Controller
+{
+	public class UnityIAPController
+	{
+	}
+}

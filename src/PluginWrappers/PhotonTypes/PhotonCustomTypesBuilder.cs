@@ -1,0 +1,6 @@
+namespace PluginWrappers.PhotonTypes
+{
+	public class PhotonCustomTypesBuilder
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.CameraControllerSwitcher.Enums
+{
+	public enum ECameraFovState
+	{
+	}
+}

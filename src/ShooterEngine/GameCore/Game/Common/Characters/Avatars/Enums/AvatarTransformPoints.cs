@@ -1,6 +1,0 @@
-namespace ShooterEngine.GameCore.Game.Common.Characters.Avatars.Enums
-{
-    public class AvatarTransformPoints
-    {
-    }
-}

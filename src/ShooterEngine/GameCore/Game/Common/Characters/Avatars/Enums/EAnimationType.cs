@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.Characters.Avatars.Enums
+{
+    public enum EAnimationType
+    {
+    }
+}

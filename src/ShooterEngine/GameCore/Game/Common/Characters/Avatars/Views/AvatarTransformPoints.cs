@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.Characters.Avatars.Views
+{
+    public class AvatarTransformPoints
+    {
+    }
+}

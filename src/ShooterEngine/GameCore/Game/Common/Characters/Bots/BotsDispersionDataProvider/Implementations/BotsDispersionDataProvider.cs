@@ -1,0 +1,8 @@
+using ShooterEngine.GameCore.Game.Common.Characters.Bots.BotsDispersionDataProvider.Interfaces;
+
+namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.BotsDispersionDataProvider.Implementations
+{
+	public class BotsDispersionDataProvider : IBotsDispersionDataProvider
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces;
+
+namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Implementations
+{
+	public class BotDeathmatchController : IBotDeathmatchController
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces
+{
+	public interface IBotViewsFactory
+	{
+	}
+}

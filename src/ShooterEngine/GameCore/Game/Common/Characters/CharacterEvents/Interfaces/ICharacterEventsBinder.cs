@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.Characters.CharacterEvents.Interfaces
+{
+	public interface ICharacterEventsBinder
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.Characters.Containers
+{
+	public class StatisticContainer
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.Characters.Decals.Enums
+{
+	public enum EDecalLogicUnit
+	{
+	}
+}

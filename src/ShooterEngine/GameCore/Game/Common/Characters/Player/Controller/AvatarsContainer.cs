@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.Characters.Player.Controller
+{
+	public class AvatarsContainer
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces.Factories;
+
+namespace ShooterEngine.GameCore.Game.Common.Characters.Player.Controller.Factories
+{
+	public class PlayerViewsFactory : IPlayerViewsFactory
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces.Factories
+{
+	public interface IPlayerViewsFactory
+	{
+	}
+}

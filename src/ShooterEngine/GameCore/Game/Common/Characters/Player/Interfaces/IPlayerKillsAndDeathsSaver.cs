@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces
+{
+	public interface IPlayerKillsAndDeathsSaver
+	{
+	}
+}

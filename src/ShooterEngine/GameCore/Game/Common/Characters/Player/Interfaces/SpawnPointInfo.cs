@@ -1,6 +1,0 @@
-namespace ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces
-{
-    public struct SpawnPointInfo
-    {
-    }
-}

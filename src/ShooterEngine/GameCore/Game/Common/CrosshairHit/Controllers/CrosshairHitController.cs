@@ -1,0 +1,8 @@
+using ShooterEngine.GameCore.Game.Common.CrosshairHit.Interfaces;
+
+namespace ShooterEngine.GameCore.Game.Common.CrosshairHit.Controllers
+{
+	public class CrosshairHitController : ICrosshairHitController
+	{
+	}
+}

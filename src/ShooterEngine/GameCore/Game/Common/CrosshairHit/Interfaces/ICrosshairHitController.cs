@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.CrosshairHit.Interfaces
+{
+	public interface ICrosshairHitController
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.DamageIndicator.Controllers
+{
+	public class DamageIndicatorController : IDamageIndicator
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using ShooterEngine.GameCore.Game.Common.DropItems.Interfaces;
+
+namespace ShooterEngine.GameCore.Game.Common.DropItems.Implementations
+{
+	public class DropItemSyncManager : IDropItemSyncManager
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.DropItems.Interfaces
+{
+	public interface IDropItemFactory
+	{
+	}
+}

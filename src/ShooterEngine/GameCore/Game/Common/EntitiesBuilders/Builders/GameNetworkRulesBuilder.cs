@@ -1,0 +1,8 @@
+using Network.Interfaces;
+
+namespace ShooterEngine.GameCore.Game.Common.EntitiesBuilders.Builders
+{
+	public class GameNetworkRulesBuilder : INetworkDisconnectBuilder
+	{
+	}
+}

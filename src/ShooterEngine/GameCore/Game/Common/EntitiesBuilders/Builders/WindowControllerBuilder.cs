@@ -1,0 +1,8 @@
+using Engine.Extensions.WindowController.Interfaces;
+
+namespace ShooterEngine.GameCore.Game.Common.EntitiesBuilders.Builders
+{
+	public class WindowControllerBuilder : IWindowControllerBuilder
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.EntitiesBuilders.Interfaces
+{
+	public interface IDisconnectEventBuilder
+	{
+	}
+}

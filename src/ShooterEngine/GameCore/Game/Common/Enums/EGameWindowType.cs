@@ -1,6 +1,0 @@
-namespace ShooterEngine.GameCore.Game.Common.Enums
-{
-    public enum EGameWindowType
-    {
-    }
-}

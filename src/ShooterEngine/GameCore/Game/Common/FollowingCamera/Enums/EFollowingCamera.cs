@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.FollowingCamera.Enums
+{
+	public enum EFollowingCamera
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.GameEventsInfo.Enums
+{
+	public enum EGameEventsInfoLogicUnit
+	{
+	}
+}

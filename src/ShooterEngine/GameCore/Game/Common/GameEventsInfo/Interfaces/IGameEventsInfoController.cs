@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.GameEventsInfo.Interfaces
+{
+	public interface IGameEventsInfoController
+	{
+	}
+}

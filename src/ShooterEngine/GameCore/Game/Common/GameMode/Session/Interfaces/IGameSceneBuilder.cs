@@ -1,6 +1,0 @@
-namespace ShooterEngine.GameCore.Game.Common.GameMode.Session.Interfaces
-{
-    public interface IGameSceneBuilder
-    {
-    }
-}

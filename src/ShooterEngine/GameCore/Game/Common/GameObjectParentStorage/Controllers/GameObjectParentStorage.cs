@@ -1,0 +1,8 @@
+using ShooterEngine.GameCore.Game.Common.GameObjectParentStorage.Interfaces;
+
+namespace ShooterEngine.GameCore.Game.Common.GameObjectParentStorage.Controllers
+{
+	public class GameObjectParentStorage : IGameObjectParentStorage
+	{
+	}
+}

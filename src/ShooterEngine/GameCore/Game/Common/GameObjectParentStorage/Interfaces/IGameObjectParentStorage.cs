@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.GameObjectParentStorage.Interfaces
+{
+	public interface IGameObjectParentStorage
+	{
+	}
+}

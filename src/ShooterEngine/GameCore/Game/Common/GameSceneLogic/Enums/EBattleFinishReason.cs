@@ -1,6 +1,0 @@
-namespace ShooterEngine.GameCore.Game.Common.GameSceneLogic.Enums
-{
-    public enum EBattleFinishReason
-    {
-    }
-}

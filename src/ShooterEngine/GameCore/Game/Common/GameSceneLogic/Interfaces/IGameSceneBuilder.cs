@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.GameSceneLogic.Interfaces
+{
+    public interface IGameSceneBuilder
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using ShooterEngine.GameCore.Game.Common.HudController.Interfaces;
+
+namespace ShooterEngine.GameCore.Game.Common.HudController.Controllers
+{
+	public class HudControllerBuilder : IHudControllerBuilder
+	{
+	}
+}

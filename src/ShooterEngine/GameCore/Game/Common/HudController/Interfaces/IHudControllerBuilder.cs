@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.HudController.Interfaces
+{
+	public interface IHudControllerBuilder
+	{
+	}
+}

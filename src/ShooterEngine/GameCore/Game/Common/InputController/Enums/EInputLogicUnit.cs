@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.InputController.Enums
+{
+	public enum EInputLogicUnit
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.Interfaces
+{
+	public interface IGameStartItems
+	{
+	}
+}

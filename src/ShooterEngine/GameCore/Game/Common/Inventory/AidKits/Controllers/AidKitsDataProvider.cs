@@ -1,0 +1,8 @@
+using ShooterEngine.GameCore.Game.Common.Inventory.AidKits.Interfaces;
+
+namespace ShooterEngine.GameCore.Game.Common.Inventory.AidKits.Controllers
+{
+	public class AidKitsDataProvider : IAidKitsDataProvider
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.Inventory.AidKits.Interfaces
+{
+	public interface IAidKitsFactory
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using ShooterEngine.GameCore.Game.Common.Inventory.Ammo.Interfaces;
+
+namespace ShooterEngine.GameCore.Game.Common.Inventory.Ammo.Controllers
+{
+	public class AmmoFactory : IAmmoFactory
+	{
+	}
+}

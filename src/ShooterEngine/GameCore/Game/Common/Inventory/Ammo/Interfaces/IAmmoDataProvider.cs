@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.Inventory.Ammo.Interfaces
+{
+	public interface IAmmoDataProvider
+	{
+	}
+}

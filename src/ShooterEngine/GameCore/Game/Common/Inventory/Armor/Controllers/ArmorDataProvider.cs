@@ -1,0 +1,8 @@
+using ShooterEngine.GameCore.Game.Common.Inventory.Armor.Interfaces;
+
+namespace ShooterEngine.GameCore.Game.Common.Inventory.Armor.Controllers
+{
+	public class ArmorDataProvider : IArmorDataProvider
+	{
+	}
+}

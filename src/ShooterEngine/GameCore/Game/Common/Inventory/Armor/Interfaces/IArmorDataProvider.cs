@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.Inventory.Armor.Interfaces
+{
+	public interface IArmorDataProvider
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.Inventory.Bullets.Interfaces
+{
+	public interface IBulletFactory
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.Inventory.Grenade.Interfaces
+{
+	public interface IGrenadeFactory
+	{
+	}
+}

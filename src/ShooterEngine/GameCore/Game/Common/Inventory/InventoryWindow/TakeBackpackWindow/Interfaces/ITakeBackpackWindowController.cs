@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.Inventory.InventoryWindow.TakeBackpackWindow.Interfaces
+{
+	public interface ITakeBackpackWindowController
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using ShooterEngine.GameCore.Game.Common.Inventory.Structure.Interfaces;
+
+namespace ShooterEngine.GameCore.Game.Common.Inventory.Structure.Implementations
+{
+	public class InventoryItemFactory : IInventoryItemFactory
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Enums
+{
+    public enum EWeaponType
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.Inventory.Weapons.WeaponSelector.Interfaces
+{
+	public interface IWeaponSelector
+	{
+	}
+}

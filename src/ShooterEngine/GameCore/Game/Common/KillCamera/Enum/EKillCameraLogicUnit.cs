@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.KillCamera.Enum
+{
+	public enum EKillCameraLogicUnit
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using ShooterEngine.GameCore.Game.Common.Map.FullScreen.Interfaces;
+
+namespace ShooterEngine.GameCore.Game.Common.Map.FullScreen.Controllers
+{
+	public class FullScreenMapController : IFullScreenMap
+	{
+	}
+}

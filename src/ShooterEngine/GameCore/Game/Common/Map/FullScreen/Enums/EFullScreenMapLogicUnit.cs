@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.Map.FullScreen.Enums
+{
+	public enum EFullScreenMapLogicUnit
+	{
+	}
+}

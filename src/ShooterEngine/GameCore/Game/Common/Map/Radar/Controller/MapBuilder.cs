@@ -1,0 +1,8 @@
+using ShooterEngine.GameCore.Game.Common.Map.Radar.Interfaces;
+
+namespace ShooterEngine.GameCore.Game.Common.Map.Radar.Controller
+{
+	public class MapBuilder : IMapBuilder
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.Map.Radar.Enums
+{
+	public enum ERadarLogicUnit
+	{
+	}
+}

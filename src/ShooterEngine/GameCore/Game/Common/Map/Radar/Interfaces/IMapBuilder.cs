@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.Map.Radar.Interfaces
+{
+	public interface IMapBuilder
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using ShooterEngine.GameCore.Game.Common.PlayersTable.Interfaces;
+
+namespace ShooterEngine.GameCore.Game.Common.PlayersTable.Controllers
+{
+	public class PlayersTableController : IPlayersTableController
+	{
+	}
+}

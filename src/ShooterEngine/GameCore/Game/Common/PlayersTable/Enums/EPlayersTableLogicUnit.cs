@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.PlayersTable.Enums
+{
+	public enum EPlayersTableLogicUnit
+	{
+	}
+}

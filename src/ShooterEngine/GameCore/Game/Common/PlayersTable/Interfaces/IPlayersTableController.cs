@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.PlayersTable.Interfaces
+{
+	public interface IPlayersTableController
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using ShooterEngine.GameCore.Game.Common.SpawnPoints.Containers.Interfaces;
+
+namespace ShooterEngine.GameCore.Game.Common.SpawnPoints.Containers
+{
+	public class SpawnPointProvidersContainer : ISpawnPointProvidersContainer
+	{
+	}
+}

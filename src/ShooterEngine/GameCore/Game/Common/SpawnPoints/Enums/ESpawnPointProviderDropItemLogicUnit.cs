@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.SpawnPoints.Enums
+{
+	public enum ESpawnPointProviderDropItemLogicUnit
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.SpawnPoints.Interfaces
+{
+	public interface ISpawnPointProviderDropItem
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using ShooterEngine.GameCore.Game.Common.TabMenu.Interfaces;
+
+namespace ShooterEngine.GameCore.Game.Common.TabMenu.Controllers
+{
+	public class TabMenuBuilder : ITabMenuBuilder
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.TabMenu.Enums
+{
+	public enum ETabMenuLogicUnit
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.TabMenu.Interfaces
+{
+	public interface ITabMenuBuilder
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.UiLayoutDataProvider.Interfaces
+{
+	public interface IUiLayoutDataProvider
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using ShooterEngine.GameCore.Game.Common.WalkingCamera.Interfaces;
+
+namespace ShooterEngine.GameCore.Game.Common.WalkingCamera.Controllers
+{
+	public class WalkingCameraController : IWalkingCamera
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.WalkingCamera.Enums
+{
+	public enum ESpawnPointProviderWalkingCameraLogicUnit
+	{
+	}
+}

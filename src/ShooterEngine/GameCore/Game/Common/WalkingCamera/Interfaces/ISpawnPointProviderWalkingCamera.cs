@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Common.WalkingCamera.Interfaces
+{
+	public interface ISpawnPointProviderWalkingCamera
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using ShooterEngine.GameCore.Game.Common.RankCalculator.Interfaces;
+
+namespace ShooterEngine.GameCore.Game.Deathmatch.RankCalculator.Implementations
+{
+	public class RankCalculatorDeathmatch : IRankCalculator
+	{
+	}
+}

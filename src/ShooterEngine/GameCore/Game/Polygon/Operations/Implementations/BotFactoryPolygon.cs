@@ -1,0 +1,8 @@
+using ShooterEngine.GameCore.Game.Polygon.Operations.Interfaces;
+
+namespace ShooterEngine.GameCore.Game.Polygon.Operations.Implementations
+{
+	public class BotFactoryPolygon : IBotFactoryPolygon
+	{
+	}
+}

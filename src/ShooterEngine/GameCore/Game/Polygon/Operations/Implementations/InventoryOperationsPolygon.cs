@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Polygon.Operations.Implementations
+{
+	public class InventoryOperationsPolygon
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Polygon.SpawnPoints.Enums
+{
+	public enum EBotPolygonType
+	{
+	}
+}

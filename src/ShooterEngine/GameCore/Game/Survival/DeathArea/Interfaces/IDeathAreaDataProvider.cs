@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Survival.DeathArea.Interfaces
+{
+	public interface IDeathAreaDataProvider
+	{
+	}
+}

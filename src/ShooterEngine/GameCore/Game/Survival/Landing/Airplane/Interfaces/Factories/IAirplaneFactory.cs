@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Survival.Landing.Airplane.Interfaces.Factories
+{
+	public interface IAirplaneFactory
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using ShooterEngine.GameCore.Game.Survival.Landing.Parachute.Interfaces.Factories;
+
+namespace ShooterEngine.GameCore.Game.Survival.Landing.Parachute.Controllers.Factories
+{
+	public class ParachuteFactory : IParachuteFactory
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Survival.Landing.Parachute.Interfaces.Factories
+{
+	public interface IParachuteFactory
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using ShooterEngine.GameCore.Game.Survival.SpawnPoints.Interfaces;
+
+namespace ShooterEngine.GameCore.Game.Survival.SpawnPoints.Controllers
+{
+	public class SpawnPointProviderLandingAreaController : ISpawnPointProviderLandingArea
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Survival.SpawnPoints.Enums
+{
+	public enum ESpawnPointProviderLandingAreaLogicUnit
+	{
+	}
+}

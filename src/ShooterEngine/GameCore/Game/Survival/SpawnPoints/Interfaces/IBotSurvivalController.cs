@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Game.Survival.SpawnPoints.Interfaces
+{
+	public interface IBotSurvivalController
+	{
+	}
+}

@@ -1,6 +1,0 @@
-namespace ShooterEngine.GameCore.Lobby.EntitiesBuilders.Interfaces
-{
-    public interface IWindowControllerBuilder
-    {
-    }
-}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Lobby.Leagues.RankWindow.Interfaces
+{
+	public interface IRankWindowController
+	{
+	}
+}

@@ -1,6 +1,0 @@
-namespace ShooterEngine.GameCore.Lobby.LobbyAvatarAnimationController.Enums
-{
-    public enum EAnimationType
-    {
-    }
-}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Lobby.LobbyWindows.Interfaces
+{
+	public interface ILobbyWindowsController
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Lobby.MainMenu.Interfaces
+{
+	public interface IMainMenu
+	{
+	}
+}

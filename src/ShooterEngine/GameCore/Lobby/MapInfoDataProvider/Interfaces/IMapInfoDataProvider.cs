@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Lobby.MapInfoDataProvider.Interfaces
+{
+	public interface IMapInfoDataProvider
+	{
+	}
+}

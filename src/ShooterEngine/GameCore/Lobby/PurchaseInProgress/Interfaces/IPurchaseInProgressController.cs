@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Lobby.PurchaseInProgress.Interfaces
+{
+	public interface IPurchaseInProgressController
+	{
+	}
+}

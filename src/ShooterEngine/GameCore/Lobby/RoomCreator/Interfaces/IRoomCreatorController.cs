@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Lobby.RoomCreator.Interfaces
+{
+	public interface IRoomCreatorController
+	{
+	}
+}

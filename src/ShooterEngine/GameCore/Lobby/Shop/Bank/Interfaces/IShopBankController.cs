@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Lobby.Shop.Bank.Interfaces
+{
+	public interface IShopBankController
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Lobby.Shop.Skins.Interfaces
+{
+	public interface IShopSkinsController
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Login.Interfaces
+{
+	public interface INicknameValidator
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.GameCore.Shared.Data
+{
+	public class SharedRestartGameData
+	{
+	}
+}

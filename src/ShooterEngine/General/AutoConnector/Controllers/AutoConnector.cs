@@ -1,0 +1,8 @@
+using ShooterEngine.General.AutoConnector.Interfaces;
+
+namespace ShooterEngine.General.AutoConnector.Controllers
+{
+	public class AutoConnector : IAutoConnector
+	{
+	}
+}

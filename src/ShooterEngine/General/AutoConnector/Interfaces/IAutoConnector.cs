@@ -1,0 +1,6 @@
+namespace ShooterEngine.General.AutoConnector.Interfaces
+{
+	public interface IAutoConnector
+	{
+	}
+}

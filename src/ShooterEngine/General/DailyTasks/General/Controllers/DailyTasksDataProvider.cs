@@ -1,0 +1,8 @@
+using ShooterEngine.General.DailyTasks.General.Interfaces;
+
+namespace ShooterEngine.General.DailyTasks.General.Controllers
+{
+	public class DailyTasksDataProvider : IDailyTasksDataProvider
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.General.DailyTasks.General.Enums
+{
+	public enum EDailyTasksType
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.General.DailyTasks.General.Interfaces
+{
+	public interface IDailyTasksDataProvider
+	{
+	}
+}

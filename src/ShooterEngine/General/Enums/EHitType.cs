@@ -1,6 +1,0 @@
-namespace ShooterEngine.General.Enums
-{
-    public enum EHitType
-    {
-    }
-}

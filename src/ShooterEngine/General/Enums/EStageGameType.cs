@@ -1,0 +1,6 @@
+namespace ShooterEngine.General.Enums
+{
+	public enum EStageGameType
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.General.MessageBox
+{
+	public class MessageBoxRequestInfo
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using ShooterEngine.General.PlayerSettings.Interfaces;
+
+namespace ShooterEngine.General.PlayerSettings.Controllers
+{
+	public class PlayerSettingsDataProvider : IPlayerSettingsDataProvider
+	{
+	}
+}

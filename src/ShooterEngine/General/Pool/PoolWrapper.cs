@@ -1,0 +1,8 @@
+using ShooterEngine.General.Pool.Interfaces;
+
+namespace ShooterEngine.General.Pool
+{
+	public class PoolWrapper : IPoolWrapper
+	{
+	}
+}

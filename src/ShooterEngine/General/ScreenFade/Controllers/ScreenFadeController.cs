@@ -1,0 +1,8 @@
+using ShooterEngine.General.ScreenFade.Interfaces;
+
+namespace ShooterEngine.General.ScreenFade.Controllers
+{
+	public class ScreenFadeController : IScreenFadeController
+	{
+	}
+}

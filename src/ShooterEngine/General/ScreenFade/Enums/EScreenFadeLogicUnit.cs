@@ -1,0 +1,6 @@
+namespace ShooterEngine.General.ScreenFade.Enums
+{
+	public enum EScreenFadeLogicUnit
+	{
+	}
+}

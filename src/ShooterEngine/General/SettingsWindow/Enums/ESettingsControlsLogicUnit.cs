@@ -1,0 +1,6 @@
+namespace ShooterEngine.General.SettingsWindow.Enums
+{
+	public enum ESettingsControlsLogicUnit
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ShooterEngine.General.SettingsWindow.Interfaces
+{
+	public interface ISettingsServerController
+	{
+	}
+}

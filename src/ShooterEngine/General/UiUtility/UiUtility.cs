@@ -1,0 +1,6 @@
+namespace ShooterEngine.General.UiUtility
+{
+	public class UiUtility : IUiUtility
+	{
+	}
+}

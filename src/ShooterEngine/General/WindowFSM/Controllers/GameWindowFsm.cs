@@ -1,0 +1,6 @@
+namespace ShooterEngine.General.WindowFSM.Controllers
+{
+	public class GameWindowFsm
+	{
+	}
+}
