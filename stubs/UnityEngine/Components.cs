@@ -91,6 +91,11 @@ namespace UnityEngine
         public void Rebind() => _parameters.Clear();
         public void Play(string stateName) => CurrentState = stateName;
         public void Play(string stateName, int layer, float normalizedTime) => CurrentState = stateName;
+
+        internal void SetIKPosition(AvatarIKGoal leftHand, object position)
+        {
+            throw new NotImplementedException();
+        }
     }
 
     public class CanvasRenderer : Component
@@ -149,6 +154,11 @@ namespace UnityEngine.UI
     public class Button : Selectable
     {
         public Events.UnityEvent onClick { get; } = new Events.UnityEvent();
+
+        internal bool IsInteractable()
+        {
+            throw new NotImplementedException();
+        }
     }
 }
 

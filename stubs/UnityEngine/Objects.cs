@@ -103,6 +103,16 @@ namespace UnityEngine
             copy.transform.SetParent(parent, false);
             return copy;
         }
+
+        internal Object GetPhotonView()
+        {
+            throw new NotImplementedException();
+        }
+
+        internal bool CompareTag(string v)
+        {
+            throw new NotImplementedException();
+        }
     }
 
     public class Component : Object
@@ -217,6 +227,11 @@ namespace UnityEngine
         public void Rotate(Vector3 euler) => localRotation = localRotation * Quaternion.Euler(euler);
         public void Rotate(float x, float y, float z) => Rotate(new Vector3(x, y, z));
         public IEnumerator GetEnumerator() => children.ToList().GetEnumerator();
+
+        internal void SetAsFirstSibling()
+        {
+            throw new NotImplementedException();
+        }
     }
 
     public class RectTransform : Transform
@@ -227,6 +242,11 @@ namespace UnityEngine
         public Vector2 anchorMax { get; set; }
         public Vector2 pivot { get; set; }
         public Rect rect => new Rect(-sizeDelta.x * pivot.x, -sizeDelta.y * pivot.y, sizeDelta.x, sizeDelta.y);
+
+        internal void GetWorldCorners(Vector3[] worldCorners)
+        {
+            throw new NotImplementedException();
+        }
     }
 
     public static class Time
@@ -308,6 +328,7 @@ namespace UnityEngine
         public int fingerId { get; set; }
         public Vector2 position { get; set; }
         public TouchPhase phase { get; set; }
+        public int tapCount { get; internal set; }
     }
 
     public static class Input
@@ -322,6 +343,11 @@ namespace UnityEngine
     {
         public Vector3 origin, direction;
         public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; }
+
+        internal Vector3 GetPoint(float maxDistanceToTarget)
+        {
+            throw new NotImplementedException();
+        }
     }
 
     public struct RaycastHit

@@ -2,5 +2,10 @@ namespace General.Enums
 {
 	public enum ESceneType
 	{
-	}
+        Game,
+        Login,
+        Lobby,
+        Polygon,
+        Restart
+    }
 }

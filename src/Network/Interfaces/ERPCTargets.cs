@@ -2,5 +2,7 @@ namespace Network.Interfaces
 {
 	public enum ERPCTargets
 	{
-	}
+        All,
+        Others
+    }
 }

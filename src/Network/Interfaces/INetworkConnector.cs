@@ -2,5 +2,8 @@ namespace Network.Interfaces
 {
     public interface INetworkConnector
     {
+        object RoomName { get; set; }
+
+        void Disconnect();
     }
 }

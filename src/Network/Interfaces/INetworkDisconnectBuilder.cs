@@ -1,6 +1,7 @@
 namespace Network.Interfaces
 {
-	public interface INetworkDisconnectBuilder
-	{
-	}
+    public interface INetworkDisconnectBuilder
+    {
+        void Build();
+    }
 }

@@ -1,6 +1,11 @@
+using System;
+
 namespace Network.Interfaces
 {
     public interface INetworkEventSystem
     {
+        Action<int> OnPlayerDisconnected { get; set; }
+
+        void Dispose();
     }
 }

@@ -1,6 +1,7 @@
 namespace Network.Interfaces
 {
-	public interface INetworkPingProvider<T>
-	{
-	}
+    public interface INetworkPingProvider<T>
+    {
+        int GetPing();
+    }
 }

@@ -1,6 +1,7 @@
 namespace Network.Interfaces
 {
-	public interface INetworkRoomDataProvider<T>
-	{
-	}
+    public interface INetworkRoomDataProvider<T>
+    {
+        object GetGameMode();
+    }
 }

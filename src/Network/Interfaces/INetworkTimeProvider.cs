@@ -2,5 +2,8 @@ namespace Network.Interfaces
 {
     public interface INetworkTimeProvider
     {
+        float NetworkTime { get; set; }
+
+        void Dispose();
     }
 }

@@ -1,6 +1,9 @@
+using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
+
 namespace Network.Interfaces
 {
-	public interface IWalkingCameraBuilder
-	{
-	}
+    public interface IWalkingCameraBuilder
+    {
+        void Build(IPlayer localPlayer, object spawnPoint);
+    }
 }

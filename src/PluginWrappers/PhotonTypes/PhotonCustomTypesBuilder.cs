@@ -1,6 +1,12 @@
+using System;
+
 namespace PluginWrappers.PhotonTypes
 {
-	public class PhotonCustomTypesBuilder
-	{
-	}
+    public class PhotonCustomTypesBuilder
+    {
+        internal void Initialization()
+        {
+            throw new NotImplementedException();
+        }
+    }
 }

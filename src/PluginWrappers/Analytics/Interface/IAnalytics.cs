@@ -2,5 +2,7 @@ namespace PluginWrappers.Analytics.Interface
 {
     public interface IAnalytics
     {
+        void Dispose();
+        void Initialize();
     }
 }

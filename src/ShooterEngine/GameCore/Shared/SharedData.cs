@@ -1,6 +1,20 @@
+using System;
+
 namespace ShooterEngine.GameCore.Shared
 {
     public class SharedData
     {
+        public int GamesCount { get; internal set; }
+        public object MusicVolume { get; internal set; }
+        public object SoundVolume { get; internal set; }
+        public int PlayerDangerPublic { get; internal set; }
+        public int PlayerDangerInternal { get; internal set; }
+        public object SkinName { get; internal set; }
+        public object PlayerNickname { get; internal set; }
+
+        internal void Save()
+        {
+            throw new NotImplementedException();
+        }
     }
 }

@@ -2,5 +2,6 @@ namespace ShooterEngine.General.Enums
 {
     public enum ECurrencyType
     {
+        Soft
     }
 }

@@ -2,5 +2,8 @@ namespace ShooterEngine.General.Enums
 {
     public enum EGameMode
     {
+        Survival,
+        Polygon,
+        Deathmatch
     }
 }

@@ -2,5 +2,10 @@ namespace ShooterEngine.General.Enums
 {
 	public enum EStageGameType
 	{
-	}
+        Airport,
+        Flight,
+        Landing,
+        Game,
+        GameFinish
+    }
 }

@@ -1,6 +1,9 @@
+using UnityEngine;
+
 namespace ShooterEngine.General.UiUtility
 {
     public interface IUiUtility
     {
+        object GetScreenCoordinates(RectTransform areaForRotationAndJump);
     }
 }

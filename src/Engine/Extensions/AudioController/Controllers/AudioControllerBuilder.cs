@@ -2,7 +2,16 @@ using Engine.Extensions.AudioController.Interfaces;
 
 namespace Engine.Extensions.AudioController.Controllers
 {
-	public class AudioControllerBuilder : IAudioControllerBuilder
-	{
-	}
+    public class AudioControllerBuilder : IAudioControllerBuilder
+    {
+        public void Build()
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public void Dispose()
+        {
+            throw new System.NotImplementedException();
+        }
+    }
 }

@@ -1,6 +1,8 @@
 namespace Engine.Extensions.AudioController.Interfaces
 {
-	public interface IAudioControllerBuilder
-	{
-	}
+    public interface IAudioControllerBuilder
+    {
+        void Build();
+        void Dispose();
+    }
 }

@@ -1,6 +1,9 @@
+using System;
+
 namespace Engine.Extensions.Unity.Interfaces
 {
     public interface IApplicationPauseListener
     {
+        void OnApplicationPause(bool pauseStatus);
     }
 }

@@ -2,5 +2,6 @@ namespace Engine.Extensions.WindowController.Interfaces
 {
     public interface IWindowControllerBuilder
     {
+        void Build();
     }
 }

@@ -2,5 +2,7 @@ namespace Engine.Extensions.WindowFSM.Interfaces
 {
     public enum EGameWindowType
     {
+        NothingWindow,
+        BattleResultsWindow
     }
 }

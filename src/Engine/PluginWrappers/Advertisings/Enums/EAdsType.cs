@@ -2,5 +2,6 @@ namespace Engine.PluginWrappers.Advertisings.Enums
 {
 	public enum EAdsType
 	{
-	}
+        Video
+    }
 }

@@ -1,6 +1,12 @@
 namespace Engine.PluginWrappers.Advertisings.UnityAdsSDK
 {
-	public class UnityAdsController
-	{
-	}
+    public class UnityAdsController
+    {
+        private string v;
+
+        public UnityAdsController(string v)
+        {
+            this.v = v;
+        }
+    }
 }

@@ -1,6 +1,7 @@
 namespace Engine.PluginWrappers.IAPs.Interfaces
 {
-	public interface IIAPController
-	{
-	}
+    public interface IIAPController
+    {
+        void Dispose();
+    }
 }

@@ -1,6 +1,8 @@
 namespace Engine.PluginWrappers.IAPs.Interfaces
 {
-	public interface ISKUDataProvider
-	{
-	}
+    public interface ISKUDataProvider
+    {
+        object GetAllSKU();
+        void LoadData(string v);
+    }
 }

@@ -1,6 +1,7 @@
 namespace Engine.PluginWrappers.Localization.Interfaces
 {
-	public interface I2TranslateController
-	{
-	}
+    public interface I2TranslateController
+    {
+        void Initialize();
+    }
 }

@@ -1,6 +1,12 @@
+using System;
+
 namespace Engine.PluginWrappers.Localization.Interfaces
 {
     public interface ITranslator
     {
+        Action OnLanguageChange { get; set; }
+
+        void Dispose();
+        object Get(string v);
     }
 }

@@ -1,6 +1,14 @@
+using System;
+using Engine.PluginWrappers.ShowVideo.Interfaces;
+using UnityEngine;
+
 namespace Engine.PluginWrappers.ShowVideo.Controllers
 {
-	public class ShowVideoBuilder
-	{
-	}
+    public class ShowVideoBuilder
+    {
+        internal void Build(IShowVideo showVideoController, GameObject gameObject)
+        {
+            throw new NotImplementedException();
+        }
+    }
 }

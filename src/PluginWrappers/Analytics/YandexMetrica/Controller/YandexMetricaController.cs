@@ -1,6 +1,12 @@
 namespace PluginWrappers.Analytics.YandexMetrica.Controller
 {
-	public class YandexMetricaController
-	{
-	}
+    public class YandexMetricaController
+    {
+        private string yandexApiKey;
+
+        public YandexMetricaController(string yandexApiKey)
+        {
+            this.yandexApiKey = yandexApiKey;
+        }
+    }
 }

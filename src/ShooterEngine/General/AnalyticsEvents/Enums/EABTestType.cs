@@ -2,5 +2,6 @@ namespace ShooterEngine.General.AnalyticsEvents.Enums
 {
 	public enum EABTestType
 	{
-	}
+        BattleResultsCloseButtonTest
+    }
 }

@@ -2,5 +2,8 @@ namespace ShooterEngine.General.AnalyticsEvents.Enums
 {
 	public enum EBattleFinishPlayerResult
 	{
-	}
+        NoResult,
+        Win,
+        Lose
+    }
 }

@@ -2,5 +2,8 @@ namespace ShooterEngine.General.AnalyticsEvents.Enums
 {
     public enum EBattleFinishReason
     {
+        CloseGame,
+        Normal,
+        Leave
     }
 }

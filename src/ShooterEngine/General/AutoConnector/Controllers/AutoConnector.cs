@@ -1,8 +1,13 @@
+using System;
 using ShooterEngine.General.AutoConnector.Interfaces;
 
 namespace ShooterEngine.General.AutoConnector.Controllers
 {
-	public class AutoConnector : IAutoConnector
-	{
-	}
+    public class AutoConnector : IAutoConnector
+    {
+        public void ConnectToBestServer(CloudRegionCode[] cloudRegionCodes, Action value)
+        {
+            throw new NotImplementedException();
+        }
+    }
 }

@@ -1,6 +1,9 @@
+using System;
+
 namespace ShooterEngine.General.AutoConnector.Interfaces
 {
-	public interface IAutoConnector
-	{
-	}
+    public interface IAutoConnector
+    {
+        void ConnectToBestServer(CloudRegionCode[] cloudRegionCodes, Action value);
+    }
 }

@@ -2,5 +2,6 @@ namespace Engine.Extensions.Unity.UnityResourceProviders.Interfaces
 {
     public interface IUnityResourceProvider
     {
+        object LoadAsset<T>(string leaguesJsonPath);
     }
 }

@@ -2,5 +2,9 @@ namespace GameCore.Game.Common.Characters.Enums
 {
     public enum ETransformPointKeys
     {
+        FirstPersonWeaponPivot,
+        ThirdPersonWeaponPivot,
+        CameraParent,
+        ThirdPersonBackWeaponPoint
     }
 }

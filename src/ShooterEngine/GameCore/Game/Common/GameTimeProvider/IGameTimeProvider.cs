@@ -2,5 +2,7 @@ namespace ShooterEngine.GameCore.Game.Common.GameTimeProvider
 {
     public interface IGameTimeProvider
     {
+        void Dispose();
+        void Initialize();
     }
 }

@@ -2,5 +2,6 @@ namespace ShooterEngine.GameCore.Game.Common.Interfaces
 {
     public interface IGameModeState
     {
+        void Dispose();
     }
 }

@@ -1,6 +1,9 @@
+using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
+
 namespace ShooterEngine.GameCore.Game.Common.Interfaces
 {
-	public interface IGameStartItems
-	{
-	}
+    public interface IGameStartItems
+    {
+        void Award(IPlayer localPlayer);
+    }
 }

@@ -2,5 +2,7 @@ namespace ShooterEngine.GameCore.Lobby.ItemAwardWindow.Enums
 {
     public enum EItemAwardContentType
     {
+        Currency,
+        Skin
     }
 }

@@ -2,5 +2,9 @@ namespace ShooterEngine.GameCore.Lobby.ItemAwardWindow.Enums
 {
     public enum EItemAwardWindowLogicUnity
     {
+        Show,
+        Close,
+        ButtonSelectPress,
+        ButtonClosePress
     }
 }

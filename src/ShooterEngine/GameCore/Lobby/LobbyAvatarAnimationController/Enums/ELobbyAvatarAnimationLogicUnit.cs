@@ -2,5 +2,8 @@ namespace ShooterEngine.GameCore.Lobby.LobbyAvatarAnimationController.Enums
 {
     public enum ELobbyAvatarAnimationLogicUnit
     {
+        OnWeaponChange,
+        PlayAnimation,
+        SetAnimationState
     }
 }

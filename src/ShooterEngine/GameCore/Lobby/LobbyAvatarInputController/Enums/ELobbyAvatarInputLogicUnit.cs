@@ -2,5 +2,9 @@ namespace ShooterEngine.GameCore.Lobby.LobbyAvatarInputController.Enums
 {
     public enum ELobbyAvatarInputLogicUnit
     {
+        SetCurrentSkinModel,
+        SetCurrentSkinWeaponCooldown,
+        ShotFromView,
+        JumpFromView
     }
 }

@@ -1,6 +1,9 @@
+using ShooterEngine.GameCore.Lobby.Enums;
+
 namespace ShooterEngine.GameCore.Lobby.LobbyWindows.Interfaces
 {
-	public interface ILobbyWindowsController
-	{
-	}
+    public interface ILobbyWindowsController
+    {
+        void SelectWindow(ELobbyWindowType mainMenu);
+    }
 }

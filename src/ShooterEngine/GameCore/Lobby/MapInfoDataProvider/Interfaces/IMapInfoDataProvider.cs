@@ -1,6 +1,8 @@
 namespace ShooterEngine.GameCore.Lobby.MapInfoDataProvider.Interfaces
 {
-	public interface IMapInfoDataProvider
-	{
-	}
+    public interface IMapInfoDataProvider
+    {
+        object GetAllMapsInfo();
+        void LoadData(string v);
+    }
 }

@@ -2,5 +2,9 @@ namespace ShooterEngine.General.DailyTasks.General.Enums
 {
 	public enum EDailyTasksType
 	{
-	}
+        PlayDeatmatch,
+        HitTheTopInDeatmatch,
+        PlayBattleRoyale,
+        HitTheTopInBattleRoyale
+    }
 }

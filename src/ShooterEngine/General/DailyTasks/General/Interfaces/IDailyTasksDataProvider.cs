@@ -1,6 +1,7 @@
 namespace ShooterEngine.General.DailyTasks.General.Interfaces
 {
-	public interface IDailyTasksDataProvider
-	{
-	}
+    public interface IDailyTasksDataProvider
+    {
+        void LoadData(string v);
+    }
 }

@@ -2,5 +2,10 @@ namespace ShooterEngine.General.Offerwall.Common.Enums
 {
     public enum EOfferwallInfoLogicUnit
     {
+        Show,
+        Hide,
+        ButtonOfferPress,
+        SetMessage,
+        SetCurrency
     }
 }

@@ -1,6 +1,12 @@
+using ShooterEngine.General.Offerwall.Storage.Data;
+
 namespace ShooterEngine.General.Offerwall.Common.Interfaces
 {
     public interface IOfferwallDataProvider
     {
+        int OffersCount { get; set; }
+
+        OfferItemData GetOffer(int i);
+        void LoadData(string v);
     }
 }

@@ -2,5 +2,13 @@ namespace ShooterEngine.General.Offerwall.Storage.Interfaces
 {
     public interface IOfferwallStorage
     {
+        object LastNumberLaunch { get; set; }
+        object LastTotalTime { get; set; }
+
+        bool GetOfferShowState(object id);
+        void Initialization();
+        void Save();
+        void SetLastShow(object numberLaunch, object totalTime);
+        void SetOfferShowState(object id, bool v);
     }
 }

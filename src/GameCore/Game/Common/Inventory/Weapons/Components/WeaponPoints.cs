@@ -1,9 +1,19 @@
+using System;
 using UnityEngine;
 using UnityEngine;
 
 namespace GameCore.Game.Common.Inventory.Weapons.Components
 {
-	public class WeaponPoints : MonoBehaviour
-	{
-	}
+    public class WeaponPoints : MonoBehaviour
+    {
+        internal object GetHands()
+        {
+            throw new NotImplementedException();
+        }
+
+        internal Transform GetSpawnBulletTransform()
+        {
+            throw new NotImplementedException();
+        }
+    }
 }

@@ -2,5 +2,8 @@ namespace ShooterEngine.GameCore.Game.Common.Barrels.Enums
 {
     public enum EBarrelLogicUnit
     {
+        Explode,
+        SetPosition,
+        Hit
     }
 }

@@ -2,5 +2,6 @@ namespace ShooterEngine.GameCore.Game.Common.Barrels.Enums
 {
     public enum EBarrelType
     {
+        Standard
     }
 }

@@ -2,5 +2,6 @@ namespace ShooterEngine.GameCore.Game.Common.BattlePerfomace.Interfaces
 {
     public interface IBattlePerfomanceController
     {
+        void StartPerfomanceCounting();
     }
 }

@@ -1,6 +1,8 @@
 namespace ShooterEngine.GameCore.Game.Common.BattleResults.Interfaces
 {
-	public interface IBattleResultsBuilder
-	{
-	}
+    public interface IBattleResultsBuilder
+    {
+        void Build();
+        void Dispose();
+    }
 }

@@ -1,6 +1,18 @@
+using System;
+using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
+
 namespace ShooterEngine.GameCore.Game.Common.BattleResults.Interfaces
 {
     public interface IBattleResultsController
     {
+        event Action OnClose;
+        event Action OnOpen;
+
+        void Dispose();
+        void Initialize(IPlayer player);
+        void SetDangerDelta(int dangerDelta);
+        void SetRank(int rank);
+        void SetReward(int reward);
+        void ShowDanger();
     }
 }

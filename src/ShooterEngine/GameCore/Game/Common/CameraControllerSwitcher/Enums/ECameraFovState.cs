@@ -2,5 +2,6 @@ namespace ShooterEngine.GameCore.Game.Common.CameraControllerSwitcher.Enums
 {
 	public enum ECameraFovState
 	{
-	}
+        Normal
+    }
 }

@@ -2,7 +2,26 @@ using ShooterEngine.GameCore.Game.Common.Characters.Decals.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.Characters.Decals
 {
-	public class DecalController : IDecalController
-	{
-	}
+    public class DecalController : IDecalController
+    {
+        public void SetMaxDistanceForDraw(float decalsMaxDistanceForDraw)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public void SetVisible(object v)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public void SetVisibleHp(bool v)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public void SetVisibleNickname(bool v)
+        {
+            throw new System.NotImplementedException();
+        }
+    }
 }

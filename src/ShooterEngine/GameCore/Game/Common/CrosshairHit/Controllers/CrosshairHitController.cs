@@ -2,7 +2,11 @@ using ShooterEngine.GameCore.Game.Common.CrosshairHit.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.CrosshairHit.Controllers
 {
-	public class CrosshairHitController : ICrosshairHitController
-	{
-	}
+    public class CrosshairHitController : ICrosshairHitController
+    {
+        public void Inititalize()
+        {
+            throw new System.NotImplementedException();
+        }
+    }
 }

@@ -1,6 +1,7 @@
 namespace ShooterEngine.GameCore.Game.Common.CrosshairHit.Interfaces
 {
-	public interface ICrosshairHitController
-	{
-	}
+    public interface ICrosshairHitController
+    {
+        void Inititalize();
+    }
 }

@@ -1,6 +1,10 @@
 namespace ShooterEngine.GameCore.Game.Common.DamageIndicator.Controllers
 {
-	public class DamageIndicatorController : IDamageIndicator
-	{
-	}
+    public class DamageIndicatorController : IDamageIndicator
+    {
+        public void Initialize(object playerCharacter)
+        {
+            throw new System.NotImplementedException();
+        }
+    }
 }

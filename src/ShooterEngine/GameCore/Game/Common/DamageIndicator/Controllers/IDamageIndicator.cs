@@ -1,6 +1,7 @@
 namespace ShooterEngine.GameCore.Game.Common.DamageIndicator.Controllers
 {
-	public interface IDamageIndicator
-	{
-	}
+    public interface IDamageIndicator
+    {
+        void Initialize(object playerCharacter);
+    }
 }

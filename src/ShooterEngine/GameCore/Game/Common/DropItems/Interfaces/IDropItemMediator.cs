@@ -1,6 +1,7 @@
 namespace ShooterEngine.GameCore.Game.Common.DropItems.Interfaces
 {
-	public interface IDropItemMediator
-	{
-	}
+    public interface IDropItemMediator
+    {
+        void Dispose();
+    }
 }

@@ -1,6 +1,8 @@
 namespace ShooterEngine.GameCore.Game.Common.DropItems.Interfaces
 {
-	public interface IDropItemSyncManager
-	{
-	}
+    public interface IDropItemSyncManager
+    {
+        void Dispose();
+        void Initialize();
+    }
 }

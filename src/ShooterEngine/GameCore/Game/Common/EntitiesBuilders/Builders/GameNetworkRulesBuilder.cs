@@ -2,7 +2,11 @@ using Network.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.EntitiesBuilders.Builders
 {
-	public class GameNetworkRulesBuilder : INetworkDisconnectBuilder
-	{
-	}
+    public class GameNetworkRulesBuilder : INetworkDisconnectBuilder
+    {
+        public void Build()
+        {
+            throw new System.NotImplementedException();
+        }
+    }
 }

@@ -2,7 +2,11 @@ using Engine.Extensions.WindowController.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.EntitiesBuilders.Builders
 {
-	public class WindowControllerBuilder : IWindowControllerBuilder
-	{
-	}
+    public class WindowControllerBuilder : IWindowControllerBuilder
+    {
+        public void Build()
+        {
+            throw new System.NotImplementedException();
+        }
+    }
 }

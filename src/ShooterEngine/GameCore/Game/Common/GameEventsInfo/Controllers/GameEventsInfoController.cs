@@ -2,7 +2,11 @@ using ShooterEngine.GameCore.Game.Common.GameEventsInfo.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.GameEventsInfo.Controllers
 {
-	public class GameEventsInfoController : IGameEventsInfoController
-	{
-	}
+    public class GameEventsInfoController : IGameEventsInfoController
+    {
+        public void LoadGameEventIcons()
+        {
+            throw new System.NotImplementedException();
+        }
+    }
 }

@@ -1,6 +1,8 @@
 namespace ShooterEngine.GameCore.Game.Common.GameEventsInfo.Interfaces
 {
-	public interface IGameEventsBinder
-	{
-	}
+    public interface IGameEventsBinder
+    {
+        void BindEvents();
+        void Dispose();
+    }
 }

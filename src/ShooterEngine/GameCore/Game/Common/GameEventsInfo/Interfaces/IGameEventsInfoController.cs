@@ -1,6 +1,7 @@
 namespace ShooterEngine.GameCore.Game.Common.GameEventsInfo.Interfaces
 {
-	public interface IGameEventsInfoController
-	{
-	}
+    public interface IGameEventsInfoController
+    {
+        void LoadGameEventIcons();
+    }
 }

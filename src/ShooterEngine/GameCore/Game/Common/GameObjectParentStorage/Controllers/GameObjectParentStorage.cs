@@ -2,7 +2,11 @@ using ShooterEngine.GameCore.Game.Common.GameObjectParentStorage.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.GameObjectParentStorage.Controllers
 {
-	public class GameObjectParentStorage : IGameObjectParentStorage
-	{
-	}
+    public class GameObjectParentStorage : IGameObjectParentStorage
+    {
+        public void CreateGameObject(string v)
+        {
+            throw new System.NotImplementedException();
+        }
+    }
 }

@@ -1,6 +1,7 @@
 namespace ShooterEngine.GameCore.Game.Common.GameObjectParentStorage.Interfaces
 {
-	public interface IGameObjectParentStorage
-	{
-	}
+    public interface IGameObjectParentStorage
+    {
+        void CreateGameObject(string v);
+    }
 }

@@ -2,5 +2,7 @@ namespace ShooterEngine.GameCore.Game.Common.GameRound.Enums
 {
     public enum EGameRoundLandingAreaLogicUnit
     {
+        SetTimeLeft,
+        SetAnimationLevel
     }
 }

@@ -1,6 +1,19 @@
+using System;
+using ShooterEngine.General.Enums;
+
 namespace ShooterEngine.GameCore.Game.Common.GameRound.Interfaces
 {
     public interface IGameRoundController
     {
+        bool RoundInProgress { get; }
+        void CustomUpdate(float deltaTime);
+        EGameMode CurrentGameMode { get; }
+
+        void AddOnComplete(Action action);
+        void Dispose();
+        void GameOver();
+        void Initialize(EGameMode currentGameMode);
+        void SetTimeAnimationLevels(params float[] timeAnimationLevels);
+        void SetTimeSoundsLevels(params float[] timeSoundsLevels);
     }
 }

@@ -2,5 +2,6 @@ namespace ShooterEngine.GameCore.Game.Common.GameSceneLogic.Enums
 {
     public enum EGameSceneLogicUnit
     {
+        ExitButtonPress
     }
 }

@@ -2,5 +2,6 @@ namespace ShooterEngine.GameCore.Game.Common.GameSceneLogic.Interfaces
 {
     public interface IGameSceneBuilder
     {
+        void Build();
     }
 }

@@ -2,5 +2,29 @@ namespace ShooterEngine.GameCore.Game.Common.HudController.Enums
 {
     public enum EHudControllerElement
     {
+        InventoryButton,
+        AidKitButton,
+        PlayerArmor,
+        FistAttackButton,
+        Crosshire,
+        AirdropButton,
+        ActionButton,
+        SniperScope,
+        CrosshireHit,
+        JumpButton,
+        PlayerStats,
+        RoomTime,
+        AimButton,
+        ShotButton,
+        ShotButtonForSniper,
+        SwitchCameraButton,
+        PlayersTableButton,
+        MoveStick,
+        WeaponSelector,
+        PlayerHp,
+        ReloadButton,
+        Radar,
+        DamageIndicator,
+        PlayersTableServiceButtons
     }
 }

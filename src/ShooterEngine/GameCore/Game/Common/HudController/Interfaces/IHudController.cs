@@ -1,6 +1,15 @@
+using System;
+using ShooterEngine.GameCore.Game.Common.HudController.Enums;
+
 namespace ShooterEngine.GameCore.Game.Common.HudController.Interfaces
 {
     public interface IHudController
     {
+        void ActivateHudRoot();
+        void DeactivateHudRoot();
+        void HideAllElements();
+        void SetElementState(EHudControllerElement elementName, bool state);
+        void SetWeaponButtonsState(bool state);
+        void ShowAllElements();
     }
 }

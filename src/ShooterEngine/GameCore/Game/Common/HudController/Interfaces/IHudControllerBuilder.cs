@@ -1,6 +1,7 @@
 namespace ShooterEngine.GameCore.Game.Common.HudController.Interfaces
 {
-	public interface IHudControllerBuilder
-	{
-	}
+    public interface IHudControllerBuilder
+    {
+        void Build(object playerCharacter);
+    }
 }

@@ -2,5 +2,8 @@ namespace ShooterEngine.GameCore.Game.Common.InputController.Enums
 {
 	public enum EInputEvents
 	{
-	}
+        AirdropButton,
+        ActionButton,
+        AidKitButton
+    }
 }

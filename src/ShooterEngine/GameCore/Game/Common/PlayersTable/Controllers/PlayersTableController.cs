@@ -2,7 +2,11 @@ using ShooterEngine.GameCore.Game.Common.PlayersTable.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.PlayersTable.Controllers
 {
-	public class PlayersTableController : IPlayersTableController
-	{
-	}
+    public class PlayersTableController : IPlayersTableController
+    {
+        public void Dispose()
+        {
+            throw new System.NotImplementedException();
+        }
+    }
 }

@@ -1,6 +1,7 @@
 namespace ShooterEngine.GameCore.Game.Common.PlayersTable.Interfaces
 {
-	public interface IPlayersTableController
-	{
-	}
+    public interface IPlayersTableController
+    {
+        void Dispose();
+    }
 }

@@ -2,5 +2,6 @@ namespace ShooterEngine.GameCore.Game.Common.RankCalculator.Interfaces
 {
     public interface IRankCalculator
     {
+        object CalculateRank();
     }
 }

@@ -1,6 +1,10 @@
+using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
+
 namespace ShooterEngine.GameCore.Game.Common.RewardCalculator.Interfaces
 {
     public interface IRewardCalculator
     {
+        object CalculateReward();
+        void Initialize(IPlayer localPlayer);
     }
 }

@@ -2,5 +2,6 @@ namespace ShooterEngine.GameCore.Game.Common.SpawnPoints.Interfaces
 {
     public interface ISpawnPointProviderPlayer
     {
+        object GetRandomFreeSpawnPoint(float timeAnimationLevelOne);
     }
 }

@@ -1,6 +1,7 @@
 namespace ShooterEngine.GameCore.Game.Common.TabMenu.Interfaces
 {
-	public interface ITabMenuBuilder
-	{
-	}
+    public interface ITabMenuBuilder
+    {
+        void Build();
+    }
 }

@@ -1,6 +1,7 @@
 namespace ShooterEngine.GameCore.Game.Common.UiLayoutDataProvider.Interfaces
 {
-	public interface IUiLayoutDataProvider
-	{
-	}
+    public interface IUiLayoutDataProvider
+    {
+        void LoadData(string v);
+    }
 }

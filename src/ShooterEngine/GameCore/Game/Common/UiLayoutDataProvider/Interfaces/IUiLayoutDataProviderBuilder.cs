@@ -1,6 +1,8 @@
 namespace ShooterEngine.GameCore.Game.Common.UiLayoutDataProvider.Interfaces
 {
-	public interface IUiLayoutDataProviderBuilder
-	{
-	}
+    public interface IUiLayoutDataProviderBuilder
+    {
+        void Build();
+        void Dispose();
+    }
 }

@@ -2,7 +2,11 @@ using ShooterEngine.GameCore.Game.Common.RankCalculator.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Deathmatch.RankCalculator.Implementations
 {
-	public class RankCalculatorDeathmatch : IRankCalculator
-	{
-	}
+    public class RankCalculatorDeathmatch : IRankCalculator
+    {
+        public object CalculateRank()
+        {
+            throw new System.NotImplementedException();
+        }
+    }
 }

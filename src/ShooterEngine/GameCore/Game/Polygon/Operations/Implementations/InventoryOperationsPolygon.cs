@@ -1,6 +1,14 @@
+using Zenject;
+
 namespace ShooterEngine.GameCore.Game.Polygon.Operations.Implementations
 {
-	public class InventoryOperationsPolygon
-	{
-	}
+    public class InventoryOperationsPolygon
+    {
+        private DiContainer container;
+
+        public InventoryOperationsPolygon(DiContainer container)
+        {
+            this.container = container;
+        }
+    }
 }

@@ -1,8 +1,28 @@
+using System.Collections.Generic;
 using ShooterEngine.GameCore.Game.Polygon.SpawnPoints.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Polygon.SpawnPoints.Controllers
 {
-	public class SpawnPointProviderPolygonController : ISpawnPointProviderPolygon
-	{
-	}
+    public class SpawnPointProviderPolygonController : ISpawnPointProviderPolygon
+    {
+        public object GetAllStandPoints()
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public IList<IList<KeyValuePair<SpawnPointInfo, SpawnPointInfo>>> GetAllWayPointsGroups()
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public SpawnPointInfo GetPlayerPoint()
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public void Initialize()
+        {
+            throw new System.NotImplementedException();
+        }
+    }
 }

@@ -2,5 +2,8 @@ namespace ShooterEngine.GameCore.Game.Polygon.SpawnPoints.Enums
 {
 	public enum EBotPolygonType
 	{
-	}
+        StandBot,
+        AreaBot,
+        WayBot
+    }
 }

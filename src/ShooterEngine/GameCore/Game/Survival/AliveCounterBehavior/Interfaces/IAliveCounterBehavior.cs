@@ -2,5 +2,9 @@ namespace ShooterEngine.GameCore.Game.Survival.AliveCounterBehavior.Interfaces
 {
     public interface IAliveCounterBehavior
     {
+        int CurrentAlive { get; set; }
+
+        void Initialize();
+        void SetMaxCharactersCount(object charactersCount);
     }
 }

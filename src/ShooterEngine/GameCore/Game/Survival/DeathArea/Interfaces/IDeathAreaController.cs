@@ -2,5 +2,8 @@ namespace ShooterEngine.GameCore.Game.Survival.DeathArea.Interfaces
 {
     public interface IDeathAreaController
     {
+        void Dispose();
+        void Initialize(object v);
+        void Run();
     }
 }

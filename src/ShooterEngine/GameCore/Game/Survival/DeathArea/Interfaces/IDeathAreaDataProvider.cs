@@ -1,6 +1,7 @@
 namespace ShooterEngine.GameCore.Game.Survival.DeathArea.Interfaces
 {
-	public interface IDeathAreaDataProvider
-	{
-	}
+    public interface IDeathAreaDataProvider
+    {
+        void LoadData(string v);
+    }
 }

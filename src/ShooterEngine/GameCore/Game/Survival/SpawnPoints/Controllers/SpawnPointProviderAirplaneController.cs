@@ -2,7 +2,16 @@ using ShooterEngine.GameCore.Game.Survival.SpawnPoints.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Survival.SpawnPoints.Controllers
 {
-	public class SpawnPointProviderAirplaneController : ISpawnPointProviderAirplane
-	{
-	}
+    public class SpawnPointProviderAirplaneController : ISpawnPointProviderAirplane
+    {
+        public object GetFarAirplaneSpawnPoint(object position)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public object GetRandomAirplaneSpawnPoint()
+        {
+            throw new System.NotImplementedException();
+        }
+    }
 }

@@ -1,6 +1,8 @@
 namespace ShooterEngine.GameCore.Game.Survival.SpawnPoints.Interfaces
 {
-	public interface ISpawnPointProviderAirplane
-	{
-	}
+    public interface ISpawnPointProviderAirplane
+    {
+        object GetFarAirplaneSpawnPoint(object position);
+        object GetRandomAirplaneSpawnPoint();
+    }
 }

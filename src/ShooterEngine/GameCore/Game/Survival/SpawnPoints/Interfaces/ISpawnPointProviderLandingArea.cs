@@ -1,6 +1,7 @@
 namespace ShooterEngine.GameCore.Game.Survival.SpawnPoints.Interfaces
 {
-	public interface ISpawnPointProviderLandingArea
-	{
-	}
+    public interface ISpawnPointProviderLandingArea
+    {
+        object GetRandomFreeSpawnPoint(float timeAnimationLevelThree);
+    }
 }

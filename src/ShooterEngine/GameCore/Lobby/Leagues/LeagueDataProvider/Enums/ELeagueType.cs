@@ -2,5 +2,6 @@ namespace ShooterEngine.GameCore.Lobby.Leagues.LeagueDataProvider.Enums
 {
     public enum ELeagueType
     {
+        NoLeagueYet
     }
 }

@@ -2,7 +2,26 @@ using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Weapon.Interfaces;
 
 namespace GameCore.Game.Common.Inventory.Weapons.Weapon.Controllers
 {
-	public class WeaponDataProvider : IWeaponDataProvider
-	{
-	}
+    public class WeaponDataProvider : IWeaponDataProvider
+    {
+        public string GetRandomWeaponKey()
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public object GetWeaponData(string weaponKey)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public object GetWeaponDataById(int weaponId)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public void LoadData(string v)
+        {
+            throw new System.NotImplementedException();
+        }
+    }
 }

@@ -2,5 +2,8 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Avatars.Enums
 {
     public enum EAnimationType
     {
+        ArmedRifle,
+        Die,
+        Jump
     }
 }

@@ -1,6 +1,11 @@
+using ShooterEngine.GameCore.Game.Common.Characters.Avatars.Enums;
+
 namespace ShooterEngine.GameCore.Game.Common.Characters.Avatars.Interfaces
 {
     public interface IAvatarAnimationController
     {
+        void OnWeaponChange();
+        void SetAnimationState(EAnimationType die, bool v);
+        void SetMoveDirectionUpdateState(bool v);
     }
 }

@@ -1,6 +1,15 @@
+using System;
+
 namespace ShooterEngine.GameCore.Game.Common.Characters.Avatars.Interfaces
 {
     public interface IAvatarHittingController
     {
+        bool IsInvulnerability { get; set; }
+        Action OnTouchGround { get; set; }
+        Action<object> OnHit { get; set; }
+
+        void Dispose();
+        void Initialize();
+        void SetInvulnerability(float invulnerabilityTime);
     }
 }

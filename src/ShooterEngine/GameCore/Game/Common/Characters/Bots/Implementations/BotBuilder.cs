@@ -2,7 +2,11 @@ using ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Implementations
 {
-	public class BotBuilder : IBotBuilder
-	{
-	}
+    public class BotBuilder : IBotBuilder
+    {
+        public void BuildPolygonBot(IBot bot, string botsSkinName)
+        {
+            throw new System.NotImplementedException();
+        }
+    }
 }

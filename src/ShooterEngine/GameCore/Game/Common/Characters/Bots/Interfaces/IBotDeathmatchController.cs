@@ -2,5 +2,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces
 {
     public interface IBotDeathmatchController
     {
+        void Dispose();
+        void Initialization();
     }
 }

@@ -1,6 +1,7 @@
 namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces
 {
-	public interface IBotNamesProvider
-	{
-	}
+    public interface IBotNamesProvider
+    {
+        void LoadData(string v);
+    }
 }

@@ -1,6 +1,8 @@
 namespace ShooterEngine.GameCore.Game.Common.Characters.CharacterEvents.Interfaces
 {
-	public interface ICharacterEvents
-	{
-	}
+    public interface ICharacterEvents
+    {
+        void Dispose();
+        void Initialize();
+    }
 }

@@ -1,6 +1,9 @@
+using System;
+
 namespace ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces
 {
     public interface IPlayerFactory
     {
+        IPlayer CreatePlayer(string nickname, bool isLocal);
     }
 }

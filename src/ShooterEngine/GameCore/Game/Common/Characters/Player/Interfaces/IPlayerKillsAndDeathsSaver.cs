@@ -1,6 +1,8 @@
 namespace ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces
 {
-	public interface IPlayerKillsAndDeathsSaver
-	{
-	}
+    public interface IPlayerKillsAndDeathsSaver
+    {
+        void Build(object playerCharacter);
+        void Dispose();
+    }
 }

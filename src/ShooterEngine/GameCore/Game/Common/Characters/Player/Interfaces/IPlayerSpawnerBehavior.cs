@@ -1,6 +1,11 @@
+using System;
+
 namespace ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces
 {
     public interface IPlayerSpawnerBehavior
     {
+        void SpawnPlayer(IPlayer player, SpawnPointInfo spawnPoint, bool invulnerability);
+        void SpawnPlayerAirdrop(IPlayer player, SpawnPointInfo spawnPoint);
+        void SpawnPlayerWithFade(IPlayer player, SpawnPointInfo spawnPoint, bool invulnerability);
     }
 }

@@ -1,6 +1,7 @@
 namespace ShooterEngine.GameCore.Game.Common.Inventory.AidKits.Interfaces
 {
-	public interface IAidKitsDataProvider
-	{
-	}
+    public interface IAidKitsDataProvider
+    {
+        void LoadData(string v);
+    }
 }

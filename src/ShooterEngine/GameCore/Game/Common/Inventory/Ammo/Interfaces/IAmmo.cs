@@ -1,6 +1,7 @@
 namespace ShooterEngine.GameCore.Game.Common.Inventory.Ammo.Interfaces
 {
-	public interface IAmmo
-	{
-	}
+    public interface IAmmo
+    {
+        object Data { get; set; }
+    }
 }

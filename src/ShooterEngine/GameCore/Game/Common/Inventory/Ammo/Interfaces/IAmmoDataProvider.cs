@@ -1,6 +1,7 @@
 namespace ShooterEngine.GameCore.Game.Common.Inventory.Ammo.Interfaces
 {
-	public interface IAmmoDataProvider
-	{
-	}
+    public interface IAmmoDataProvider
+    {
+        void LoadData(string v);
+    }
 }

@@ -1,6 +1,8 @@
 namespace ShooterEngine.GameCore.Game.Common.Inventory.Armor.Interfaces
 {
-	public interface IArmorController
-	{
-	}
+    public interface IArmorController
+    {
+        void Dispose();
+        void Initialize(object playerCharacter);
+    }
 }

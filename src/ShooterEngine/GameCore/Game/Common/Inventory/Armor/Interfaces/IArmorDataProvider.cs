@@ -1,6 +1,7 @@
 namespace ShooterEngine.GameCore.Game.Common.Inventory.Armor.Interfaces
 {
-	public interface IArmorDataProvider
-	{
-	}
+    public interface IArmorDataProvider
+    {
+        void LoadData(string v);
+    }
 }

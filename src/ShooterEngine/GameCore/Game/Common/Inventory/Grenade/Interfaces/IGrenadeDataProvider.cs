@@ -1,6 +1,7 @@
 namespace ShooterEngine.GameCore.Game.Common.Inventory.Grenade.Interfaces
 {
-	public interface IGrenadeDataProvider
-	{
-	}
+    public interface IGrenadeDataProvider
+    {
+        void LoadData(string v);
+    }
 }

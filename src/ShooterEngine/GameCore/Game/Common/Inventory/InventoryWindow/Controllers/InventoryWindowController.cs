@@ -2,7 +2,21 @@ using ShooterEngine.GameCore.Game.Common.Inventory.InventoryWindow.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.Inventory.InventoryWindow.Controllers
 {
-	public class InventoryWindowController : IInventoryWindow
-	{
-	}
+    public class InventoryWindowController : IInventoryWindow
+    {
+        public void Dispose()
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public void Initialize(object inventory)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public void SetInventoryButtonState(bool v)
+        {
+            throw new System.NotImplementedException();
+        }
+    }
 }

@@ -2,7 +2,11 @@ using ShooterEngine.GameCore.Game.Common.Inventory.Structure.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.Inventory.Structure.Implementations
 {
-	public class InventoryFactory : IInventoryFactory
-	{
-	}
+    public class InventoryFactory : IInventoryFactory
+    {
+        public IInventory CreateEmptyInventory()
+        {
+            throw new System.NotImplementedException();
+        }
+    }
 }

@@ -2,5 +2,6 @@ namespace ShooterEngine.GameCore.Game.Common.Inventory.Structure.Interfaces
 {
     public interface IInventory
     {
+        void Dispose();
     }
 }

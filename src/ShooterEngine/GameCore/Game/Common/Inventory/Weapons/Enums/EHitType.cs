@@ -2,5 +2,6 @@ namespace ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Enums
 {
     public enum EHitType
     {
+        Normal
     }
 }

@@ -2,7 +2,11 @@ using ShooterEngine.GameCore.Game.Common.Map.FullScreen.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.Map.FullScreen.Controllers
 {
-	public class FullScreenMapController : IFullScreenMap
-	{
-	}
+    public class FullScreenMapController : IFullScreenMap
+    {
+        public void Dispose()
+        {
+            throw new System.NotImplementedException();
+        }
+    }
 }

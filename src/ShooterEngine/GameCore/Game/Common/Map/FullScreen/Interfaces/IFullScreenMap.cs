@@ -1,6 +1,7 @@
 namespace ShooterEngine.GameCore.Game.Common.Map.FullScreen.Interfaces
 {
-	public interface IFullScreenMap
-	{
-	}
+    public interface IFullScreenMap
+    {
+        void Dispose();
+    }
 }

@@ -1,6 +1,7 @@
 namespace ShooterEngine.GameCore.Game.Common.SpawnPoints.Containers.Interfaces
 {
-	public interface ISpawnPointProvidersContainer
-	{
-	}
+    public interface ISpawnPointProvidersContainer
+    {
+        void Initialize();
+    }
 }

@@ -1,6 +1,13 @@
+using System;
+
 namespace ShooterEngine.GameCore.Game.Survival.Landing.Airplane.Interfaces
 {
     public interface IAirplaneController
     {
+        Action<bool> OnJumpArea { get; set; }
+        object AirplaneCameraController { get; set; }
+
+        void Dispose();
+        object GetJumpPoint();
     }
 }

@@ -1,6 +1,8 @@
 namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.BotManagerUi.Interfaces
 {
-	public interface IBotManagerUi
-	{
-	}
+    public interface IBotManagerUi
+    {
+        void Dispose();
+        void Initialization();
+    }
 }

@@ -2,7 +2,11 @@ using ShooterEngine.GameCore.Game.Common.Characters.Bots.BotsDispersionDataProvi
 
 namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.BotsDispersionDataProvider.Implementations
 {
-	public class BotsDispersionDataProvider : IBotsDispersionDataProvider
-	{
-	}
+    public class BotsDispersionDataProvider : IBotsDispersionDataProvider
+    {
+        public void LoadData(string v)
+        {
+            throw new System.NotImplementedException();
+        }
+    }
 }

@@ -1,6 +1,7 @@
 namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.BotsDispersionDataProvider.Interfaces
 {
-	public interface IBotsDispersionDataProvider
-	{
-	}
+    public interface IBotsDispersionDataProvider
+    {
+        void LoadData(string v);
+    }
 }

@@ -1,6 +1,8 @@
 namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Sync.Interfaces
 {
-	public interface IBotSyncReceiver
-	{
-	}
+    public interface IBotSyncReceiver
+    {
+        void BindReceiveEvents();
+        void Dispose();
+    }
 }

@@ -1,6 +1,8 @@
 namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Sync.Interfaces
 {
-	public interface IBotSyncSender
-	{
-	}
+    public interface IBotSyncSender
+    {
+        void BindSendEvents();
+        void Dispose();
+    }
 }

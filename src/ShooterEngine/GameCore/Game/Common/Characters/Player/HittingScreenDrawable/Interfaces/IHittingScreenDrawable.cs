@@ -2,5 +2,6 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Player.HittingScreenDraw
 {
     public interface IHittingScreenDrawable
     {
+        void Hit();
     }
 }

@@ -1,6 +1,11 @@
+using System;
+using UnityEngine;
+
 namespace ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces.Builders
 {
     public interface IPlayerBuilder
     {
+        IPlayer BuildLocalPlayer(string nickname, GameObject playerView);
+        void Initialization();
     }
 }

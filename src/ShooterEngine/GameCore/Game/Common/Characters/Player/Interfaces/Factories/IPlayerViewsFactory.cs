@@ -1,6 +1,7 @@
 namespace ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces.Factories
 {
-	public interface IPlayerViewsFactory
-	{
-	}
+    public interface IPlayerViewsFactory
+    {
+        object CreateLocalViewNetwork(object skinName);
+    }
 }

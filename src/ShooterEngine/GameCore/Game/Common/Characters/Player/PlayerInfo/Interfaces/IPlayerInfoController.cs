@@ -2,5 +2,8 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Player.PlayerInfo.Interf
 {
     public interface IPlayerInfoController
     {
+        void CustomUpdate(float deltaTime);
+        void Dispose();
+        void Initialization(object model, object statisticContainer);
     }
 }

@@ -1,6 +1,9 @@
+using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
+
 namespace ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Weapon.Interfaces
 {
     public interface IWeaponFactory
     {
+        object CreateWeapon(string defaultWeaponName, IPlayer player);
     }
 }

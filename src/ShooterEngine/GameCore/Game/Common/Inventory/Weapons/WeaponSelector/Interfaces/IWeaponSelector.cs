@@ -1,6 +1,7 @@
 namespace ShooterEngine.GameCore.Game.Common.Inventory.Weapons.WeaponSelector.Interfaces
 {
-	public interface IWeaponSelector
-	{
-	}
+    public interface IWeaponSelector
+    {
+        void Dispose();
+    }
 }

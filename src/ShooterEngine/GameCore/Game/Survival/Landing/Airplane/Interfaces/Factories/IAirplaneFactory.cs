@@ -1,6 +1,7 @@
 namespace ShooterEngine.GameCore.Game.Survival.Landing.Airplane.Interfaces.Factories
 {
-	public interface IAirplaneFactory
-	{
-	}
+    public interface IAirplaneFactory
+    {
+        IAirplaneController CreateAirplane(string startAirplanePoint, string finishAirplanePoint);
+    }
 }

@@ -2,7 +2,11 @@ using ShooterEngine.GameCore.Game.Survival.Landing.Parachute.Interfaces.Factorie
 
 namespace ShooterEngine.GameCore.Game.Survival.Landing.Parachute.Controllers.Factories
 {
-	public class ParachuteFactory : IParachuteFactory
-	{
-	}
+    public class ParachuteFactory : IParachuteFactory
+    {
+        public object CreateParachute(object player)
+        {
+            throw new System.NotImplementedException();
+        }
+    }
 }

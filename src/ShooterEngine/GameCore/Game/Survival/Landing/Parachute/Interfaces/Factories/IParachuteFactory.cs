@@ -1,6 +1,7 @@
 namespace ShooterEngine.GameCore.Game.Survival.Landing.Parachute.Interfaces.Factories
 {
-	public interface IParachuteFactory
-	{
-	}
+    public interface IParachuteFactory
+    {
+        object CreateParachute(object player);
+    }
 }
