@@ -2,5 +2,6 @@ namespace Engine.Extensions.Unity.Interfaces
 {
     public interface IUpdatable
     {
+        void CustomUpdate(float deltaTime);
     }
 }

@@ -1,8 +1,11 @@
+using ShooterEngine.General.ScreenFade.Enums;
+using Engine.LBV.Interfaces;
+using Engine.Extensions.Unity.Interfaces;
 using System;
 
 namespace ShooterEngine.General.ScreenFade.Interfaces
 {
-    public interface IScreenFadeController
+    public interface IScreenFadeController : IUpdatable, ILogic<EScreenFadeLogicUnit>
     {
         void BeginFastFade(Action value, bool v);
         void FinishFastFade(object value);

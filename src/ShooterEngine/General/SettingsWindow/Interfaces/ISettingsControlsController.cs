@@ -1,8 +1,10 @@
+using ShooterEngine.General.SettingsWindow.Enums;
+using Engine.LBV.Interfaces;
 using ShooterEngine.GameCore.Lobby.Enums;
 
 namespace ShooterEngine.General.SettingsWindow.Interfaces
 {
-    public interface ISettingsControlsController<T>
+    public interface ISettingsControlsController<T> : ILogic<ESettingsControlsLogicUnit>
     {
         void SetFsmStates(ELobbyWindowType settingsControlls, ELobbyWindowType settingsGeneral, ELobbyWindowType mainMenu);
     }

@@ -1,8 +1,10 @@
+using ShooterEngine.General.SettingsWindow.Enums;
+using Engine.LBV.Interfaces;
 using ShooterEngine.GameCore.Lobby.Enums;
 
 namespace ShooterEngine.General.SettingsWindow.Interfaces
 {
-    public interface ISettingsGeneralController<T>
+    public interface ISettingsGeneralController<T> : ILogic<ESettingsGeneralLogicUnit>
     {
         void Initialize();
         void SetFsmStates(ELobbyWindowType settingsGeneral, ELobbyWindowType mainMenu);

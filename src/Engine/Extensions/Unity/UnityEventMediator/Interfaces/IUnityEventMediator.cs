@@ -1,13 +1,13 @@
-using Engine.Extensions.Unity.Interfaces;
+using System;
 
 namespace Engine.Extensions.Unity.UnityEventMediator.Interfaces
 {
     public interface IUnityEventMediator
     {
-        int OnUpdate { get; set; }
+        event Action<float> OnUpdate;
 
         void Dispose();
-        void Register(IUpdatable autoConnector);
-        void UnRegister(IUpdatable updatable);
+        void Register(object listener);
+        void UnRegister(object listener);
     }
 }

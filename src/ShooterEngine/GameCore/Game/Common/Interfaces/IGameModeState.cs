@@ -1,6 +1,7 @@
+using Engine.Extensions.Unity.Interfaces;
 namespace ShooterEngine.GameCore.Game.Common.Interfaces
 {
-    public interface IGameModeState
+    public interface IGameModeState : IUpdatable
     {
         void Dispose();
     }

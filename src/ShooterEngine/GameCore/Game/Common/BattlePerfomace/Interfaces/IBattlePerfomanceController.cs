@@ -1,6 +1,7 @@
+using Engine.Extensions.Unity.Interfaces;
 namespace ShooterEngine.GameCore.Game.Common.BattlePerfomace.Interfaces
 {
-    public interface IBattlePerfomanceController
+    public interface IBattlePerfomanceController : IUpdatable
     {
         void StartPerfomanceCounting();
     }

@@ -1,9 +1,11 @@
+using ShooterEngine.GameCore.Game.Common.BattleResults.Enums;
+using Engine.LBV.Interfaces;
 using System;
 using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.BattleResults.Interfaces
 {
-    public interface IBattleResultsController
+    public interface IBattleResultsController : ILogic<EBattleResultsLogicUnit>
     {
         event Action OnClose;
         event Action OnOpen;

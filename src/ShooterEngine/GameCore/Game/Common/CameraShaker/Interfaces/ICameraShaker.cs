@@ -1,6 +1,8 @@
+using ShooterEngine.GameCore.Game.Common.CameraShaker.Enums;
+using Engine.LBV.Interfaces;
 namespace ShooterEngine.GameCore.Game.Common.CameraShaker.Interfaces
 {
-	public interface ICameraShaker
+	public interface ICameraShaker : ILogic<ECameraShakerLogicUnit>
 	{
 	}
 }

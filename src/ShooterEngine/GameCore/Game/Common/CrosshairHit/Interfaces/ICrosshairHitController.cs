@@ -1,6 +1,7 @@
+using Engine.Extensions.Unity.Interfaces;
 namespace ShooterEngine.GameCore.Game.Common.CrosshairHit.Interfaces
 {
-    public interface ICrosshairHitController
+    public interface ICrosshairHitController : IUpdatable
     {
         void Inititalize();
     }

@@ -1,6 +1,8 @@
+using ShooterEngine.GameCore.Game.Common.DamageIndicator.Enums;
+using Engine.LBV.Interfaces;
 namespace ShooterEngine.GameCore.Game.Common.DamageIndicator.Controllers
 {
-    public interface IDamageIndicator
+    public interface IDamageIndicator : ILogic<EDamageIndicatorLogicUnit>
     {
         void Initialize(object playerCharacter);
     }

@@ -1,6 +1,9 @@
+using ShooterEngine.GameCore.Game.Common.FollowingCamera.Enums;
+using Engine.Extensions.Unity.Interfaces;
+using Engine.LBV.Interfaces;
 namespace ShooterEngine.GameCore.Game.Common.FollowingCamera.Interfaces
 {
-	public interface IFollowingCamera
+	public interface IFollowingCamera : ILogic<EFollowingCamera>, IUpdatable
 	{
 	}
 }

@@ -1,9 +1,11 @@
+using ShooterEngine.GameCore.Game.Common.GameRound.Enums;
+using Engine.LBV.Interfaces;
 using System;
 using ShooterEngine.General.Enums;
 
 namespace ShooterEngine.GameCore.Game.Common.GameRound.Interfaces
 {
-    public interface IGameRoundController
+    public interface IGameRoundController : ILogic<EGameRoundLogicUnit>
     {
         bool RoundInProgress { get; }
         void CustomUpdate(float deltaTime);

@@ -1,8 +1,10 @@
+using ShooterEngine.GameCore.Game.Common.GameRound.Enums;
+using Engine.LBV.Interfaces;
 using System;
 
 namespace ShooterEngine.GameCore.Game.Common.GameRound.Interfaces
 {
-    public interface IGameRoundLandingAreaController
+    public interface IGameRoundLandingAreaController : ILogic<EGameRoundLandingAreaLogicUnit>
     {
         void CustomUpdate(float deltaTime);
         bool RoundInProgress { get; }

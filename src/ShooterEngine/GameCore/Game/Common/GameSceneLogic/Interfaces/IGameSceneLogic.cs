@@ -1,8 +1,10 @@
+using ShooterEngine.GameCore.Game.Common.GameSceneLogic.Enums;
+using Engine.LBV.Interfaces;
 using System;
 
 namespace ShooterEngine.GameCore.Game.Common.GameSceneLogic.Interfaces
 {
-    public interface IGameSceneLogic
+    public interface IGameSceneLogic : ILogic<EGameSceneLogicUnit>
     {
         event Action OnExit;
 

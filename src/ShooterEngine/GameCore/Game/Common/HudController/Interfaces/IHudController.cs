@@ -1,9 +1,10 @@
+using Engine.LBV.Interfaces;
 using System;
 using ShooterEngine.GameCore.Game.Common.HudController.Enums;
 
 namespace ShooterEngine.GameCore.Game.Common.HudController.Interfaces
 {
-    public interface IHudController
+    public interface IHudController : ILogic<EHudControllerLogicUnit>
     {
         void ActivateHudRoot();
         void DeactivateHudRoot();

@@ -1,9 +1,10 @@
+using Engine.LBV.Interfaces;
 using System;
 using ShooterEngine.GameCore.Game.Common.InputController.Enums;
 
 namespace ShooterEngine.GameCore.Game.Common.InputController.Interfaces
 {
-    public interface IInputController
+    public interface IInputController : ILogic<EInputLogicUnit>
     {
         void Dispose();
         void SetCursorLockState(bool v);

@@ -1,6 +1,8 @@
+using ShooterEngine.GameCore.Game.Common.PlayersTable.Enums;
+using Engine.LBV.Interfaces;
 namespace ShooterEngine.GameCore.Game.Common.PlayersTable.Interfaces
 {
-    public interface IPlayersTableController
+    public interface IPlayersTableController : ILogic<EPlayersTableLogicUnit>
     {
         void Dispose();
     }

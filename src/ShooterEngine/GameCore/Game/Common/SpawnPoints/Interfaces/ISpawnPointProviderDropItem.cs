@@ -1,6 +1,8 @@
+using ShooterEngine.GameCore.Game.Common.SpawnPoints.Enums;
+using Engine.LBV.Interfaces;
 namespace ShooterEngine.GameCore.Game.Common.SpawnPoints.Interfaces
 {
-	public interface ISpawnPointProviderDropItem
+	public interface ISpawnPointProviderDropItem : ILogic<ESpawnPointProviderDropItemLogicUnit>
 	{
 	}
 }

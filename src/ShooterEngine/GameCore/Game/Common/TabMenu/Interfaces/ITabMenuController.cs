@@ -1,6 +1,8 @@
+using ShooterEngine.GameCore.Game.Common.TabMenu.Enums;
+using Engine.LBV.Interfaces;
 namespace ShooterEngine.GameCore.Game.Common.TabMenu.Interfaces
 {
-	public interface ITabMenuController
+	public interface ITabMenuController : ILogic<ETabMenuLogicUnit>
 	{
 	}
 }

@@ -1,6 +1,8 @@
+using ShooterEngine.GameCore.Game.Common.WalkingCamera.Enums;
+using Engine.LBV.Interfaces;
 namespace ShooterEngine.GameCore.Game.Common.WalkingCamera.Interfaces
 {
-	public interface ISpawnPointProviderWalkingCamera
+	public interface ISpawnPointProviderWalkingCamera : ILogic<ESpawnPointProviderWalkingCameraLogicUnit>
 	{
 	}
 }

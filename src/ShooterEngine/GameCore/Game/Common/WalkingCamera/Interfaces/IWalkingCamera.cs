@@ -1,6 +1,9 @@
+using ShooterEngine.GameCore.Game.Common.WalkingCamera.Enums;
+using Engine.LBV.Interfaces;
+using Engine.Extensions.Unity.Interfaces;
 namespace ShooterEngine.GameCore.Game.Common.WalkingCamera.Interfaces
 {
-    public interface IWalkingCamera
+    public interface IWalkingCamera : IUpdatable, ILogic<EWalkingCameraLogicUnit>
     {
     }
 }

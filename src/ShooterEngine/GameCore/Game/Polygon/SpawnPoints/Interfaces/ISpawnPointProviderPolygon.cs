@@ -1,8 +1,10 @@
+using ShooterEngine.GameCore.Game.Polygon.SpawnPoints.Enums;
+using Engine.LBV.Interfaces;
 using System.Collections.Generic;
 
 namespace ShooterEngine.GameCore.Game.Polygon.SpawnPoints.Interfaces
 {
-    public interface ISpawnPointProviderPolygon
+    public interface ISpawnPointProviderPolygon : ILogic<ESpawnPointProviderPolygonLogicUnit>
     {
         object GetAllStandPoints();
         IList<IList<KeyValuePair<SpawnPointInfo, SpawnPointInfo>>> GetAllWayPointsGroups();

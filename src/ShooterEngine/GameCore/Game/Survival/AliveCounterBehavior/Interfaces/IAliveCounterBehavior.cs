@@ -1,6 +1,7 @@
+using Engine.Extensions.Unity.Interfaces;
 namespace ShooterEngine.GameCore.Game.Survival.AliveCounterBehavior.Interfaces
 {
-    public interface IAliveCounterBehavior
+    public interface IAliveCounterBehavior : IUpdatable
     {
         int CurrentAlive { get; set; }
 

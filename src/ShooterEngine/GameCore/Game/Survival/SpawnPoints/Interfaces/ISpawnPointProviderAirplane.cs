@@ -1,6 +1,8 @@
+using ShooterEngine.GameCore.Game.Survival.SpawnPoints.Enums;
+using Engine.LBV.Interfaces;
 namespace ShooterEngine.GameCore.Game.Survival.SpawnPoints.Interfaces
 {
-    public interface ISpawnPointProviderAirplane
+    public interface ISpawnPointProviderAirplane : ILogic<ESpawnPointProviderAirplaneLogicUnit>
     {
         object GetFarAirplaneSpawnPoint(object position);
         object GetRandomAirplaneSpawnPoint();

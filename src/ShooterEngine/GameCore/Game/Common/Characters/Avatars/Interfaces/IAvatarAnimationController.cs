@@ -1,8 +1,9 @@
+using Engine.Extensions.Unity.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Avatars.Enums;
 
 namespace ShooterEngine.GameCore.Game.Common.Characters.Avatars.Interfaces
 {
-    public interface IAvatarAnimationController
+    public interface IAvatarAnimationController : IUpdatable
     {
         void OnWeaponChange();
         void SetAnimationState(EAnimationType die, bool v);

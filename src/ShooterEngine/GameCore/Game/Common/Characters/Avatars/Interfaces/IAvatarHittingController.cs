@@ -1,8 +1,9 @@
+using Engine.Extensions.Unity.Interfaces;
 using System;
 
 namespace ShooterEngine.GameCore.Game.Common.Characters.Avatars.Interfaces
 {
-    public interface IAvatarHittingController
+    public interface IAvatarHittingController : IUpdatable
     {
         bool IsInvulnerability { get; set; }
         Action OnTouchGround { get; set; }

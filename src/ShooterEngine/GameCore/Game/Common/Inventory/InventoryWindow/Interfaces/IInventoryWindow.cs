@@ -1,6 +1,8 @@
+using ShooterEngine.GameCore.Game.Common.Inventory.InventoryWindow.Enums;
+using Engine.LBV.Interfaces;
 namespace ShooterEngine.GameCore.Game.Common.Inventory.InventoryWindow.Interfaces
 {
-    public interface IInventoryWindow
+    public interface IInventoryWindow : ILogic<EInventoryWindowLogicUnit>
     {
         void Dispose();
         void Initialize(object inventory);

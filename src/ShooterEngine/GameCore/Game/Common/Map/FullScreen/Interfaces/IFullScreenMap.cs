@@ -1,6 +1,9 @@
+using ShooterEngine.GameCore.Game.Common.Map.FullScreen.Enums;
+using Engine.LBV.Interfaces;
+using Engine.Extensions.Unity.Interfaces;
 namespace ShooterEngine.GameCore.Game.Common.Map.FullScreen.Interfaces
 {
-    public interface IFullScreenMap
+    public interface IFullScreenMap : IUpdatable, ILogic<EFullScreenMapLogicUnit>
     {
         void Dispose();
     }

@@ -1,6 +1,8 @@
+using ShooterEngine.GameCore.Game.Common.Characters.Bots.BotManagerUi.Enums;
+using Engine.LBV.Interfaces;
 namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.BotManagerUi.Interfaces
 {
-    public interface IBotManagerUi
+    public interface IBotManagerUi : ILogic<EBotManagerUiLogicUnit>
     {
         void Dispose();
         void Initialization();

@@ -1,6 +1,7 @@
+using Engine.Extensions.Unity.Interfaces;
 namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Sync.Interfaces
 {
-    public interface IBotSyncSender
+    public interface IBotSyncSender : IUpdatable
     {
         void BindSendEvents();
         void Dispose();

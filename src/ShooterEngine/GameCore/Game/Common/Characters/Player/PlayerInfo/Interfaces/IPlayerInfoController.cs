@@ -1,6 +1,8 @@
+using ShooterEngine.GameCore.Game.Common.Characters.Player.PlayerInfo.Enums;
+using Engine.LBV.Interfaces;
 namespace ShooterEngine.GameCore.Game.Common.Characters.Player.PlayerInfo.Interfaces
 {
-    public interface IPlayerInfoController
+    public interface IPlayerInfoController : ILogic<EPlayerInfoLogicUnit>
     {
         void CustomUpdate(float deltaTime);
         void Dispose();
