@@ -1,10 +1,17 @@
 using System;
+using Engine.LBV.Interfaces;
+using ShooterEngine.General.MessageBox.Enums;
 using ShooterEngine.General.MessageBox.Interfaces;
 
 namespace ShooterEngine.General.MessageBox.Controllers
 {
     public class MessageBoxController : IMessageBox
     {
+        public void BinderInitialize(IBinder<EMessageBoxLogicUnit> binder)
+        {
+            throw new NotImplementedException();
+        }
+
         public void Close()
         {
             throw new NotImplementedException();

@@ -1,4 +1,6 @@
 using System;
+using Engine.LBV.Interfaces;
+using ShooterEngine.General.ScreenFade.Enums;
 using ShooterEngine.General.ScreenFade.Interfaces;
 
 namespace ShooterEngine.General.ScreenFade.Controllers
@@ -6,6 +8,16 @@ namespace ShooterEngine.General.ScreenFade.Controllers
     public class ScreenFadeController : IScreenFadeController
     {
         public void BeginFastFade(Action value, bool v)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void BinderInitialize(IBinder<EScreenFadeLogicUnit> binder)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void CustomUpdate(float deltaTime)
         {
             throw new NotImplementedException();
         }

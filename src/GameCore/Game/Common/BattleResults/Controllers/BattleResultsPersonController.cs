@@ -1,3 +1,5 @@
+using Engine.LBV.Interfaces;
+using ShooterEngine.GameCore.Game.Common.BattleResults.Enums;
 using ShooterEngine.GameCore.Game.Common.BattleResults.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
 
@@ -5,6 +7,11 @@ namespace GameCore.Game.Common.BattleResults.Controllers
 {
     public class BattleResultsPersonController : IBattleResultsPerson
     {
+        public void BinderInitialize(IBinder<EBattleResultsPersonLogicUnit> binder)
+        {
+            throw new System.NotImplementedException();
+        }
+
         public void Close()
         {
             throw new System.NotImplementedException();

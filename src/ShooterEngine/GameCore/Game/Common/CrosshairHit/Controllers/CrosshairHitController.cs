@@ -4,6 +4,11 @@ namespace ShooterEngine.GameCore.Game.Common.CrosshairHit.Controllers
 {
     public class CrosshairHitController : ICrosshairHitController
     {
+        public void CustomUpdate(float deltaTime)
+        {
+            throw new System.NotImplementedException();
+        }
+
         public void Inititalize()
         {
             throw new System.NotImplementedException();

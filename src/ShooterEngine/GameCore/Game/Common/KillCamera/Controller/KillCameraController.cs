@@ -1,10 +1,17 @@
 using System;
+using Engine.LBV.Interfaces;
+using ShooterEngine.GameCore.Game.Common.KillCamera.Enum;
 using ShooterEngine.GameCore.Game.Common.KillCamera.Interface;
 
 namespace ShooterEngine.GameCore.Game.Common.KillCamera.Controller
 {
     public class KillCameraController : IKillCameraController
     {
+        public void BinderInitialize(IBinder<EKillCameraLogicUnit> binder)
+        {
+            throw new NotImplementedException();
+        }
+
         public void Initialize(object playerCharacter)
         {
             throw new NotImplementedException();

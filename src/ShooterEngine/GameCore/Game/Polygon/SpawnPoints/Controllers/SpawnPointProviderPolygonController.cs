@@ -1,10 +1,17 @@
 using System.Collections.Generic;
+using Engine.LBV.Interfaces;
+using ShooterEngine.GameCore.Game.Polygon.SpawnPoints.Enums;
 using ShooterEngine.GameCore.Game.Polygon.SpawnPoints.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Polygon.SpawnPoints.Controllers
 {
     public class SpawnPointProviderPolygonController : ISpawnPointProviderPolygon
     {
+        public void BinderInitialize(IBinder<ESpawnPointProviderPolygonLogicUnit> binder)
+        {
+            throw new System.NotImplementedException();
+        }
+
         public object GetAllStandPoints()
         {
             throw new System.NotImplementedException();

@@ -6,6 +6,11 @@ namespace ShooterEngine.GameCore.Game.Survival.AliveCounterBehavior.Implementati
     {
         public int CurrentAlive { get => throw new System.NotImplementedException(); set => throw new System.NotImplementedException(); }
 
+        public void CustomUpdate(float deltaTime)
+        {
+            throw new System.NotImplementedException();
+        }
+
         public void Initialize()
         {
             throw new System.NotImplementedException();

@@ -9,6 +9,11 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Sync
             throw new System.NotImplementedException();
         }
 
+        public void CustomUpdate(float deltaTime)
+        {
+            throw new System.NotImplementedException();
+        }
+
         public void Dispose()
         {
             throw new System.NotImplementedException();

@@ -1,3 +1,4 @@
+using ShooterEngine.GameCore.Game.Common.Inventory.Structure.Interfaces;
 using Network.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Avatars.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Containers.Interfaces;
@@ -19,7 +20,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces
         IStatisticContainer StatisticContainer { get; }
         int Id { get; }
         IAvatarHittingController AvatarHittingController { get; }
-        object Inventory { get; set; }
+        IInventory Inventory { get; }
 
         event Action OnDispose;
 

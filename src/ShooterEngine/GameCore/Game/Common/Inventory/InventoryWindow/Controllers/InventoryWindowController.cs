@@ -1,9 +1,16 @@
+using Engine.LBV.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Inventory.InventoryWindow.Enums;
 using ShooterEngine.GameCore.Game.Common.Inventory.InventoryWindow.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.Inventory.InventoryWindow.Controllers
 {
     public class InventoryWindowController : IInventoryWindow
     {
+        public void BinderInitialize(IBinder<EInventoryWindowLogicUnit> binder)
+        {
+            throw new System.NotImplementedException();
+        }
+
         public void Dispose()
         {
             throw new System.NotImplementedException();
