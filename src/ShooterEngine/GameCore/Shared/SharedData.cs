@@ -10,7 +10,7 @@ namespace ShooterEngine.GameCore.Shared
         public int PlayerDangerPublic { get; internal set; }
         public int PlayerDangerInternal { get; internal set; }
         public object SkinName { get; internal set; }
-        public object PlayerNickname { get; internal set; }
+        public string PlayerNickname { get; internal set; }
 
         internal void Save()
         {

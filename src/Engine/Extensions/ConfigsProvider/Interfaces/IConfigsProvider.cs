@@ -1,9 +1,11 @@
+using System;
+
 namespace Engine.Extensions.ConfigsProvider.Interfaces
 {
     public interface IConfigsProvider<T>
     {
-        object GetBooleanValue(EConfigProperty isDebugBuild);
-        object GetFloatValue(EConfigProperty deathAreaStartSize);
+        bool GetBooleanValue(EConfigProperty isDebugBuild);
+        float GetFloatValue(EConfigProperty deathAreaStartSize);
         int GetIntegerValue(EConfigProperty maxCharactersCountInDeathmatch);
     }
 }

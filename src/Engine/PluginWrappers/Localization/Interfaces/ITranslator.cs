@@ -7,6 +7,6 @@ namespace Engine.PluginWrappers.Localization.Interfaces
         Action OnLanguageChange { get; set; }
 
         void Dispose();
-        object Get(string v);
+        string Get(string v);
     }
 }

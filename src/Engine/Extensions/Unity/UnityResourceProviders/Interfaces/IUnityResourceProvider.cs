@@ -1,7 +1,9 @@
+using UnityEngine;
+
 namespace Engine.Extensions.Unity.UnityResourceProviders.Interfaces
 {
     public interface IUnityResourceProvider
     {
-        object LoadAsset<T>(string leaguesJsonPath);
+        UnityEngine.TextAsset LoadAsset<T>(string leaguesJsonPath);
     }
 }

@@ -1,5 +1,7 @@
+using UnityEngine;
+
 public struct SpawnPointInfo
 {
-    public object Position { get; internal set; }
+    public UnityEngine.Vector3 Position { get; internal set; }
     public object Rotation { get; internal set; }
 }

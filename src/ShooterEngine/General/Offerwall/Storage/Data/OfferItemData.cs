@@ -1,10 +1,11 @@
+using ShooterEngine.General.Enums;
 using UnityEngine;
 
 namespace ShooterEngine.General.Offerwall.Storage.Data
 {
     public class OfferItemData
     {
-        public object CurrencyType { get; internal set; }
+        public Enums.ECurrencyType CurrencyType { get; internal set; }
         public object Title { get; internal set; }
         public object Prize { get; internal set; }
         public Sprite Icon { get; internal set; }

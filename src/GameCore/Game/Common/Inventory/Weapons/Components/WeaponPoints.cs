@@ -6,7 +6,7 @@ namespace GameCore.Game.Common.Inventory.Weapons.Components
 {
     public class WeaponPoints : MonoBehaviour
     {
-        internal object GetHands()
+        internal GameObject GetHands()
         {
             throw new NotImplementedException();
         }

@@ -8,6 +8,6 @@ namespace ShooterEngine.GameCore.Game.Survival.Landing.Airplane.Interfaces
         object AirplaneCameraController { get; set; }
 
         void Dispose();
-        object GetJumpPoint();
+        SpawnPointInfo GetJumpPoint();
     }
 }
