@@ -221,6 +221,7 @@ namespace UnityEngine
         public int childCount => children.Count;
         public Transform GetChild(int index) => children[index];
         public Transform Find(string n) => children.FirstOrDefault(c => c.gameObject.name == n);
+        public void SetAsFirstSibling() { var p = _parent; if (p == null) return; p.children.Remove(this); p.children.Insert(0, this); }
         public void SetAsLastSibling() { var p = _parent; if (p == null) return; p.children.Remove(this); p.children.Add(this); }
         public void LookAt(Vector3 worldPosition) => rotation = Quaternion.LookRotation(worldPosition - position);
         public void LookAt(Transform target) => LookAt(target.position);
@@ -228,10 +229,6 @@ namespace UnityEngine
         public void Rotate(float x, float y, float z) => Rotate(new Vector3(x, y, z));
         public IEnumerator GetEnumerator() => children.ToList().GetEnumerator();
 
-        internal void SetAsFirstSibling()
-        {
-            throw new NotImplementedException();
-        }
     }
 
     public class RectTransform : Transform

@@ -2,8 +2,7 @@ namespace Network.Interfaces
 {
     public interface INetworkConnector
     {
-        object RoomName { get; set; }
-
+        string RoomName { get; }
         void Disconnect();
     }
 }

@@ -1,9 +1,11 @@
+using System;
+
 namespace Network.Interfaces
 {
     public interface INetworkDiconnectObserver
     {
         void Dispose();
-        void SetDisconnectByPingEnable(bool v);
-        void SetDisconnectCallback(object disconnect);
+        void SetDisconnectByPingEnable(bool enable);
+        void SetDisconnectCallback(Action disconnect);
     }
 }

@@ -4,8 +4,7 @@ namespace Network.Interfaces
 {
     public interface INetworkEventSystem
     {
-        Action<int> OnPlayerDisconnected { get; set; }
-
+        event Action<int> OnPlayerDisconnected;
         void Dispose();
     }
 }

@@ -4,6 +4,7 @@ namespace Network.Interfaces
 {
     public interface INetworkMatchmaking<T>
     {
-        void JoinOrCreateRoom(object podratPobedIga, int maxPlayersCountInRoom, object gameMode, object value1, int playerDangerInternal, Action<object> value2);
+        /// <summary>Joins a room that passes the lobby filter, or creates one; the callback tells whether the client is in a room.</summary>
+        void JoinOrCreateRoom(string mapKey, int maxPlayersCountInRoom, T gameMode, string sqlFilter, int playerDangerInternal, Action<bool> callback);
     }
 }

@@ -1,14 +1,14 @@
 using System;
-using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
 using UnityEngine;
 
 namespace Network.Interfaces
 {
     public interface INetworkObjectEventProvider
     {
-        Func<object, object, IPlayer> OnNetworkObjectCreated { get; set; }
-        Action<GameObject, int, bool> OnNetworkOjectDestroyed { get; set; }
-
+        /// <summary>A remote player's object appeared: its nickname and view.</summary>
+        event Action<string, GameObject> OnNetworkObjectCreated;
+        /// <summary>A player's object left: its view, network id and whether it was local.</summary>
+        event Action<GameObject, int, bool> OnNetworkOjectDestroyed;
         void Dispose();
     }
 }

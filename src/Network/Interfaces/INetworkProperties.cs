@@ -1,11 +1,12 @@
 namespace Network.Interfaces
 {
+    /// <summary>Properties shared over the network, keyed by name (an enum key stands for its name).</summary>
     public interface INetworkProperties
     {
-        bool LocalPlayerIsMaster { get; set; }
-
+        bool LocalPlayerIsMaster { get; }
+        void ClearProperties();
         void Dispose();
-        string GetProperty(string startAirplanePointPropertyName);
-        void SetProperty(string startAirplanePointPropertyName, object id);
+        object GetProperty(object key);
+        void SetProperty(object key, object value);
     }
 }

@@ -2,6 +2,6 @@ namespace Network.Interfaces
 {
     public interface INetworkRPCController
     {
-        void RPC(string rpcOnPlayerDieName, ERPCTargets all, object[] objects);
+        void RPC(string methodName, ERPCTargets targets, params object[] parameters);
     }
 }

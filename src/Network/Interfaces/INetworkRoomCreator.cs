@@ -4,6 +4,6 @@ namespace Network.Interfaces
 {
     public interface INetworkRoomCreator<T>
     {
-        void CreateJoinRoom(string v, object podratPobedIga, int maxPlayersCountInRoom, object gameMode, int playerDangerInternal, Action<object> value);
+        void CreateJoinRoom(string roomName, string mapKey, int maxPlayersCountInRoom, T gameMode, int playerDangerInternal, Action<bool> callback);
     }
 }

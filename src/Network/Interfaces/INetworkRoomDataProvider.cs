@@ -2,6 +2,6 @@ namespace Network.Interfaces
 {
     public interface INetworkRoomDataProvider<T>
     {
-        object GetGameMode();
+        T GetGameMode();
     }
 }

@@ -2,8 +2,7 @@ namespace Network.Interfaces
 {
     public interface INetworkTimeProvider
     {
-        float NetworkTime { get; set; }
-
+        double NetworkTime { get; }
         void Dispose();
     }
 }

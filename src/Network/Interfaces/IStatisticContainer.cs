@@ -1,12 +1,13 @@
 namespace Network.Interfaces
 {
+    /// <summary>A player's match statistics, kept in the player's network properties.</summary>
     public interface IStatisticContainer
     {
-        int Kills { get; set; }
+        int Kills { get; }
 
         void Dispose();
         void SetInternalDanger(int playerDangerInternal);
-        void SetNetworkPlayerProperties(object networkPlayerProperties);
+        void SetNetworkPlayerProperties(INetworkProperties networkPlayerProperties);
         void SetPublicDanger(int playerDangerPublic);
     }
 }

@@ -1,23 +1,173 @@
 // Stand-in for the Photon Cloud networking service (Network.PhotonCloud): one local client and no
-// server. The connector "connects" at once, rooms live in this process, events and RPCs reach the
-// local client only, and network time is the process clock.
+// server. Rooms live in this process, so the local client is always the master of its room, the
+// room properties are a table in memory, and network time is the process clock.
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using Network.Interfaces;
 using UnityEngine;
 
 namespace Network.PhotonCloud
 {
+    /// <summary>A room of this process: its name, map, mode, size and properties.</summary>
+    public class PhotonRoom
+    {
+        public static readonly List<PhotonRoom> All = new List<PhotonRoom>();
+        public static PhotonRoom Current;
+
+        public string Name;
+        public string MapKey;
+        public object GameMode;
+        public int MaxPlayers;
+        public int PlayersCount;
+        public readonly Dictionary<string, object> Properties = new Dictionary<string, object>();
+    }
+
     public class PhotonService : MonoBehaviour { }
-    public class PhotonConnector : MonoBehaviour { }
-    public class PhotonDiconnectObserver : MonoBehaviour { }
-    public class PhotonRoomsProvider : MonoBehaviour { }
-    public class PhotonObjectEventProvider : MonoBehaviour { }
-    public class PhotonPingProvider : MonoBehaviour { }
-    public class PhotonEventSystem : MonoBehaviour { }
-    public class PhotonRoomProperties : MonoBehaviour { }
-    public class PhotonObjectCreator { }
-    public class PhotonTimeProvider { }
-    public class PhotonRoomCreator<T> : MonoBehaviour { }
-    public class PhotonRoomJoiner<T> : MonoBehaviour { }
-    public class PhotonMatchmaking<T> : MonoBehaviour { }
-    public class PhotonRoomDataProvider<T> { }
+
+    public class PhotonConnector : MonoBehaviour, INetworkConnector
+    {
+        public string RoomName => PhotonRoom.Current?.Name;
+
+        public void Disconnect()
+        {
+            if (PhotonRoom.Current != null && --PhotonRoom.Current.PlayersCount == 0)
+                PhotonRoom.All.Remove(PhotonRoom.Current);
+            PhotonRoom.Current = null;
+        }
+    }
+
+    public class PhotonDiconnectObserver : MonoBehaviour, INetworkDiconnectObserver
+    {
+        public bool DisconnectByPing { get; private set; } = true;
+        public Action DisconnectCallback { get; private set; }
+
+        public void SetDisconnectByPingEnable(bool enable) => DisconnectByPing = enable;
+        public void SetDisconnectCallback(Action disconnect) => DisconnectCallback = disconnect;
+        public void Dispose() => DisconnectCallback = null;
+    }
+
+    public class PhotonRoomsProvider : MonoBehaviour, INetworkRoomsProvider { }
+
+    /// <summary>Only the local player exists, so no remote player object is ever created.</summary>
+    public class PhotonObjectEventProvider : MonoBehaviour, INetworkObjectEventProvider
+    {
+        public event Action<string, GameObject> OnNetworkObjectCreated;
+        public event Action<GameObject, int, bool> OnNetworkOjectDestroyed;
+
+        public void Dispose()
+        {
+            OnNetworkObjectCreated = null;
+            OnNetworkOjectDestroyed = null;
+        }
+    }
+
+    public class PhotonPingProvider : MonoBehaviour, INetworkPingProvider<CloudRegionCode>, IDisposable
+    {
+        public int GetPing() => PhotonNetwork.GetPing();
+        public void Dispose() { }
+    }
+
+    /// <summary>Only the local player exists, so no other player ever disconnects.</summary>
+    public class PhotonEventSystem : MonoBehaviour, INetworkEventSystem
+    {
+        public event Action<int> OnPlayerDisconnected;
+        public void Dispose() => OnPlayerDisconnected = null;
+    }
+
+    /// <summary>The current room's properties; an enum key stands for its name.</summary>
+    public class PhotonRoomProperties : MonoBehaviour, INetworkProperties
+    {
+        public bool LocalPlayerIsMaster => PhotonRoom.Current != null;
+
+        public object GetProperty(object key)
+        {
+            return PhotonRoom.Current != null && PhotonRoom.Current.Properties.TryGetValue(key.ToString(), out var value) ? value : null;
+        }
+
+        public void SetProperty(object key, object value)
+        {
+            PhotonRoom.Current.Properties[key.ToString()] = value;
+        }
+
+        public void ClearProperties() => PhotonRoom.Current?.Properties.Clear();
+        public void Dispose() { }
+    }
+
+    public class PhotonObjectCreator : INetworkObjectCreator { }
+
+    public class PhotonTimeProvider : INetworkTimeProvider
+    {
+        public double NetworkTime => PhotonNetwork.time;
+        public void Dispose() { }
+    }
+
+    public class PhotonRoomCreator<T> : MonoBehaviour, INetworkRoomCreator<T>, IDisposable
+    {
+        /// <summary>Creates the room, or joins it when a room of that name exists and has a free place.</summary>
+        public void CreateJoinRoom(string roomName, string mapKey, int maxPlayersCountInRoom, T gameMode, int playerDangerInternal, Action<bool> callback)
+        {
+            var room = PhotonRoom.All.FirstOrDefault(r => r.Name == roomName);
+            if (room == null)
+            {
+                room = new PhotonRoom { Name = roomName, MapKey = mapKey, GameMode = gameMode, MaxPlayers = maxPlayersCountInRoom };
+                room.Properties["mapKey"] = mapKey;
+                PhotonRoom.All.Add(room);
+            }
+            else if (room.PlayersCount >= room.MaxPlayers)
+            {
+                callback(false);
+                return;
+            }
+
+            room.PlayersCount++;
+            PhotonRoom.Current = room;
+            callback(true);
+        }
+
+        public void Dispose() { }
+    }
+
+    public class PhotonRoomJoiner<T> : MonoBehaviour, INetworkRoomJoiner<T>, IDisposable
+    {
+        /// <summary>Joins an open room of the mode and map; false when there is none.</summary>
+        public bool JoinRandomRoom(string mapKey, T gameMode)
+        {
+            var room = PhotonRoom.All.FirstOrDefault(r => r.MapKey == mapKey && Equals(r.GameMode, gameMode) && r.PlayersCount < r.MaxPlayers);
+            if (room == null)
+                return false;
+            room.PlayersCount++;
+            PhotonRoom.Current = room;
+            return true;
+        }
+
+        public void Dispose() { }
+    }
+
+    public class PhotonMatchmaking<T> : MonoBehaviour, INetworkMatchmaking<T>, IDisposable
+    {
+        private PhotonRoomCreator<T> _roomCreator;
+        private PhotonRoomJoiner<T> _roomJoiner;
+
+        public void SetNetworkRoomCreator(PhotonRoomCreator<T> roomCreator) => _roomCreator = roomCreator;
+        public void SetNetworkRoomJoiner(PhotonRoomJoiner<T> roomJoiner) => _roomJoiner = roomJoiner;
+
+        public void JoinOrCreateRoom(string mapKey, int maxPlayersCountInRoom, T gameMode, string sqlFilter, int playerDangerInternal, Action<bool> callback)
+        {
+            if (_roomJoiner.JoinRandomRoom(mapKey, gameMode))
+            {
+                callback(true);
+                return;
+            }
+
+            _roomCreator.CreateJoinRoom(Guid.NewGuid().ToString("N"), mapKey, maxPlayersCountInRoom, gameMode, playerDangerInternal, callback);
+        }
+
+        public void Dispose() { }
+    }
+
+    public class PhotonRoomDataProvider<T> : INetworkRoomDataProvider<T>
+    {
+        public T GetGameMode() => PhotonRoom.Current != null ? (T)PhotonRoom.Current.GameMode : default;
+    }
 }

@@ -11,6 +11,7 @@ namespace ShooterEngine.GameCore.Shared
         public int PlayerDangerInternal { get; internal set; }
         public object SkinName { get; internal set; }
         public string PlayerNickname { get; internal set; }
+        public string SystemLanguage { get; set; }
 
         internal void Save()
         {

@@ -1,10 +1,11 @@
-using ShooterEngine.GameCore.Lobby.Enums;
-using ShooterEngine.GameCore.Lobby.RoomCreator.Interfaces;
-
 namespace Engine.Extensions.WindowController.Interfaces
 {
+    /// <summary>Keeps the window registered for each window type and which one is open.</summary>
     public interface IWindowController<T>
     {
-        void AddWindow(ELobbyWindowType roomCreatorWindow, IRoomCreatorController roomCreatorController);
+        T OpenedWindow { get; }
+
+        void AddWindow(T windowType, object window);
+        void Open(T windowType);
     }
 }

@@ -1,10 +1,9 @@
-using ShooterEngine.GameCore.Lobby.Enums;
-
 namespace Engine.Extensions.WindowFSM.Interfaces
 {
+    /// <summary>The window state machine: one window state at a time.</summary>
     public interface IWindowFSM<T>
     {
-        void Advance(EGameWindowType nothingWindow);
-        void Initialize(ELobbyWindowType mainMenu);
+        void Advance(T state);
+        void Initialize(T state);
     }
 }

@@ -7,10 +7,9 @@ namespace Engine.PluginWrappers.Advertisings.Interfaces
 {
     public interface IAds
     {
-        bool IsReadyRewarded { get; set; }
-
+        bool IsReadyRewarded { get; }
         void Dispose();
-        void Initialize(GameObject gameObject, IUnityAPI unityAPI, EAdsType video);
-        void ShowRewarded(Action<object> value);
+        void Initialize(GameObject gameObject, IUnityAPI unityAPI, EAdsType adsType);
+        void ShowRewarded(Action<EShowResult> callback);
     }
 }

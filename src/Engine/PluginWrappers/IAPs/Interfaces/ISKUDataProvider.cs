@@ -2,7 +2,7 @@ namespace Engine.PluginWrappers.IAPs.Interfaces
 {
     public interface ISKUDataProvider
     {
-        object GetAllSKU();
+        System.Collections.Generic.IEnumerable<string> GetAllSKU();
         void LoadData(string v);
     }
 }

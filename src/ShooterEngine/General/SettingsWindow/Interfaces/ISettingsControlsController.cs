@@ -6,6 +6,6 @@ namespace ShooterEngine.General.SettingsWindow.Interfaces
 {
     public interface ISettingsControlsController<T> : ILogic<ESettingsControlsLogicUnit>
     {
-        void SetFsmStates(ELobbyWindowType settingsControlls, ELobbyWindowType settingsGeneral, ELobbyWindowType mainMenu);
+        void SetFsmStates(T settingsControlls, T settingsGeneral, T mainMenu);
     }
 }

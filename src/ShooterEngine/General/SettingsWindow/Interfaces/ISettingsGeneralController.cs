@@ -7,6 +7,6 @@ namespace ShooterEngine.General.SettingsWindow.Interfaces
     public interface ISettingsGeneralController<T> : ILogic<ESettingsGeneralLogicUnit>
     {
         void Initialize();
-        void SetFsmStates(ELobbyWindowType settingsGeneral, ELobbyWindowType mainMenu);
+        void SetFsmStates(T settingsGeneral, T mainMenu);
     }
 }

@@ -1,8 +1,17 @@
+using ShooterEngine.General.SettingsWindow.Enums;
+using Engine.LBV.Interfaces;
 using UnityEngine;
 
 namespace ShooterEngine.General.SettingsWindow.Views
 {
-    public class SettingsGeneralView : MonoBehaviour
+    public class SettingsGeneralView : MonoBehaviour, IView<ESettingsGeneralLogicUnit>
     {
+        private IBinder<ESettingsGeneralLogicUnit> _binder;
+
+        public void BinderInitialize(IBinder<ESettingsGeneralLogicUnit> binder)
+        {
+            _binder = binder;
+        }
+
     }
 }

@@ -4,7 +4,8 @@ using ShooterEngine.GameCore.Game.Common.InputController.Interfaces;
 
 namespace ShooterEngine.General.WindowFSM.Controllers
 {
-    public class GameWindowFsm
+    /// <summary>Opens the window of each state; game input is locked while any window is open.</summary>
+    public class GameWindowFsm : IWindowFSM<EGameWindowType>
     {
         private IWindowController<EGameWindowType> windowController;
         private IInputController inputController;
@@ -13,6 +14,17 @@ namespace ShooterEngine.General.WindowFSM.Controllers
         {
             this.windowController = windowController;
             this.inputController = inputController;
+        }
+
+        public void Initialize(EGameWindowType state)
+        {
+            Advance(state);
+        }
+
+        public void Advance(EGameWindowType state)
+        {
+            windowController.Open(state);
+            inputController.SetInputLockState(state != EGameWindowType.NothingWindow);
         }
     }
 }

@@ -1,48 +1,55 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Characters.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage
 {
     public class CharactersStorage : ICharactersStorage
     {
-        public Action<object> OnAddCharacter { get => throw new NotImplementedException(); set => throw new NotImplementedException(); }
-        public object CharactersCount { get => throw new NotImplementedException(); set => throw new NotImplementedException(); }
+        private readonly List<ICharacter> _characters = new List<ICharacter>();
 
-        public void AddCharacter(Player.Controller.Player player)
+        public event Action<ICharacter> OnAddCharacter;
+
+        public int CharactersCount => _characters.Count;
+
+        public void AddCharacter(ICharacter character)
         {
-            throw new NotImplementedException();
+            _characters.Add(character);
+            OnAddCharacter?.Invoke(character);
+        }
+
+        public void RemoveCharacter(ICharacter character)
+        {
+            _characters.Remove(character);
+        }
+
+        public ICharacter GetCharacterById(int id)
+        {
+            return _characters.OfType<IPlayer>().FirstOrDefault(player => player.Id == id);
+        }
+
+        public IEnumerable<ICharacter> GetCharacters()
+        {
+            return _characters.ToArray();
+        }
+
+        public ICharacter GetLocalCharacter()
+        {
+            return _characters.FirstOrDefault(character => character.IsLocal && !character.IsBot);
+        }
+
+        public IEnumerable<IPlayer> GetPlayers()
+        {
+            return _characters.OfType<IPlayer>().ToArray();
         }
 
         public void Dispose()
         {
-            throw new NotImplementedException();
-        }
-
-        public void GetCharacterById(int disconnectedPlayerId)
-        {
-            throw new NotImplementedException();
-        }
-
-        public IEnumerable<object> GetCharacters()
-        {
-            throw new NotImplementedException();
-        }
-
-        public IPlayer GetLocalCharacter()
-        {
-            throw new NotImplementedException();
-        }
-
-        public IEnumerable<object> GetPlayers()
-        {
-            throw new NotImplementedException();
-        }
-
-        public void RemoveCharacter(Player.Controller.Player player)
-        {
-            throw new NotImplementedException();
+            _characters.Clear();
+            OnAddCharacter = null;
         }
     }
 }

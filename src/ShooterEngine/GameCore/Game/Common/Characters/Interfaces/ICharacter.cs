@@ -1,16 +1,27 @@
 using System;
+using ShooterEngine.GameCore.Game.Common.Characters.Avatars.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Characters.Avatars.Views;
+using ShooterEngine.GameCore.Game.Common.Characters.Containers.Interfaces;
 using UnityEngine;
 
 namespace ShooterEngine.GameCore.Game.Common.Characters.Interfaces
 {
+    /// <summary>Anything that lives in a match: the local and remote players and the bots.</summary>
     public interface ICharacter
     {
-        bool IsLocal { get; set; }
-        object AvatarHittingController { get; set; }
-        object WeaponsContainer { get; set; }
-        object Nickname { get; set; }
-        Vector3 Position { get; set; }
-        object Model { get; set; }
-        Action OnDie { get; set; }
+        int Id { get; }
+        bool IsLocal { get; }
+        AvatarTransformPoints AvatarTransformPoints { get; }
+        bool IsBot { get; }
+        IAvatarHittingController AvatarHittingController { get; }
+        IWeaponsContainer WeaponsContainer { get; }
+        string Nickname { get; }
+        Vector3 Position { get; }
+        ICharacterModel Model { get; }
+
+        event Action OnDie;
+
+        void Die();
+        void Dispose();
     }
 }

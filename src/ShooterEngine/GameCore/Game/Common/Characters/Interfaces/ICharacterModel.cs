@@ -4,19 +4,24 @@ using UnityEngine;
 
 namespace ShooterEngine.GameCore.Game.Common.Characters.Interfaces
 {
+    /// <summary>A character's state: health, position and movement.</summary>
     public interface ICharacterModel
     {
-        int Hp { get; set; }
-        string Nickname { get; set; }
-        Vector3 Position { get; set; }
-        float MoveSpeedFactor { get; set; }
-        Action<EHitType, EWeaponType, int, int, int[]> OnDie { get; set; }
-        int MaxHp { get; set; }
+        int Hp { get; }
+        int MaxHp { get; }
+        bool IsLive { get; }
+        string Nickname { get; }
+        Vector3 Position { get; }
+        float MoveSpeedFactor { get; }
+
+        /// <summary>Hit type, weapon type, killer id, weapon id and the ids of the other damage dealers.</summary>
+        event Action<EHitType, EWeaponType, int, int, int[]> OnDie;
 
         void Dispose();
-        void SetHp(int v);
-        void SetMoveDirection(Vector2 zero);
-        void SetMoveSpeedFactor(float v);
-        void SetPosition(object position, bool v);
+        void SetHp(int hp);
+        void SetMoveDirection(Vector2 direction);
+        void SetMoveSpeedFactor(float moveSpeedFactor);
+        void SetPosition(Vector3 position, bool teleport);
+        void TakeDamage(int damage, EHitType hitType, EWeaponType weaponType, int weaponId, int damageOwnerId);
     }
 }

@@ -1,12 +1,28 @@
 using Engine.Extensions.WindowController.Interfaces;
+using Engine.Extensions.WindowFSM.Interfaces;
+using ShooterEngine.GameCore.Game.Common.BattleResults.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.EntitiesBuilders.Builders
 {
+    /// <summary>Registers the game scene's windows and starts with none open.</summary>
     public class WindowControllerBuilder : IWindowControllerBuilder
     {
+        private readonly IWindowController<EGameWindowType> _windowController;
+        private readonly IBattleResultsController _battleResultsController;
+        private readonly IWindowFSM<EGameWindowType> _windowFsm;
+
+        public WindowControllerBuilder(IWindowController<EGameWindowType> windowController,
+            IBattleResultsController battleResultsController, IWindowFSM<EGameWindowType> windowFsm)
+        {
+            _windowController = windowController;
+            _battleResultsController = battleResultsController;
+            _windowFsm = windowFsm;
+        }
+
         public void Build()
         {
-            throw new System.NotImplementedException();
+            _windowController.AddWindow(EGameWindowType.BattleResultsWindow, _battleResultsController);
+            _windowFsm.Initialize(EGameWindowType.NothingWindow);
         }
     }
 }

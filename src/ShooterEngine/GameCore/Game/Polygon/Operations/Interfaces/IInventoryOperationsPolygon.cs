@@ -5,7 +5,7 @@ namespace ShooterEngine.GameCore.Game.Polygon.Operations.Interfaces
 {
     public interface IInventoryOperationsPolygon
     {
-        Action OpenAndCollectDropItems { get; set; }
+        void OpenAndCollectDropItems();
 
         void CustomUpdate(float deltaTime);
         void Dispose();

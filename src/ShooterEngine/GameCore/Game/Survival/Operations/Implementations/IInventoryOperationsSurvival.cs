@@ -4,7 +4,7 @@ namespace ShooterEngine.GameCore.Game.Survival.Operations.Implementations
 {
     public interface IInventoryOperationsSurvival
     {
-        Action OpenAndCollectDropItems { get; set; }
-        Action TryToUseAidKit { get; set; }
+        void OpenAndCollectDropItems();
+        void TryToUseAidKit();
     }
 }

@@ -5,7 +5,7 @@ namespace GameCore.Game.Common.Inventory.Weapons.Weapon.Controllers
 {
     public class WeaponFactory : IWeaponFactory
     {
-        public object CreateWeapon(string defaultWeaponName, IPlayer player)
+        public IWeapon CreateWeapon(string weaponName, IPlayer player)
         {
             throw new System.NotImplementedException();
         }

@@ -1,11 +1,16 @@
+using ShooterEngine.GameCore.Game.Survival.Landing.Parachute.Interfaces;
+
 namespace ShooterEngine.GameCore.Game.Common.Characters.Avatars.Interfaces
 {
+    /// <summary>The parts of a character's avatar, set by the avatars container builder.</summary>
     public interface IAvatarsContainer
     {
         IAvatarAnimationController AvatarAnimationController { get; set; }
         IAvatarHittingController AvatarHittingController { get; set; }
-        object AvatarController { get; set; }
-        object AvatarCameraController { get; set; }
-        object ParachuteController { get; set; }
+        IAvatarController AvatarController { get; set; }
+        IAvatarCameraController AvatarCameraController { get; set; }
+        IParachuteController ParachuteController { get; }
+
+        void SetParachuteController(IParachuteController parachuteController);
     }
 }

@@ -1,19 +1,22 @@
+using System;
 using System.Collections.Generic;
+using ShooterEngine.GameCore.Game.Common.Characters.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage.Interfaces
 {
+    /// <summary>Every character of the match, players and bots, by network id.</summary>
     public interface ICharactersStorage
     {
-        System.Action<object> OnAddCharacter { get; set; }
-        object CharactersCount { get; set; }
+        event Action<ICharacter> OnAddCharacter;
+        int CharactersCount { get; }
 
-        void AddCharacter(Player.Controller.Player player);
+        void AddCharacter(ICharacter character);
         void Dispose();
-        void GetCharacterById(int disconnectedPlayerId);
-        IEnumerable<object> GetCharacters();
-        IPlayer GetLocalCharacter();
-        IEnumerable<object> GetPlayers();
-        void RemoveCharacter(Player.Controller.Player player);
+        ICharacter GetCharacterById(int id);
+        IEnumerable<ICharacter> GetCharacters();
+        ICharacter GetLocalCharacter();
+        IEnumerable<IPlayer> GetPlayers();
+        void RemoveCharacter(ICharacter character);
     }
 }

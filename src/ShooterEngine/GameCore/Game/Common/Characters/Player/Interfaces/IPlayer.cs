@@ -10,22 +10,16 @@ using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces
 {
-    public interface IPlayer
+    public interface IPlayer : ICharacter
     {
-        IWeaponsContainer WeaponsContainer { get; }
-        ICharacterModel Model { get; }
-        AvatarTransformPoints AvatarTransformPoints { get; }
         IAvatarsContainer AvatarsContainer { get; }
         INetworkContainer NetworkContainer { get; }
         IStatisticContainer StatisticContainer { get; }
-        int Id { get; }
-        IAvatarHittingController AvatarHittingController { get; }
         IInventory Inventory { get; }
 
         event Action OnDispose;
 
         IPlayer Build(ICharactersStorage charactersStorage);
-        void Die();
         void SetAvatarTransformPoints(AvatarTransformPoints avatarTransformPoints);
         void SetCameraControllerType(ECameraControllerType cameraControllerType);
         void Spawn();

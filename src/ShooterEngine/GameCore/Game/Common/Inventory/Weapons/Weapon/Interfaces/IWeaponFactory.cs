@@ -4,6 +4,6 @@ namespace ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Weapon.Interfaces
 {
     public interface IWeaponFactory
     {
-        object CreateWeapon(string defaultWeaponName, IPlayer player);
+        IWeapon CreateWeapon(string weaponName, IPlayer player);
     }
 }

@@ -1,7 +1,9 @@
+using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
+
 namespace ShooterEngine.GameCore.Game.Survival.Landing.Parachute.Interfaces.Factories
 {
     public interface IParachuteFactory
     {
-        object CreateParachute(object player);
+        IParachuteController CreateParachute(IPlayer player);
     }
 }

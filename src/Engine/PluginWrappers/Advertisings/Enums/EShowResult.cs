@@ -1,0 +1,9 @@
+namespace Engine.PluginWrappers.Advertisings.Enums
+{
+	public enum EShowResult
+	{
+		Failed,
+		Skipped,
+		Finished
+	}
+}

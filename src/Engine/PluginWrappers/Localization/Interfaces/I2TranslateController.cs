@@ -1,7 +1,0 @@
-namespace Engine.PluginWrappers.Localization.Interfaces
-{
-    public interface I2TranslateController
-    {
-        void Initialize();
-    }
-}

@@ -1,0 +1,9 @@
+namespace Network.Enums
+{
+    public enum ENetworkRoomProperty
+    {
+        roomRoundStartTime,
+        roomLandingAreaStartTime,
+        C4
+    }
+}

@@ -1,0 +1,7 @@
+namespace ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Weapon.Interfaces
+{
+    public interface IAimBehavior
+    {
+        void StopAim();
+    }
+}

@@ -1,0 +1,7 @@
+namespace ShooterEngine.GameCore.Game.Survival.Landing.Parachute.Interfaces
+{
+    public interface IParachuteController
+    {
+        void InitializeAirdrop();
+    }
+}
