@@ -4,6 +4,6 @@ namespace Network.Interfaces
 {
     public interface IWalkingCameraBuilder
     {
-        void Build(IPlayer localPlayer, object spawnPoint);
+        void Build(IPlayer localPlayer, SpawnPointInfo spawnPoint, System.Action onComplete = null);
     }
 }

@@ -1,3 +1,4 @@
+using Engine.PluginWrappers.Advertisings.Enums;
 using System;
 using General.Enums;
 using ShooterEngine.GameCore.Game.Common.BattlePerfomace.Interfaces;
@@ -10,7 +11,7 @@ namespace ShooterEngine.General.AnalyticsEvents.Interfaces
 {
     public interface IAnalyticsEvents
     {
-        object AnalyticsBattleFinishController { get; set; }
+        IAnalyticsBattleFinishController AnalyticsBattleFinishController { get; }
         int CustomUpdate { get; set; }
 
         void BindGameEvents(object playerCharacter, ICharacterEvents characterEvents, ICharactersStorage charactersStorage);
@@ -19,12 +20,12 @@ namespace ShooterEngine.General.AnalyticsEvents.Interfaces
         void SendEventABTestStart(EABTestType battleResultsCloseButtonTest, int abTestsGroupId);
         void SendEventBattleFinish(EBattleFinishReason reason, EBattleFinishPlayerResult noResult, int v1, int v2);
         void SendEventBattleStart();
-        void SendEventCustomVideo(object battleResult, object clickDownload);
+        void SendEventCustomVideo(EVideoAdsWatchPlacement placement, bool clickDownload);
         void SendEventOfferwallClick(object result, object numberLaunch, object totalTime);
         void SendEventOfferwallShow(object numberLaunch, object totalTime);
         void SendEventSoftCurrency(ESoftCurrencyCategory reward1, string empty, ESoftCurrencyScreen battleResults, int reward2);
         void SendEventTechProblems(ETechProblemsId fpsLag, int v);
-        void SendEventVideoAdsWatch(object battleResult, object result);
+        void SendEventVideoAdsWatch(EVideoAdsWatchPlacement placement, EShowResult result);
         void SetBattleData(object roomName, object v);
         void SetCurrentScene(ESceneType game);
         void UnbindGameEvents();

@@ -3,5 +3,6 @@ using UnityEngine;
 public struct SpawnPointInfo
 {
     public UnityEngine.Vector3 Position { get; internal set; }
-    public object Rotation { get; internal set; }
+    public UnityEngine.Quaternion Rotation { get; internal set; }
+    public string Id { get; internal set; }
 }

@@ -2,6 +2,6 @@ namespace ShooterEngine.GameCore.Game.Common.RankCalculator.Interfaces
 {
     public interface IRankCalculator
     {
-        object CalculateRank();
+        int CalculateRank();
     }
 }

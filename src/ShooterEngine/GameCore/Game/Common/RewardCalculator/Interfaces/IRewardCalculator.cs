@@ -4,7 +4,7 @@ namespace ShooterEngine.GameCore.Game.Common.RewardCalculator.Interfaces
 {
     public interface IRewardCalculator
     {
-        object CalculateReward();
+        int CalculateReward();
         void Initialize(IPlayer localPlayer);
     }
 }

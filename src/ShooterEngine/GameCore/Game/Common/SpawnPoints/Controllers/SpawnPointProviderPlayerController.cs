@@ -11,7 +11,7 @@ namespace ShooterEngine.GameCore.Game.Common.SpawnPoints.Controllers
             throw new System.NotImplementedException();
         }
 
-        public object GetRandomFreeSpawnPoint(float timeAnimationLevelOne)
+        public SpawnPointInfo GetRandomFreeSpawnPoint(float timeAnimationLevelOne)
         {
             throw new System.NotImplementedException();
         }

@@ -5,7 +5,7 @@ namespace ShooterEngine.GameCore.Game.Common.WalkingCamera.Controllers
 {
     public class WalkingCameraBuilder : IWalkingCameraBuilder
     {
-        public void Build(IPlayer localPlayer, object spawnPoint)
+        public void Build(IPlayer localPlayer, SpawnPointInfo spawnPoint, System.Action onComplete = null)
         {
             throw new System.NotImplementedException();
         }

@@ -4,7 +4,7 @@ namespace ShooterEngine.GameCore.Game.Deathmatch.RankCalculator.Implementations
 {
     public class RankCalculatorDeathmatch : IRankCalculator
     {
-        public object CalculateRank()
+        public int CalculateRank()
         {
             throw new System.NotImplementedException();
         }

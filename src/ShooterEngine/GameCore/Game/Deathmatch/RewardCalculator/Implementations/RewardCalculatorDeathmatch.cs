@@ -5,7 +5,7 @@ namespace ShooterEngine.GameCore.Game.Deathmatch.RewardCalculator.Implementation
 {
     public class RewardCalculatorDeathmatch : IRewardCalculator
     {
-        public object CalculateReward()
+        public int CalculateReward()
         {
             throw new System.NotImplementedException();
         }

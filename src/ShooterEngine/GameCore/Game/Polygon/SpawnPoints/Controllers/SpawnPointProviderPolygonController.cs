@@ -12,7 +12,7 @@ namespace ShooterEngine.GameCore.Game.Polygon.SpawnPoints.Controllers
             throw new System.NotImplementedException();
         }
 
-        public object GetAllStandPoints()
+        public System.Collections.Generic.IList<SpawnPointInfo> GetAllStandPoints()
         {
             throw new System.NotImplementedException();
         }

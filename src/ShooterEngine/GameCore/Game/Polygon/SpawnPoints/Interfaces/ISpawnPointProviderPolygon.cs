@@ -6,7 +6,7 @@ namespace ShooterEngine.GameCore.Game.Polygon.SpawnPoints.Interfaces
 {
     public interface ISpawnPointProviderPolygon : ILogic<ESpawnPointProviderPolygonLogicUnit>
     {
-        object GetAllStandPoints();
+        IList<SpawnPointInfo> GetAllStandPoints();
         IList<IList<KeyValuePair<SpawnPointInfo, SpawnPointInfo>>> GetAllWayPointsGroups();
         SpawnPointInfo GetPlayerPoint();
         void Initialize();

@@ -11,12 +11,12 @@ namespace ShooterEngine.GameCore.Game.Survival.SpawnPoints.Controllers
             throw new System.NotImplementedException();
         }
 
-        public object GetFarAirplaneSpawnPoint(object position)
+        public SpawnPointInfo GetFarAirplaneSpawnPoint(UnityEngine.Vector3 position)
         {
             throw new System.NotImplementedException();
         }
 
-        public object GetRandomAirplaneSpawnPoint()
+        public SpawnPointInfo GetRandomAirplaneSpawnPoint()
         {
             throw new System.NotImplementedException();
         }

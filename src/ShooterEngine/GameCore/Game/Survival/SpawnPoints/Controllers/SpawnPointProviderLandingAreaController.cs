@@ -11,7 +11,7 @@ namespace ShooterEngine.GameCore.Game.Survival.SpawnPoints.Controllers
             throw new System.NotImplementedException();
         }
 
-        public object GetRandomFreeSpawnPoint(float timeAnimationLevelThree)
+        public SpawnPointInfo GetRandomFreeSpawnPoint(float timeAnimationLevelThree)
         {
             throw new System.NotImplementedException();
         }

@@ -4,7 +4,7 @@ namespace ShooterEngine.GameCore.Game.Survival.SpawnPoints.Interfaces
 {
     public interface ISpawnPointProviderAirplane : ILogic<ESpawnPointProviderAirplaneLogicUnit>
     {
-        object GetFarAirplaneSpawnPoint(object position);
-        object GetRandomAirplaneSpawnPoint();
+        SpawnPointInfo GetFarAirplaneSpawnPoint(UnityEngine.Vector3 position);
+        SpawnPointInfo GetRandomAirplaneSpawnPoint();
     }
 }

@@ -4,6 +4,6 @@ namespace ShooterEngine.GameCore.Game.Survival.SpawnPoints.Interfaces
 {
     public interface ISpawnPointProviderLandingArea : ILogic<ESpawnPointProviderLandingAreaLogicUnit>
     {
-        object GetRandomFreeSpawnPoint(float timeAnimationLevelThree);
+        SpawnPointInfo GetRandomFreeSpawnPoint(float timeAnimationLevelThree);
     }
 }

@@ -1,3 +1,4 @@
+using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Weapon.Data;
 using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Weapon.Interfaces;
 
 namespace GameCore.Game.Common.Inventory.Weapons.Weapon.Controllers
@@ -9,12 +10,12 @@ namespace GameCore.Game.Common.Inventory.Weapons.Weapon.Controllers
             throw new System.NotImplementedException();
         }
 
-        public object GetWeaponData(string weaponKey)
+        public WeaponData GetWeaponData(string weaponKey)
         {
             throw new System.NotImplementedException();
         }
 
-        public object GetWeaponDataById(int weaponId)
+        public WeaponData GetWeaponDataById(int weaponId)
         {
             throw new System.NotImplementedException();
         }

@@ -1,8 +1,10 @@
+using ShooterEngine.GameCore.Game.Common.Characters.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Inventory.Structure.Interfaces;
+
 namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces
 {
-    public interface IBot
+    public interface IBot : ICharacter
     {
-        object Inventory { get; set; }
-        object WeaponsContainer { get; set; }
+        IInventory Inventory { get; }
     }
 }

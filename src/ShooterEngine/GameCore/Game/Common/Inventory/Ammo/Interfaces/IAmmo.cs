@@ -2,6 +2,6 @@ namespace ShooterEngine.GameCore.Game.Common.Inventory.Ammo.Interfaces
 {
     public interface IAmmo
     {
-        object Data { get; set; }
+        IAmmoData Data { get; }
     }
 }

@@ -6,7 +6,7 @@ namespace ShooterEngine.GameCore.Game.Common.Inventory.Structure.Implementations
     {
         public IInventory CreateEmptyInventory()
         {
-            throw new System.NotImplementedException();
+            return new Inventory();
         }
     }
 }

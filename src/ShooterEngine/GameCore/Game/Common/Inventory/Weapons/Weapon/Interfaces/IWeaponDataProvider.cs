@@ -1,10 +1,11 @@
+using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Weapon.Data;
 namespace ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Weapon.Interfaces
 {
     public interface IWeaponDataProvider
     {
         string GetRandomWeaponKey();
-        object GetWeaponData(string weaponKey);
-        object GetWeaponDataById(int weaponId);
-        void LoadData(string v);
+        WeaponData GetWeaponData(string weaponKey);
+        WeaponData GetWeaponDataById(int weaponId);
+        void LoadData(string path);
     }
 }

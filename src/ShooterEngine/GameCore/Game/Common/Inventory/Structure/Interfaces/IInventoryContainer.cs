@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace ShooterEngine.GameCore.Game.Common.Inventory.Structure.Interfaces
+{
+    public interface IInventoryContainer<T>
+    {
+        IEnumerable<T> GetContainsItems();
+        void Push(T item);
+    }
+}
