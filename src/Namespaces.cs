@@ -13,7 +13,6 @@ namespace ShooterEngine.GameCore.Game.Common.PopUpManager.Interfaces { }
 namespace ShooterEngine.GameCore.Game.Survival.SpawnPoints.Views { }
 namespace ShooterEngine.GameCore.Lobby.CreateOrSelectRoom.Views { }
 namespace ShooterEngine.GameCore.Lobby.EntitiesBuilders.Interfaces { }
-namespace ShooterEngine.GameCore.Lobby.Matchmaking.Interafeces { }
 namespace ShooterEngine.General.Interfaces { }
 namespace ShooterEngine.General.MessageBox.Data { }
 namespace ShooterEngine.General.SettingsWindow.Controllers { }

@@ -4,6 +4,8 @@ namespace Shared.Interfaces
 {
     public interface ISharedRestartGameDataController
     {
+        bool HasData { get; }
+
         void SetData(SharedRestartGameData sharedRestartGameData);
     }
 }

@@ -1,20 +1,20 @@
-using System;
 using Zenject;
 
 namespace ShooterEngine.GameCore.Shared
 {
+    /// <summary>Holds the container of the services shared by every scene.</summary>
     public class SharedContainer
     {
-        public object Container { get; internal set; }
-
-        internal void Dispose()
-        {
-            throw new NotImplementedException();
-        }
+        public DiContainer Container { get; private set; }
 
         internal void Inject(DiContainer container)
         {
-            throw new NotImplementedException();
+            Container = container;
+        }
+
+        internal void Dispose()
+        {
+            Container = null;
         }
     }
 }

@@ -12,7 +12,7 @@ namespace ShooterEngine.General.AnalyticsEvents.Interfaces
     public interface IAnalyticsEvents
     {
         IAnalyticsBattleFinishController AnalyticsBattleFinishController { get; }
-        int CustomUpdate { get; set; }
+        void CustomUpdate(float deltaTime);
 
         void BindGameEvents(object playerCharacter, ICharacterEvents characterEvents, ICharactersStorage charactersStorage);
         void Dispose();

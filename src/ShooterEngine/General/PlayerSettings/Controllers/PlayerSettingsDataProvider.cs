@@ -5,7 +5,7 @@ namespace ShooterEngine.General.PlayerSettings.Controllers
 {
     public class PlayerSettingsDataProvider : IPlayerSettingsDataProvider
     {
-        public void GetPlayerSettings(Action<object> value)
+        public void GetPlayerSettings(Action<ShooterEngine.General.PlayerSettings.Data.PlayerSettingsData> callback)
         {
             throw new NotImplementedException();
         }

@@ -4,7 +4,7 @@ namespace ShooterEngine.General.PlayerSettings.Interfaces
 {
     public interface IPlayerSettingsDataProvider
     {
-        void GetPlayerSettings(Action<object> value);
+        void GetPlayerSettings(Action<ShooterEngine.General.PlayerSettings.Data.PlayerSettingsData> callback);
         void Load();
     }
 }

@@ -4,7 +4,7 @@ namespace ShooterEngine.GameCore.Lobby.MapInfoDataProvider.Controllers
 {
     public class MapInfoDataProvider : IMapInfoDataProvider
     {
-        public object GetAllMapsInfo()
+        public System.Collections.Generic.IEnumerable<ShooterEngine.GameCore.Lobby.MapInfoDataProvider.Data.MapInfo> GetAllMapsInfo()
         {
             throw new System.NotImplementedException();
         }

@@ -2,7 +2,7 @@ namespace ShooterEngine.GameCore.Lobby.MapInfoDataProvider.Interfaces
 {
     public interface IMapInfoDataProvider
     {
-        object GetAllMapsInfo();
+        System.Collections.Generic.IEnumerable<ShooterEngine.GameCore.Lobby.MapInfoDataProvider.Data.MapInfo> GetAllMapsInfo();
         void LoadData(string v);
     }
 }

@@ -5,7 +5,7 @@ namespace ShooterEngine.GameCore.Lobby.SelectMode.Interfaces
 {
     public interface ISelectModeController
     {
-        void SetGameModeVisible(EGameMode polygon, object isDebugBuild);
-        void SetOnStartGameCallback(Action<object> value);
+        void SetGameModeVisible(EGameMode gameMode, bool visible);
+        void SetOnStartGameCallback(Action<EGameMode> onStartGame);
     }
 }

@@ -4,8 +4,8 @@ namespace ShooterEngine.General.Offerwall.Storage.Controllers
 {
     public class OfferwallStorage : IOfferwallStorage
     {
-        public object LastNumberLaunch { get => throw new System.NotImplementedException(); set => throw new System.NotImplementedException(); }
-        public object LastTotalTime { get => throw new System.NotImplementedException(); set => throw new System.NotImplementedException(); }
+        public int LastNumberLaunch { get => throw new System.NotImplementedException(); set => throw new System.NotImplementedException(); }
+        public int LastTotalTime { get => throw new System.NotImplementedException(); set => throw new System.NotImplementedException(); }
 
         public bool GetOfferShowState(object id)
         {

@@ -11,8 +11,8 @@ namespace ShooterEngine.General.Offerwall.Storage.Data
         public Sprite Icon { get; internal set; }
         public string PackageName { get; internal set; }
         public object Id { get; internal set; }
-        public object MinNumberLaunch { get; internal set; }
-        public object MinTotalTime { get; internal set; }
+        public int MinNumberLaunch { get; internal set; }
+        public int MinTotalTime { get; internal set; }
         public string PackageNameAndroid { get; internal set; }
     }
 }

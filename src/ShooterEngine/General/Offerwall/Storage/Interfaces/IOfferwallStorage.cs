@@ -2,8 +2,8 @@ namespace ShooterEngine.General.Offerwall.Storage.Interfaces
 {
     public interface IOfferwallStorage
     {
-        object LastNumberLaunch { get; set; }
-        object LastTotalTime { get; set; }
+        int LastNumberLaunch { get; set; }
+        int LastTotalTime { get; set; }
 
         bool GetOfferShowState(object id);
         void Initialization();

@@ -4,9 +4,12 @@ namespace ShooterEngine.GameCore.Game.Common.EntitiesBuilders.Builders
 {
     public class DisconnectEventBuilder : IDisconnectEventBuilder
     {
-        public object Disconnect { get => throw new System.NotImplementedException(); set => throw new System.NotImplementedException(); }
+        public void Disconnect()
+        {
+            throw new System.NotImplementedException();
+        }
 
-        public void Build(object playerCharacter)
+        public void Build(ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces.IPlayer playerCharacter)
         {
             throw new System.NotImplementedException();
         }

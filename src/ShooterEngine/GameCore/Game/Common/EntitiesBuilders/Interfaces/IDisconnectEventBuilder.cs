@@ -2,9 +2,9 @@ namespace ShooterEngine.GameCore.Game.Common.EntitiesBuilders.Interfaces
 {
     public interface IDisconnectEventBuilder
     {
-        object Disconnect { get; set; }
+        void Disconnect();
 
-        void Build(object playerCharacter);
+        void Build(ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces.IPlayer playerCharacter);
         void Dispose();
     }
 }

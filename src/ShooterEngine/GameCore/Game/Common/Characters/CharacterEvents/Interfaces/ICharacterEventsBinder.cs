@@ -2,5 +2,6 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.CharacterEvents.Interfac
 {
 	public interface ICharacterEventsBinder
 	{
+		void Bind();
 	}
 }

@@ -1,0 +1,57 @@
+using System;
+using System.Collections.Generic;
+using Engine.LBV.Interfaces;
+using ShooterEngine.GameCore.Game.Common.InputController.Enums;
+using ShooterEngine.GameCore.Game.Common.InputController.Interfaces;
+
+namespace GameCore.Game.Common.InputController.Controllers
+{
+	/// <summary>The game input: lock states and the handlers subscribed to each button.</summary>
+	public class InputController : IInputController
+	{
+		private readonly Dictionary<EInputEvents, Action> _buttons = new Dictionary<EInputEvents, Action>();
+		private IBinder<EInputLogicUnit> _binder;
+
+		public bool InputLocked { get; private set; }
+		public bool CursorLocked { get; private set; }
+
+		public void BinderInitialize(IBinder<EInputLogicUnit> binder)
+		{
+			_binder = binder;
+		}
+
+		public void SetInputLockState(bool state)
+		{
+			InputLocked = state;
+		}
+
+		public void SetCursorLockState(bool state)
+		{
+			CursorLocked = state;
+		}
+
+		public void SubscribeButtons(EInputEvents button, Action handler)
+		{
+			_buttons.TryGetValue(button, out var handlers);
+			_buttons[button] = handlers + handler;
+		}
+
+		public void UnSubscribeButtons(EInputEvents button, Action handler)
+		{
+			if (_buttons.TryGetValue(button, out var handlers))
+				_buttons[button] = handlers - handler;
+		}
+
+		/// <summary>Runs the handlers of a pressed button unless input is locked.</summary>
+		public void PressButton(EInputEvents button)
+		{
+			if (!InputLocked && _buttons.TryGetValue(button, out var handlers))
+				handlers?.Invoke();
+		}
+
+		public void Dispose()
+		{
+			_buttons.Clear();
+		}
+	}
+}
