@@ -91,11 +91,6 @@ namespace UnityEngine
         public void Rebind() => _parameters.Clear();
         public void Play(string stateName) => CurrentState = stateName;
         public void Play(string stateName, int layer, float normalizedTime) => CurrentState = stateName;
-
-        internal void SetIKPosition(AvatarIKGoal leftHand, object position)
-        {
-            throw new NotImplementedException();
-        }
     }
 
     public class CanvasRenderer : Component
@@ -155,10 +150,7 @@ namespace UnityEngine.UI
     {
         public Events.UnityEvent onClick { get; } = new Events.UnityEvent();
 
-        internal bool IsInteractable()
-        {
-            throw new NotImplementedException();
-        }
+        public bool IsInteractable() => interactable && enabled;
     }
 }
 

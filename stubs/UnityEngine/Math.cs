@@ -122,9 +122,10 @@ namespace UnityEngine
 
         public static Quaternion Inverse(Quaternion q) => new Quaternion(-q.x, -q.y, -q.z, q.w);
 
-        internal bool AlmostEquals(Quaternion zeroRotation, float minDeltaToStopRotation)
+        public static float Angle(Quaternion a, Quaternion b)
         {
-            throw new NotImplementedException();
+            float dot = Math.Abs(a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w);
+            return dot >= 1f ? 0f : (float)(2 * Math.Acos(dot) * Mathf.Rad2Deg);
         }
 
         public static Quaternion operator *(Quaternion a, Quaternion b) => new Quaternion(

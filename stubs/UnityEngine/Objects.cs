@@ -104,15 +104,7 @@ namespace UnityEngine
             return copy;
         }
 
-        internal Object GetPhotonView()
-        {
-            throw new NotImplementedException();
-        }
-
-        internal bool CompareTag(string v)
-        {
-            throw new NotImplementedException();
-        }
+        public bool CompareTag(string value) => tag == value;
     }
 
     public class Component : Object
@@ -240,9 +232,13 @@ namespace UnityEngine
         public Vector2 pivot { get; set; }
         public Rect rect => new Rect(-sizeDelta.x * pivot.x, -sizeDelta.y * pivot.y, sizeDelta.x, sizeDelta.y);
 
-        internal void GetWorldCorners(Vector3[] worldCorners)
+        public void GetWorldCorners(Vector3[] worldCorners)
         {
-            throw new NotImplementedException();
+            var r = rect;
+            worldCorners[0] = TransformPoint(new Vector3(r.x, r.y, 0f));
+            worldCorners[1] = TransformPoint(new Vector3(r.x, r.y + r.height, 0f));
+            worldCorners[2] = TransformPoint(new Vector3(r.x + r.width, r.y + r.height, 0f));
+            worldCorners[3] = TransformPoint(new Vector3(r.x + r.width, r.y, 0f));
         }
     }
 
@@ -341,10 +337,7 @@ namespace UnityEngine
         public Vector3 origin, direction;
         public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; }
 
-        internal Vector3 GetPoint(float maxDistanceToTarget)
-        {
-            throw new NotImplementedException();
-        }
+        public Vector3 GetPoint(float distance) => origin + direction * distance;
     }
 
     public struct RaycastHit

@@ -1,5 +1,6 @@
 // Stand-in for the Photon Unity Networking globals (no namespace in the real plug-in): the
-// region codes, the network clock and ping of the one local client, and the transform sync view.
+// region codes, the network clock and ping of the one local client, the photon and transform sync
+// views, and the extension methods the game calls.
 using System.Diagnostics;
 using UnityEngine;
 
@@ -14,4 +15,14 @@ public static class PhotonNetwork
 	public static int GetPing() => 0;
 }
 
+public class PhotonView : MonoBehaviour { }
+
 public class PhotonTransformView : MonoBehaviour { }
+
+public static class Extensions
+{
+	public static PhotonView GetPhotonView(this GameObject gameObject) => gameObject.GetComponent<PhotonView>();
+
+	public static bool AlmostEquals(this Quaternion target, Quaternion second, float maxAngle) =>
+		Quaternion.Angle(target, second) < maxAngle;
+}
