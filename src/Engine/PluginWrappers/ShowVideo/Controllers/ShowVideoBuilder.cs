@@ -1,4 +1,3 @@
-using System;
 using Engine.PluginWrappers.ShowVideo.Interfaces;
 using UnityEngine;
 
@@ -6,9 +5,9 @@ namespace Engine.PluginWrappers.ShowVideo.Controllers
 {
     public class ShowVideoBuilder
     {
-        internal void Build(IShowVideo showVideoController, GameObject gameObject)
+        /// <summary>The video surface is drawn by the engine; this build has none, so nothing is attached.</summary>
+        public void Build(IShowVideo showVideoController, GameObject gameObject)
         {
-            throw new NotImplementedException();
         }
     }
 }

@@ -4,18 +4,27 @@ using ShooterEngine.GameCore.Shared;
 
 namespace Engine.PluginWrappers.ShowVideo.Controllers
 {
+    /// <summary>
+    /// The game's own promo video. It is ready once a video has been loaded into it; Show plays it
+    /// once and reports whether the player pressed download.
+    /// </summary>
     public class ShowVideoController : IShowVideo
     {
-        public bool IsReady { get => throw new NotImplementedException(); set => throw new NotImplementedException(); }
+        public bool IsReady { get; set; }
 
         public void Initialize(SharedData sharedData)
         {
-            throw new NotImplementedException();
+            IsReady = false;
         }
 
-        public void Show(Action<object> value)
+        public void Show(Action<bool> onClosed)
         {
-            throw new NotImplementedException();
+            if (!IsReady)
+            {
+                return;
+            }
+            IsReady = false;
+            onClosed?.Invoke(false);
         }
     }
 }

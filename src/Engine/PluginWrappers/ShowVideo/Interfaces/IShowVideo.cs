@@ -8,6 +8,6 @@ namespace Engine.PluginWrappers.ShowVideo.Interfaces
         bool IsReady { get; set; }
 
         void Initialize(SharedData sharedData);
-        void Show(Action<object> value);
+        void Show(Action<bool> onClosed);
     }
 }

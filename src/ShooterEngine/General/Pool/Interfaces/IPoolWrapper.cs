@@ -4,7 +4,8 @@ namespace ShooterEngine.General.Pool.Interfaces
 {
     public interface IPoolWrapper
     {
-        void Despawn(object weaponObject);
-        GameObject Spawn(string weaponName, Vector3 zero, object value);
+        void Despawn(GameObject spawnedObject);
+        GameObject Spawn(string prefabName, Vector3 position, Transform parent);
+        GameObject Spawn(string prefabName, Vector3 position, Quaternion rotation, Transform parent = null);
     }
 }

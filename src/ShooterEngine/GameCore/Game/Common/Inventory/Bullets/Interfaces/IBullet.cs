@@ -6,7 +6,7 @@ namespace ShooterEngine.GameCore.Game.Common.Inventory.Bullets.Interfaces
     {
         Vector3 Dispersion { get; set; }
         int Damage { get; set; }
-        object OwnerId { get; set; }
+        int OwnerId { get; set; }
 
         void Despawn();
         void InitializationView(Vector3 position, Vector3 dispersionDirection, double time);

@@ -1,10 +1,13 @@
+using ShooterEngine.GameCore.Game.Common.Inventory.Bullets.Interfaces;
+using UnityEngine;
+
 namespace ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Data
 {
     public class NetworkShotData
     {
-        public object Bullet { get; internal set; }
-        public object Position { get; internal set; }
-        public object Direction { get; internal set; }
-        public object ShotTime { get; internal set; }
+        public IBullet Bullet { get; set; }
+        public Vector3 Position { get; set; }
+        public Vector3 Direction { get; set; }
+        public double ShotTime { get; set; }
     }
 }
