@@ -14,6 +14,5 @@ namespace ShooterEngine.GameCore.Game.Survival.SpawnPoints.Views { }
 namespace ShooterEngine.GameCore.Lobby.CreateOrSelectRoom.Views { }
 namespace ShooterEngine.GameCore.Lobby.EntitiesBuilders.Interfaces { }
 namespace ShooterEngine.General.Interfaces { }
-namespace ShooterEngine.General.MessageBox.Data { }
 namespace ShooterEngine.General.SettingsWindow.Controllers { }
 namespace ShooterEngine.GameCore.Game.Common.GameMode.Session.Interfaces { }

@@ -4,6 +4,6 @@ namespace ShooterEngine.General.UiUtility
 {
     public interface IUiUtility
     {
-        object GetScreenCoordinates(RectTransform areaForRotationAndJump);
+        Rect GetScreenCoordinates(RectTransform uiElement);
     }
 }

@@ -2,28 +2,37 @@ using Engine.Extensions.AudioController.Interfaces;
 
 namespace Engine.Extensions.AudioController.Controllers
 {
+    /// <summary>
+    /// Front of the 2D and 3D audio controllers: sets up the 2D sources and keeps the volumes.
+    /// </summary>
     public class SimpleAudioController : IAudioController
     {
-        public object AudioController2D { get => throw new System.NotImplementedException(); set => throw new System.NotImplementedException(); }
+        public I2DAudioController AudioController2D { get; }
+        public float MusicVolume { get; private set; } = 1f;
+
+        public SimpleAudioController(I2DAudioController audioController2D)
+        {
+            AudioController2D = audioController2D;
+        }
 
         public void Dispose()
         {
-            throw new System.NotImplementedException();
+            AudioController2D.Dispose();
         }
 
-        public void Initialize2DAudio(string v1, int v2, string v3)
+        public void Initialize2DAudio(string soundsPath, int sourcesCount, string commonPath)
         {
-            throw new System.NotImplementedException();
+            AudioController2D.Initialize(soundsPath, sourcesCount, commonPath);
         }
 
-        public void SetMusicVolume(object musicVolume)
+        public void SetMusicVolume(float musicVolume)
         {
-            throw new System.NotImplementedException();
+            MusicVolume = musicVolume;
         }
 
-        public void SetSoundsVolume(object soundVolume)
+        public void SetSoundsVolume(float soundVolume)
         {
-            throw new System.NotImplementedException();
+            AudioController2D.Volume = soundVolume;
         }
     }
 }

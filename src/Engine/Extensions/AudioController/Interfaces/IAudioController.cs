@@ -2,11 +2,11 @@ namespace Engine.Extensions.AudioController.Interfaces
 {
     public interface IAudioController
     {
-        object AudioController2D { get; set; }
+        I2DAudioController AudioController2D { get; }
 
         void Dispose();
-        void Initialize2DAudio(string v1, int v2, string v3);
-        void SetMusicVolume(object musicVolume);
-        void SetSoundsVolume(object soundVolume);
+        void Initialize2DAudio(string soundsPath, int sourcesCount, string commonPath);
+        void SetMusicVolume(float musicVolume);
+        void SetSoundsVolume(float soundVolume);
     }
 }

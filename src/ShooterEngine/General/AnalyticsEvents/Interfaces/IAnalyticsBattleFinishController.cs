@@ -7,5 +7,6 @@ namespace ShooterEngine.General.AnalyticsEvents.Interfaces
     {
         void SetAdsWatch();
         void SetGameStage(EStageGameType stage);
+        void SetUseManualLanding();
     }
 }

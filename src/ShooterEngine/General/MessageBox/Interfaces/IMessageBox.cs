@@ -7,7 +7,7 @@ namespace ShooterEngine.General.MessageBox.Interfaces
     public interface IMessageBox : ILogic<EMessageBoxLogicUnit>
     {
         void Close();
-        void ShowMessage(object v1, object v2, Action value, object v3);
-        void ShowRequestMessage(object v1, object v2, Action<object> value, object v3, object v4);
+        void ShowMessage(string caption, string message, Action onClose, string closeButtonText);
+        void ShowRequestMessage(string caption, string message, Action<bool> onResponse, string actionButtonText, string cancelButtonText);
     }
 }

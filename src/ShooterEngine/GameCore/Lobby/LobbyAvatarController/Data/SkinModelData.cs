@@ -8,7 +8,7 @@ namespace ShooterEngine.GameCore.Lobby.LobbyAvatarController.Data
         public GameObject ModelObject { get; internal set; }
         public global::GameCore.Lobby.LobbyAvatarAnimationController.Controllers.LobbyAvatarAnimationController AnimationController { get; internal set; }
         public AvatarTransformPoints AvatarTransformPoins { get; internal set; }
-        public object WeaponObject { get; internal set; }
+        public GameObject WeaponObject { get; internal set; }
         public float WeaponCooldown { get; internal set; }
     }
 }

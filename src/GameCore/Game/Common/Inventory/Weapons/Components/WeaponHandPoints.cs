@@ -1,8 +1,11 @@
+using UnityEngine;
+
 namespace GameCore.Game.Common.Inventory.Weapons.Components
 {
-    public class WeaponHandPoints
+    /// <summary>The points on a weapon model where the avatar's hands are placed by IK.</summary>
+    public class WeaponHandPoints : MonoBehaviour
     {
-        public object LeftHandPoint { get; internal set; }
-        public object RightHandPoint { get; internal set; }
+        public Transform LeftHandPoint;
+        public Transform RightHandPoint;
     }
 }

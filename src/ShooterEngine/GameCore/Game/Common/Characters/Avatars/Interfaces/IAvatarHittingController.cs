@@ -11,6 +11,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Avatars.Interfaces
 
         void Dispose();
         void Initialize();
+        void SetActiveTakeDamage(bool state);
         void SetInvulnerability(float invulnerabilityTime);
     }
 }

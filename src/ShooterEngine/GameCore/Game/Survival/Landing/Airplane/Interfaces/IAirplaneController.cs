@@ -5,7 +5,7 @@ namespace ShooterEngine.GameCore.Game.Survival.Landing.Airplane.Interfaces
     public interface IAirplaneController
     {
         Action<bool> OnJumpArea { get; set; }
-        object AirplaneCameraController { get; set; }
+        IAirplaneCameraController AirplaneCameraController { get; set; }
 
         void Dispose();
         SpawnPointInfo GetJumpPoint();

@@ -1,7 +1,9 @@
+using UnityEngine;
+
 namespace ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces.Factories
 {
     public interface IPlayerViewsFactory
     {
-        object CreateLocalViewNetwork(object skinName);
+        GameObject CreateLocalViewNetwork(string skinName);
     }
 }

@@ -1,9 +1,0 @@
-using UnityEngine;
-using UnityEngine;
-
-namespace GameCore.Game.Common.Inventory.Weapons.Components
-{
-	public class ThirdPersonWeaponPivot : MonoBehaviour
-	{
-	}
-}
