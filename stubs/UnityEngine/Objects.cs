@@ -382,6 +382,8 @@ namespace UnityEngine
         public static void OpenURL(string url) => Debug.Log("OpenURL " + url);
         public static bool isMobilePlatform => false;
         public static string version => "1.0";
+        /// <summary>The package name of the running app.</summary>
+        public static string identifier { get; set; } = "com.game.shooter";
     }
 
     public static class Screen

@@ -1,18 +1,25 @@
 using System;
+using ShooterEngine.General.PlayerSettings.Data;
 using ShooterEngine.General.PlayerSettings.Interfaces;
+using UnityEngine;
 
 namespace ShooterEngine.General.PlayerSettings.Controllers
 {
+    /// <summary>Settings of the player's device, such as the package name of the installed game.</summary>
     public class PlayerSettingsDataProvider : IPlayerSettingsDataProvider
     {
-        public void GetPlayerSettings(Action<ShooterEngine.General.PlayerSettings.Data.PlayerSettingsData> callback)
+        private PlayerSettingsData _playerSettings;
+
+        public void GetPlayerSettings(Action<PlayerSettingsData> callback)
         {
-            throw new NotImplementedException();
+            if (_playerSettings == null)
+                Load();
+            callback?.Invoke(_playerSettings);
         }
 
         public void Load()
         {
-            throw new NotImplementedException();
+            _playerSettings = new PlayerSettingsData { PackageName = Application.identifier };
         }
     }
 }

@@ -1,20 +1,39 @@
+using System;
+using System.Collections.Generic;
+using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
+using LitJson;
 using ShooterEngine.General.Offerwall.Common.Interfaces;
 using ShooterEngine.General.Offerwall.Storage.Data;
+using UnityEngine;
 
 namespace ShooterEngine.General.Offerwall.Common.Controllers
 {
+    /// <summary>Reads the list of offers, in the order they are tried, from a JSON text asset.</summary>
     public class OfferwallDataProvider : IOfferwallDataProvider
     {
-        public int OffersCount { get => throw new System.NotImplementedException(); set => throw new System.NotImplementedException(); }
+        private readonly IUnityResourceProvider _resourceProvider;
+        private List<OfferItemData> _offers = new List<OfferItemData>();
+
+        public OfferwallDataProvider(IUnityResourceProvider resourceProvider)
+        {
+            _resourceProvider = resourceProvider;
+        }
+
+        public int OffersCount => _offers.Count;
 
         public OfferItemData GetOffer(int i)
         {
-            throw new System.NotImplementedException();
+            return _offers[i];
         }
 
-        public void LoadData(string v)
+        public void LoadData(string assetPath)
         {
-            throw new System.NotImplementedException();
+            TextAsset textAsset = _resourceProvider.LoadAsset<TextAsset>(assetPath);
+
+            if (textAsset == null)
+                throw new Exception($"Error. Json: {assetPath} - not found in resources.");
+
+            _offers = JsonMapper.ToObject<List<OfferItemData>>(textAsset.text);
         }
     }
 }

@@ -4,9 +4,9 @@ namespace ShooterEngine.General.Offerwall.Common.Interfaces
 {
     public interface IOfferwallDataProvider
     {
-        int OffersCount { get; set; }
+        int OffersCount { get; }
 
         OfferItemData GetOffer(int i);
-        void LoadData(string v);
+        void LoadData(string assetPath);
     }
 }

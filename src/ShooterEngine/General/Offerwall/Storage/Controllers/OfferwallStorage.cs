@@ -1,35 +1,54 @@
+using System.Collections.Generic;
+using LitJson;
 using ShooterEngine.General.Offerwall.Storage.Interfaces;
+using UnityEngine;
 
 namespace ShooterEngine.General.Offerwall.Storage.Controllers
 {
+    /// <summary>Remembers in PlayerPrefs which offers were taken, and the launch count and play time of the last one.</summary>
     public class OfferwallStorage : IOfferwallStorage
     {
-        public int LastNumberLaunch { get => throw new System.NotImplementedException(); set => throw new System.NotImplementedException(); }
-        public int LastTotalTime { get => throw new System.NotImplementedException(); set => throw new System.NotImplementedException(); }
+        private const string OfferwallPrefsKey = "OfferwallStorage.OfferwallStorageData";
 
-        public bool GetOfferShowState(object id)
-        {
-            throw new System.NotImplementedException();
-        }
+        private OfferwallStorageData _data = new OfferwallStorageData();
+
+        public int LastNumberLaunch => _data.LastNumberLaunch;
+        public int LastTotalTime => _data.LastTotalTime;
 
         public void Initialization()
         {
-            throw new System.NotImplementedException();
+            string json = PlayerPrefs.GetString(OfferwallPrefsKey);
+            _data = string.IsNullOrEmpty(json) ? new OfferwallStorageData() : JsonMapper.ToObject<OfferwallStorageData>(json);
+        }
+
+        public bool GetOfferShowState(int id)
+        {
+            return _data.ShownOffers.Contains(id);
+        }
+
+        public void SetOfferShowState(int id, bool state)
+        {
+            _data.ShownOffers.Remove(id);
+            if (state)
+                _data.ShownOffers.Add(id);
+        }
+
+        public void SetLastShow(int numberLaunch, int totalTime)
+        {
+            _data.LastNumberLaunch = numberLaunch;
+            _data.LastTotalTime = totalTime;
         }
 
         public void Save()
         {
-            throw new System.NotImplementedException();
+            PlayerPrefs.SetString(OfferwallPrefsKey, JsonMapper.ToJson(_data));
         }
 
-        public void SetLastShow(object numberLaunch, object totalTime)
+        private class OfferwallStorageData
         {
-            throw new System.NotImplementedException();
-        }
-
-        public void SetOfferShowState(object id, bool v)
-        {
-            throw new System.NotImplementedException();
+            public List<int> ShownOffers { get; set; } = new List<int>();
+            public int LastNumberLaunch { get; set; }
+            public int LastTotalTime { get; set; }
         }
     }
 }

@@ -2,13 +2,12 @@ namespace ShooterEngine.General.Offerwall.Storage.Interfaces
 {
     public interface IOfferwallStorage
     {
-        int LastNumberLaunch { get; set; }
-        int LastTotalTime { get; set; }
-
-        bool GetOfferShowState(object id);
+        int LastNumberLaunch { get; }
+        int LastTotalTime { get; }
+        bool GetOfferShowState(int id);
         void Initialization();
         void Save();
-        void SetLastShow(object numberLaunch, object totalTime);
-        void SetOfferShowState(object id, bool v);
+        void SetLastShow(int numberLaunch, int totalTime);
+        void SetOfferShowState(int id, bool state);
     }
 }
