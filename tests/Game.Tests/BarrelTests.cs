@@ -15,18 +15,6 @@ namespace Game.Tests
 {
     public class BarrelTests
     {
-        private class RecordingView : IView<EBarrelLogicUnit>
-        {
-            public IBinder<EBarrelLogicUnit> Binder;
-            public int Explosions;
-
-            public void BinderInitialize(IBinder<EBarrelLogicUnit> binder)
-            {
-                Binder = binder;
-                binder.AddListenerObject(EBarrelLogicUnit.Explode, _ => Explosions++);
-            }
-        }
-
         [Fact]
         public void ShippedBarrelExplodesOnceAndDamageFallsOffWithDistance()
         {
@@ -41,20 +29,20 @@ namespace Game.Tests
             characters.AddCharacter(far);
 
             var barrel = new Barrel(new PoolWrapper(), new BarrelsStorage(), data, characters);
-            var view = new RecordingView();
+            var view = new RecordingView<EBarrelLogicUnit>(EBarrelLogicUnit.Explode);
             barrel.Bind(view);
             barrel.SetPosition(Vector3.zero);
 
             var bullet = new FakeBullet { Damage = data.Hp - 1, OwnerId = 7 };
-            view.Binder.InvokeEvent(EBarrelLogicUnit.Hit, bullet);
+            view.Press(EBarrelLogicUnit.Hit, bullet);
             Assert.Equal(1, barrel.Hp);
-            Assert.Equal(0, view.Explosions);
+            Assert.Empty(view.Received);
 
-            view.Binder.InvokeEvent(EBarrelLogicUnit.Hit, new FakeBullet { Damage = 10, OwnerId = 7 });
-            view.Binder.InvokeEvent(EBarrelLogicUnit.Hit, new FakeBullet { Damage = 10, OwnerId = 7 });
+            view.Press(EBarrelLogicUnit.Hit, new FakeBullet { Damage = 10, OwnerId = 7 });
+            view.Press(EBarrelLogicUnit.Hit, new FakeBullet { Damage = 10, OwnerId = 7 });
 
             Assert.Equal(0, barrel.Hp);
-            Assert.Equal(1, view.Explosions);
+            Assert.Single(view.Received);
             int expected = Mathf.FloorToInt((1f - 2f / data.Radius) * data.MaxDamage);
             Assert.Equal(100 - expected, near.Model.Hp);
             Assert.Equal(100, far.Model.Hp);

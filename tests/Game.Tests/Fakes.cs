@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using Engine.LBV.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Avatars.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Avatars.Views;
 using ShooterEngine.GameCore.Game.Common.Characters.Containers;
@@ -7,8 +9,33 @@ using ShooterEngine.GameCore.Game.Common.Characters.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Inventory.Bullets.Interfaces;
 using UnityEngine;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Game.Tests
 {
+    /// <summary>A view that keeps its binder, to press its buttons, and records the events the logic sends.</summary>
+    internal class RecordingView<T> : IView<T>
+    {
+        public IBinder<T> Binder;
+        public readonly List<T> Received = new List<T>();
+        public readonly List<object> Values = new List<object>();
+        private readonly T[] _units;
+
+        public RecordingView(params T[] units)
+        {
+            _units = units;
+        }
+
+        public void BinderInitialize(IBinder<T> binder)
+        {
+            Binder = binder;
+            foreach (var unit in _units)
+                binder.AddListenerObject(unit, value => { Received.Add(unit); Values.Add(value); });
+        }
+
+        public void Press(T unit, object value = null) => Binder.InvokeEvent(unit, value);
+    }
+
     /// <summary>A character standing still at a point, with a real model.</summary>
     internal class FakeCharacter : ICharacter
     {

@@ -1,0 +1,106 @@
+using Engine.Extensions.CurrencyStorage.Controllers;
+using Engine.Extensions.CurrencyStorage.Interfaces;
+using Engine.Extensions.Unity.UnityResourceProviders.Controllers;
+using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
+using Engine.LBV.Controllers;
+using Engine.PluginWrappers.Localization.Interfaces;
+using Engine.PluginWrappers.Localization.Controllers;
+using ShooterEngine.GameCore.Lobby.IconsDataProvider.Controllers;
+using ShooterEngine.GameCore.Lobby.IconsDataProvider.Interfaces;
+using ShooterEngine.General.AnalyticsEvents.Controllers;
+using ShooterEngine.General.AnalyticsEvents.Interfaces;
+using ShooterEngine.General.Enums;
+using ShooterEngine.General.Offerwall.AppRuntime.Controllers;
+using ShooterEngine.General.Offerwall.AppRuntime.Interfaces;
+using ShooterEngine.General.Offerwall.Common.Controllers;
+using ShooterEngine.General.Offerwall.Common.Enums;
+using ShooterEngine.General.Offerwall.Common.Interfaces;
+using ShooterEngine.General.Offerwall.Storage.Controllers;
+using ShooterEngine.General.Offerwall.Storage.Interfaces;
+using ShooterEngine.General.PlayerSettings.Controllers;
+using ShooterEngine.General.PlayerSettings.Interfaces;
+using UnityEngine;
+using Xunit;
+using Zenject;
+
+namespace Game.Tests
+{
+    public class OfferwallTests
+    {
+        private const string AppRuntimeKey = "AppRuntimeController.AppRuntimeData";
+
+        private static (IOfferwallController, RecordingView<EOfferwallInfoLogicUnit>, RecordingView<EOfferwallWindowLogicUnit>, IOfferwallStorage) Build(int launchesBefore, int totalTime)
+        {
+            PlayerPrefs.DeleteAll();
+            PlayerPrefs.SetString(AppRuntimeKey, "{\"NumberLaunch\":" + launchesBefore + ",\"TotalTime\":" + totalTime + ",\"Enable\":true}");
+            var appRuntime = new AppRuntimeController();
+            appRuntime.Initialize();
+
+            // Bound as the game scene binds them.
+            var container = new DiContainer();
+            container.Bind<IUnityResourceProvider>().To<UnityResourceProvider>().AsSingle();
+            container.Bind<IAppRuntime>().FromInstance(appRuntime);
+            container.Bind<IAnalyticsEvents>().To<AnalyticsEvents>().AsSingle();
+            container.Bind<ITranslator>().FromInstance(new I2TranslateController(() => "English", language => { }));
+            container.Bind<IIconsDataProvider>().To<IconsDataProvider>().AsSingle();
+            container.Bind<ICurrencyStorage<ECurrencyType>>().FromInstance(new CurrencyStorage<ECurrencyType>(container.Resolve<IUnityResourceProvider>()));
+            container.Bind<IOfferwallController>().To<OfferwallController>().AsSingle();
+            container.Bind<IOfferwallDataProvider>().To<OfferwallDataProvider>().AsSingle();
+            container.Bind<IOfferwallStorage>().To<OfferwallStorage>().AsSingle();
+            container.Bind<IOfferwallWindowController>().To<OfferwallWindowController>().AsSingle();
+            container.Bind<IPlayerSettingsDataProvider>().To<PlayerSettingsDataProvider>().AsSingle();
+            container.Bind<IOfferwallInfoController>().To<OfferwallInfoControllerGame>().AsSingle();
+
+            var window = new RecordingView<EOfferwallWindowLogicUnit>(EOfferwallWindowLogicUnit.Show, EOfferwallWindowLogicUnit.Close);
+            var info = new RecordingView<EOfferwallInfoLogicUnit>(EOfferwallInfoLogicUnit.Show, EOfferwallInfoLogicUnit.Hide);
+            ((OfferwallWindowController)container.Resolve<IOfferwallWindowController>()).Bind(window);
+            container.Resolve<IOfferwallInfoController>().Bind(info);
+            container.Resolve<ICurrencyStorage<ECurrencyType>>().Load();
+            container.Resolve<IOfferwallDataProvider>().LoadData("Jsons/Offerwall");
+            container.Resolve<IPlayerSettingsDataProvider>().Load();
+            var storage = container.Resolve<IOfferwallStorage>();
+            storage.Initialization();
+            return (container.Resolve<IOfferwallController>(), info, window, storage);
+        }
+
+        [Fact]
+        public void AcceptedOfferIsRecordedAndNotOfferedAgain()
+        {
+            var (offerwall, info, window, storage) = Build(launchesBefore: 2, totalTime: 600);
+            bool? shown = null;
+            offerwall.CheckOffersAndShowButton(found => shown = found);
+            Assert.True(shown);
+            Assert.Equal(new[] { EOfferwallInfoLogicUnit.Show }, info.Received);
+
+            info.Press(EOfferwallInfoLogicUnit.ButtonOfferPress);
+            Assert.Equal(EOfferwallWindowLogicUnit.Show, Assert.Single(window.Received));
+            window.Press(EOfferwallWindowLogicUnit.ButtonSelectPress);
+
+            Assert.True(storage.GetOfferShowState(1));
+            Assert.Equal(3, storage.LastNumberLaunch);
+            Assert.Equal(EOfferwallInfoLogicUnit.Hide, info.Received[1]);
+            Assert.Equal(500, PlayerPrefs.GetInt("CurrencyStorage.Soft"));
+
+            offerwall.CheckOffersAndShowButton(found => shown = found);
+            Assert.False(shown);
+        }
+
+        [Fact]
+        public void OfferWaitsForEnoughLaunchesAndDeclineKeepsIt()
+        {
+            var (offerwall, info, window, storage) = Build(launchesBefore: 1, totalTime: 600);
+            bool? shown = null;
+            offerwall.CheckOffersAndShowButton(found => shown = found);
+            Assert.False(shown);
+            Assert.Empty(info.Received);
+
+            (offerwall, info, window, storage) = Build(launchesBefore: 2, totalTime: 600);
+            offerwall.CheckOffersAndShowButton(found => shown = found);
+            info.Press(EOfferwallInfoLogicUnit.ButtonOfferPress);
+            window.Press(EOfferwallWindowLogicUnit.ButtonClosePress);
+            Assert.False(storage.GetOfferShowState(1));
+            offerwall.CheckOffersAndShowButton(found => shown = found);
+            Assert.True(shown);
+        }
+    }
+}
