@@ -8,9 +8,8 @@ public enum CloudRegionCode { eu, us, asia, jp, au, usw, sa, cae, kr, @in, ru, r
 
 public static class PhotonNetwork
 {
-	private static readonly Stopwatch Clock = Stopwatch.StartNew();
-
-	public static double time => Clock.Elapsed.TotalSeconds;
+	/// <summary>Seconds on the machine's monotonic clock, which, like the server clock, is well past zero when a client joins.</summary>
+	public static double time => Stopwatch.GetTimestamp() / (double)Stopwatch.Frequency;
 
 	public static int GetPing() => 0;
 }

@@ -1,11 +1,12 @@
 using ShooterEngine.GameCore.Game.Common.GameRound.Enums;
 using Engine.LBV.Interfaces;
 using System;
+using Engine.Extensions.Unity.Interfaces;
 using ShooterEngine.General.Enums;
 
 namespace ShooterEngine.GameCore.Game.Common.GameRound.Interfaces
 {
-    public interface IGameRoundController : ILogic<EGameRoundLogicUnit>
+    public interface IGameRoundController : ILogic<EGameRoundLogicUnit>, IApplicationPauseListener
     {
         bool RoundInProgress { get; }
         void CustomUpdate(float deltaTime);

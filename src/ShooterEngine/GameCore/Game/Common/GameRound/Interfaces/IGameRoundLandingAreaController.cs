@@ -1,10 +1,11 @@
 using ShooterEngine.GameCore.Game.Common.GameRound.Enums;
 using Engine.LBV.Interfaces;
 using System;
+using Engine.Extensions.Unity.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.GameRound.Interfaces
 {
-    public interface IGameRoundLandingAreaController : ILogic<EGameRoundLandingAreaLogicUnit>
+    public interface IGameRoundLandingAreaController : ILogic<EGameRoundLandingAreaLogicUnit>, IApplicationPauseListener
     {
         void CustomUpdate(float deltaTime);
         bool RoundInProgress { get; }
