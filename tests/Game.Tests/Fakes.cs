@@ -7,6 +7,12 @@ using ShooterEngine.GameCore.Game.Common.Characters.Containers;
 using ShooterEngine.GameCore.Game.Common.Characters.Containers.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Inventory.Bullets.Interfaces;
+using Network.Interfaces;
+using ShooterEngine.GameCore.Game.Common.CameraControllerSwitcher.Enums;
+using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Characters.Containers.Builders.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Inventory.Structure.Interfaces;
 using UnityEngine;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -57,6 +63,23 @@ namespace Game.Tests
         public event Action OnDie;
         public void Die() => OnDie?.Invoke();
         public void Dispose() { }
+    }
+
+    /// <summary>A player with only a real statistic container, for windows that read the local player's results.</summary>
+    internal class FakePlayer : FakeCharacter, IPlayer
+    {
+        public FakePlayer() : base(Vector3.zero, 100) { }
+
+        public IAvatarsContainer AvatarsContainer => null;
+        public INetworkContainer NetworkContainer => null;
+        public IStatisticContainer StatisticContainer { get; } = new StatisticContainer();
+        public IInventory Inventory => null;
+        public event Action OnDispose;
+        public IPlayer Build(ICharactersStorage charactersStorage) => this;
+        public void SetAvatarTransformPoints(AvatarTransformPoints avatarTransformPoints) { }
+        public void SetCameraControllerType(ECameraControllerType cameraControllerType) { }
+        public void Spawn() { }
+        public void StartInvulnerability() { }
     }
 
     internal class FakeBullet : IBullet

@@ -1,9 +1,3 @@
-using Engine.Extensions.AudioController.Controllers;
-using Engine.Extensions.AudioController.Interfaces;
-using Engine.Extensions.ConfigsProvider.Controllers;
-using Engine.Extensions.ConfigsProvider.Interfaces;
-using Engine.Extensions.Unity.UnityResourceProviders.Controllers;
-using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
 using Engine.LBV.Controllers;
 using Network.Enums;
 using Network.Interfaces;
@@ -12,7 +6,6 @@ using ShooterEngine.GameCore.Game.Common.GameRound.Enums;
 using ShooterEngine.GameCore.Game.Common.GameRound.Interfaces;
 using ShooterEngine.General.Enums;
 using Xunit;
-using Zenject;
 
 namespace Game.Tests
 {
@@ -20,18 +13,7 @@ namespace Game.Tests
     {
         private static (IGameRoundController, RecordingView<EGameRoundLogicUnit>, INetworkProperties) StartRound()
         {
-            var container = new DiContainer();
-            new PhotonBootstrapper(container).Bind();
-            container.Bind<IUnityResourceProvider>().To<UnityResourceProvider>().AsSingle();
-            container.Bind<IConfigsProvider<EConfigProperty>>().To<ConfigsProvider<EConfigProperty>>().AsSingle();
-            container.Bind<I2DAudioController>().To<AudioController2D>().AsSingle();
-            container.Bind<IAudioController>().To<SimpleAudioController>().AsSingle();
-            container.Bind<IGameRoundController>().To<GameRoundController>().AsSingle();
-
-            bool joined = false;
-            container.Resolve<INetworkMatchmaking<EGameMode>>().JoinOrCreateRoom("Map", 10, EGameMode.Deathmatch, "", 0, ok => joined = ok);
-            Assert.True(joined);
-
+            var container = TestScene.Create();
             var round = container.Resolve<IGameRoundController>();
             var view = new RecordingView<EGameRoundLogicUnit>(EGameRoundLogicUnit.SetTimeLeft, EGameRoundLogicUnit.SetAnimationLevel);
             round.Bind(view);

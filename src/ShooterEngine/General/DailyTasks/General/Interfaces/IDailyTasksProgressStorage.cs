@@ -4,7 +4,7 @@ namespace ShooterEngine.General.DailyTasks.General.Interfaces
 {
     public interface IDailyTasksProgressStorage
     {
-        void AddProgress(EDailyTasksType playDeatmatch, int v);
+        void AddProgress(EDailyTasksType taskType, int value);
         void Initialization();
         void SaveTasks();
     }
