@@ -1,12 +1,13 @@
-using System;
+using UnityEngine;
 
 namespace Unity
 {
-    public class FPSDisplay
+    /// <summary>The frame-rate counter shown in debug builds; SetState turns it on or off.</summary>
+    public class FPSDisplay : MonoBehaviour
     {
-        internal void SetState(object v)
+        internal void SetState(bool state)
         {
-            throw new NotImplementedException();
+            gameObject.SetActive(state);
         }
     }
 }

@@ -160,6 +160,20 @@ namespace UnityEngine
                 if (r.owner.destroyed || !r.routine.Routine.MoveNext()) Running.Remove(r);
         }
 
+        /// <summary>
+        /// The host's frame loop: advances the clock, calls Update on every active, enabled behaviour,
+        /// then advances the coroutines.
+        /// </summary>
+        public static void RunFrame(float deltaTime)
+        {
+            Time.deltaTime = deltaTime;
+            Time.time += deltaTime;
+            var behaviours = GameObject.All.ToList().Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<MonoBehaviour>().ToList();
+            foreach (var behaviour in behaviours.Where(b => b.enabled && !b.destroyed))
+                behaviour.GetType().GetMethod("Update", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, Type.EmptyTypes, null)?.Invoke(behaviour, null);
+            TickCoroutines();
+        }
+
         public void Invoke(string methodName, float time) =>
             GetType().GetMethod(methodName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)?.Invoke(this, null);
     }

@@ -28,6 +28,15 @@ namespace Network.PhotonCloud
     public class PhotonConnector : MonoBehaviour, INetworkConnector
     {
         public string RoomName => PhotonRoom.Current?.Name;
+        public bool IsConnected { get; private set; }
+        public CloudRegionCode Region { get; private set; } = CloudRegionCode.none;
+
+        /// <summary>Every region is this process, so each answers with the same ping and the first one is taken.</summary>
+        public void ConnectToBestServer(CloudRegionCode[] cloudRegionCodes)
+        {
+            Region = cloudRegionCodes.Length > 0 ? cloudRegionCodes[0] : CloudRegionCode.none;
+            IsConnected = Region != CloudRegionCode.none;
+        }
 
         public void Disconnect()
         {
