@@ -1,5 +1,4 @@
 // Namespaces that using directives in src/ name but whose types are not part of this program.
-namespace Engine.PluginWrappers.IAPs.UnityIAP { }
 namespace Engine.PluginWrappers.Localization.Controllers { }
 namespace GameCore.Game.Common.CameraControllerSwitcher.Controllers.Builders { }
 namespace GameCore.Game.Common.Characters.Bots.Implementations { }

@@ -3,6 +3,6 @@ namespace Engine.PluginWrappers.IAPs.Interfaces
     public interface ISKUDataProvider
     {
         System.Collections.Generic.IEnumerable<string> GetAllSKU();
-        void LoadData(string v);
+        void LoadData(string assetPath);
     }
 }
