@@ -64,6 +64,9 @@ namespace Zenject
         public object Resolve(Type contract)
         {
             var matches = _bindings.Where(b => b.Contract == contract).ToList();
+            // Like Zenject, a container hands itself to the types it builds.
+            if (matches.Count == 0 && contract == typeof(DiContainer))
+                return this;
             if (matches.Count == 0)
                 throw new ZenjectException($"Unable to resolve '{contract.Name}': no binding for it.");
             if (matches.Count > 1)

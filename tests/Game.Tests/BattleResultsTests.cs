@@ -42,9 +42,7 @@ namespace Game.Tests
     {
         private static (DiContainer, RecordingView<EBattleResultsLogicUnit>) Build()
         {
-            var container = TestScene.Create("Desert");
-            container.Bind<IAnalyticsEvents>().To<AnalyticsEvents>().AsSingle();
-            container.Bind<ITranslator>().FromInstance(new I2TranslateController(() => "English", language => { }));
+            var container = TestScene.Create("Desert").WithWindows();
             container.Bind<SharedData>().AsSingle();
             container.Bind<ICurrencyStorage<ECurrencyType>>().FromInstance(new CurrencyStorage<ECurrencyType>(container.Resolve<IUnityResourceProvider>()));
             container.Bind<IAds>().FromInstance(new UnityAdsController("game"));
@@ -52,12 +50,8 @@ namespace Game.Tests
             container.Bind<ISharedRestartGameDataController>().To<SharedRestartGameDataController>().AsSingle();
             container.Bind<ISkinsDataProvider>().To<SkinsDataProvider>().AsSingle();
             container.Bind<IDailyTasksProgressStorage>().To<DailyTasksProgressStorage>().AsSingle();
-            container.Bind<IInputController>().To<InputController>().AsSingle();
             new ABTestsCompositionRoot().Compose(container);
             container.Bind<IBattleResultsController>().To<BattleResultsController>().AsSingle();
-            var windowController = new WindowControllerGame<EGameWindowType>();
-            container.Bind<IWindowController<EGameWindowType>>().FromInstance(windowController);
-            container.Bind<IWindowFSM<EGameWindowType>>().FromInstance(new GameWindowFsm(windowController, container.Resolve<IInputController>()));
             container.Bind<IWindowControllerBuilder>().To<WindowControllerBuilder>().AsSingle();
 
             var view = new RecordingView<EBattleResultsLogicUnit>((EBattleResultsLogicUnit[])Enum.GetValues(typeof(EBattleResultsLogicUnit)));

@@ -4,7 +4,17 @@ using Engine.Extensions.ConfigsProvider.Controllers;
 using Engine.Extensions.ConfigsProvider.Interfaces;
 using Engine.Extensions.Unity.UnityResourceProviders.Controllers;
 using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
+using Engine.Extensions.WindowController.Controllers;
+using Engine.Extensions.WindowController.Interfaces;
+using Engine.Extensions.WindowFSM.Interfaces;
+using Engine.PluginWrappers.Localization.Controllers;
+using Engine.PluginWrappers.Localization.Interfaces;
+using GameCore.Game.Common.InputController.Controllers;
 using Network.Interfaces;
+using ShooterEngine.GameCore.Game.Common.InputController.Interfaces;
+using ShooterEngine.General.AnalyticsEvents.Controllers;
+using ShooterEngine.General.AnalyticsEvents.Interfaces;
+using ShooterEngine.General.WindowFSM.Controllers;
 using ShooterEngine.GameCore.Game.Common.GameRound.Controller;
 using ShooterEngine.GameCore.Game.Common.GameRound.Interfaces;
 using ShooterEngine.General.Enums;
@@ -31,6 +41,18 @@ namespace Game.Tests
             bool joined = false;
             container.Resolve<INetworkMatchmaking<EGameMode>>().JoinOrCreateRoom(mapKey, 10, EGameMode.Deathmatch, "", 0, ok => joined = ok);
             Assert.True(joined);
+            return container;
+        }
+
+        /// <summary>Adds analytics, translation, input and the window state machine, as the game scene binds them.</summary>
+        public static DiContainer WithWindows(this DiContainer container)
+        {
+            container.Bind<IAnalyticsEvents>().To<AnalyticsEvents>().AsSingle();
+            container.Bind<ITranslator>().FromInstance(new I2TranslateController(() => "English", language => { }));
+            container.Bind<IInputController>().To<InputController>().AsSingle();
+            var windowController = new WindowControllerGame<EGameWindowType>();
+            container.Bind<IWindowController<EGameWindowType>>().FromInstance(windowController);
+            container.Bind<IWindowFSM<EGameWindowType>>().FromInstance(new GameWindowFsm(windowController, container.Resolve<IInputController>()));
             return container;
         }
     }
