@@ -74,7 +74,7 @@ namespace Game.Tests
         public INetworkContainer NetworkContainer => null;
         public IStatisticContainer StatisticContainer { get; } = new StatisticContainer();
         public IInventory Inventory => null;
-        public event Action OnDispose;
+        public event Action OnDispose { add { } remove { } }
         public IPlayer Build(ICharactersStorage charactersStorage) => this;
         public void SetAvatarTransformPoints(AvatarTransformPoints avatarTransformPoints) { }
         public void SetCameraControllerType(ECameraControllerType cameraControllerType) { }

@@ -1,17 +1,37 @@
+using System;
+using System.Collections.Generic;
+using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
+using LitJson;
+using ShooterEngine.GameCore.Lobby.MapInfoDataProvider.Data;
 using ShooterEngine.GameCore.Lobby.MapInfoDataProvider.Interfaces;
+using UnityEngine;
 
 namespace ShooterEngine.GameCore.Lobby.MapInfoDataProvider.Controllers
 {
+    /// <summary>Reads the maps table, a JSON list of map keys with their enabled flags.</summary>
     public class MapInfoDataProvider : IMapInfoDataProvider
     {
-        public System.Collections.Generic.IEnumerable<ShooterEngine.GameCore.Lobby.MapInfoDataProvider.Data.MapInfo> GetAllMapsInfo()
+        private readonly IUnityResourceProvider _resourceProvider;
+        private List<MapInfo> _mapsInfo = new List<MapInfo>();
+
+        public MapInfoDataProvider(IUnityResourceProvider resourceProvider)
         {
-            throw new System.NotImplementedException();
+            _resourceProvider = resourceProvider;
         }
 
-        public void LoadData(string v)
+        public IEnumerable<MapInfo> GetAllMapsInfo()
         {
-            throw new System.NotImplementedException();
+            return _mapsInfo;
+        }
+
+        public void LoadData(string assetPath)
+        {
+            TextAsset textAsset = _resourceProvider.LoadAsset<TextAsset>(assetPath);
+
+            if (textAsset == null)
+                throw new Exception($"Error. Json: {assetPath} - not found in resources.");
+
+            _mapsInfo = JsonMapper.ToObject<List<MapInfo>>(textAsset.text);
         }
     }
 }

@@ -3,6 +3,6 @@ namespace ShooterEngine.GameCore.Lobby.MapInfoDataProvider.Interfaces
     public interface IMapInfoDataProvider
     {
         System.Collections.Generic.IEnumerable<ShooterEngine.GameCore.Lobby.MapInfoDataProvider.Data.MapInfo> GetAllMapsInfo();
-        void LoadData(string v);
+        void LoadData(string assetPath);
     }
 }

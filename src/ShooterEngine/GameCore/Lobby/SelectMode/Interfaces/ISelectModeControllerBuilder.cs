@@ -2,5 +2,6 @@ namespace ShooterEngine.GameCore.Lobby.SelectMode.Interfaces
 {
     public interface ISelectModeControllerBuilder
     {
+        void Build();
     }
 }

@@ -1,0 +1,8 @@
+namespace ShooterEngine.GameCore.Lobby.SelectMode.Enums
+{
+    public enum ESelectModeLogicUnit
+    {
+        StartGamePress,
+        SetGameModeVisible
+    }
+}
