@@ -88,7 +88,22 @@ namespace UnityEngine
 
         internal GameObject Clone(Transform parent)
         {
+            var copies = new Dictionary<Object, Object>();
+            var copy = CloneTree(parent, copies);
+            // As in the engine, references inside the copied hierarchy point at the copies.
+            foreach (var clone in copies.Values.OfType<Component>().Where(c => !(c is Transform)))
+                for (var type = clone.GetType(); type != typeof(Component); type = type.BaseType)
+                    foreach (var field in type.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                        if (field.GetValue(clone) is Object value && copies.TryGetValue(value, out var mapped))
+                            field.SetValue(clone, mapped);
+            return copy;
+        }
+
+        GameObject CloneTree(Transform parent, Dictionary<Object, Object> copies)
+        {
             var copy = new GameObject(name);
+            copies[this] = copy;
+            copies[transform] = copy.transform;
             copy.activeSelf = activeSelf;
             copy.layer = layer;
             copy.transform.localPosition = transform.localPosition;
@@ -98,8 +113,9 @@ namespace UnityEngine
             {
                 var clone = (Component)c.MemberwiseCloneComponent();
                 copy.Attach(clone);
+                copies[c] = clone;
             }
-            foreach (var child in transform.children.ToList()) child.gameObject.Clone(copy.transform);
+            foreach (var child in transform.children.ToList()) child.gameObject.CloneTree(copy.transform, copies);
             copy.transform.SetParent(parent, false);
             return copy;
         }
@@ -306,9 +322,15 @@ namespace UnityEngine
         /// <summary>The folder that stands for the game's Resources; the build copies src/Resources beside the assembly.</summary>
         public static string Root { get; set; } = Path.Combine(AppContext.BaseDirectory, "Resources");
 
+        static readonly Dictionary<string, Object> Assets = new Dictionary<string, Object>();
+
+        /// <summary>Adds an asset that the engine would have imported from the project, such as a prefab built by the host.</summary>
+        public static void Register(string path, Object asset) => Assets[path] = asset;
+
         public static T Load<T>(string path) where T : Object => (T)Load(path, typeof(T));
         public static Object Load(string path, Type type)
         {
+            if (Assets.TryGetValue(path, out var asset) && type.IsInstanceOfType(asset)) return asset;
             var dir = Path.GetDirectoryName(Path.Combine(Root, path));
             var file = Directory.Exists(dir)
                 ? Directory.GetFiles(dir, Path.GetFileName(path) + ".*").FirstOrDefault()

@@ -1,19 +1,21 @@
-using System;
-using UnityEngine;
 using UnityEngine;
 
 namespace GameCore.Game.Common.Inventory.Weapons.Components
 {
+    /// <summary>The parts of a weapon model: the first-person hands that hold it and the muzzle point bullets leave from.</summary>
     public class WeaponPoints : MonoBehaviour
     {
+        public GameObject Hands;
+        public Transform SpawnBulletPoint;
+
         internal GameObject GetHands()
         {
-            throw new NotImplementedException();
+            return Hands;
         }
 
         internal Transform GetSpawnBulletTransform()
         {
-            throw new NotImplementedException();
+            return SpawnBulletPoint;
         }
     }
 }
