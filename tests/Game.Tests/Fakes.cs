@@ -52,11 +52,11 @@ namespace Game.Tests
         }
 
         public int Id => 0;
-        public bool IsLocal => false;
-        public AvatarTransformPoints AvatarTransformPoints => null;
+        public bool IsLocal { get; set; }
+        public AvatarTransformPoints AvatarTransformPoints { get; set; }
         public bool IsBot => false;
         public IAvatarHittingController AvatarHittingController => null;
-        public IWeaponsContainer WeaponsContainer => null;
+        public IWeaponsContainer WeaponsContainer { get; set; }
         public string Nickname => Model.Nickname;
         public Vector3 Position { get; }
         public ICharacterModel Model { get; }

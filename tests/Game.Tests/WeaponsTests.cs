@@ -1,0 +1,88 @@
+using System;
+using System.Reflection;
+using GameCore.Game.Common.CameraControllerSwitcher.Controllers;
+using GameCore.Game.Common.Characters.Enums;
+using GameCore.Game.Common.Inventory.Weapons.Components;
+using GameCore.Game.Common.Inventory.Weapons.Weapon.Controllers;
+using GameCore.Game.Common.Inventory.Weapons.Weapon.Views;
+using GameCore.Game.Common.Inventory.Weapons.WeaponSelector.Controllers;
+using ShooterEngine.GameCore.Game.Common.CameraControllerSwitcher.Enums;
+using ShooterEngine.GameCore.Game.Common.Characters.Avatars.Views;
+using ShooterEngine.GameCore.Game.Common.Characters.Containers;
+using ShooterEngine.General.Pool;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    public class WeaponsTests
+    {
+        /// <summary>A local weapon prefab: the model with its hands and muzzle, and an animated child, wired as the editor would.</summary>
+        private static void RegisterWeaponPrefab(string weaponName)
+        {
+            var prefab = new GameObject(weaponName);
+            var hands = new GameObject("Hands");
+            hands.transform.SetParent(prefab.transform);
+            var points = prefab.AddComponent<WeaponPoints>();
+            points.Hands = hands;
+            points.SpawnBulletPoint = prefab.transform;
+            prefab.AddComponent<LocalWeaponView>();
+            var animated = new GameObject("Model");
+            animated.transform.SetParent(prefab.transform);
+            var animatorView = animated.AddComponent<WeaponAnimatorView>();
+            typeof(WeaponAnimatorView).GetField("_animator", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(animatorView, animated.AddComponent<Animator>());
+            prefab.SetActive(false);
+            Resources.Register(weaponName, prefab);
+        }
+
+        private static FakePlayer Player()
+        {
+            var avatar = new GameObject("Avatar");
+            new GameObject(ETransformPointKeys.FirstPersonWeaponPivot.ToString()).transform.SetParent(avatar.transform);
+            new GameObject(ETransformPointKeys.ThirdPersonWeaponPivot.ToString()).transform.SetParent(avatar.transform);
+            var player = new FakePlayer { IsLocal = true, WeaponsContainer = new WeaponsContainer(), AvatarTransformPoints = avatar.AddComponent<AvatarTransformPoints>() };
+            player.WeaponsContainer.SetOwner(player);
+            return player;
+        }
+
+        [Fact]
+        public void DefaultWeaponFollowsCameraModeAndSelection()
+        {
+            RegisterWeaponPrefab("Fistattack");
+            RegisterWeaponPrefab("M249");
+            var player = Player();
+            var factory = new WeaponFactory(new PoolWrapper());
+            var fists = factory.CreateWeapon("Fistattack", player);
+            player.WeaponsContainer.SetDefaultWeapon(fists);
+
+            var cameras = new CameraControllerSwitcher();
+            cameras.SetCameraController(ECameraControllerType.FirstPerson);
+            var selector = new WeaponDefaultSelector(cameras);
+            selector.Initialize(player);
+            selector.Select();
+
+            var firstPivot = player.AvatarTransformPoints.GetTransformByKey(ETransformPointKeys.FirstPersonWeaponPivot.ToString());
+            var thirdPivot = player.AvatarTransformPoints.GetTransformByKey(ETransformPointKeys.ThirdPersonWeaponPivot.ToString());
+            var view = firstPivot.GetComponentInChildren<LocalWeaponView>();
+            Assert.NotNull(view);
+            Assert.True(view.gameObject.activeSelf);
+            Assert.True(view.GetComponent<WeaponPoints>().GetHands().activeSelf);
+            Assert.True(view.GetComponentInChildren<Animator>().enabled);
+
+            cameras.SetCameraController(ECameraControllerType.ThirdPerson);
+            Assert.Same(view, thirdPivot.GetComponentInChildren<LocalWeaponView>());
+            Assert.False(view.GetComponent<WeaponPoints>().GetHands().activeSelf);
+
+            player.WeaponsContainer.SetCurrentWeapon(factory.CreateWeapon("M249", player));
+            Assert.False(fists.Selected);
+            Assert.False(view.GetComponentInChildren<Animator>().enabled);
+            Assert.True(view.gameObject.activeSelf);
+
+            selector.Dispose();
+            var unarmed = Player();
+            var unarmedSelector = new WeaponDefaultSelector(cameras);
+            unarmedSelector.Initialize(unarmed);
+            Assert.Throws<Exception>(() => unarmedSelector.Select());
+        }
+    }
+}
