@@ -1,4 +1,15 @@
 using System;
+using System.Linq;
+using System.Reflection;
+using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Barrels.BarrelsInfoDataProvider.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Barrels.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Barrels.Views;
+using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage.Interfaces;
+using ShooterEngine.GameCore.Game.Common.SpawnPoints.Interfaces;
+using ShooterEngine.GameCore.Game.Common.SpawnPoints.Views;
+using ShooterEngine.General.Pool.Interfaces;
+using Zenject;
 using Engine.Extensions.Unity.UnityResourceProviders.Controllers;
 using Engine.LBV.Controllers;
 using Engine.LBV.Interfaces;
@@ -47,6 +58,48 @@ namespace Game.Tests
             Assert.Equal(100 - expected, near.Model.Hp);
             Assert.Equal(100, far.Model.Hp);
             Assert.Equal(1, bullet.Despawns);
+        }
+
+        [Fact]
+        public void SpawnerPutsBarrelsOnlyOnFreePoints()
+        {
+            // The barrel prefab as the editor wires it: the mesh object and the explosion effect.
+            var prefab = new GameObject("Barrel");
+            var view = prefab.AddComponent<BarrelView>();
+            var mesh = new GameObject("Mesh");
+            mesh.transform.SetParent(prefab.transform);
+            typeof(BarrelView).GetField("_barrelObject", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(view, mesh);
+            typeof(BarrelView).GetField("_explosionEffect", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(view, prefab.AddComponent<ParticleSystem>());
+            prefab.SetActive(false);
+            Resources.Register("Barrel", prefab);
+
+            // Bound as the game scene binds them.
+            var container = new DiContainer();
+            container.Bind<IUnityResourceProvider>().To<UnityResourceProvider>().AsSingle();
+            container.Bind<IPoolWrapper>().To<PoolWrapper>().AsSingle();
+            container.Bind<ICharactersStorage>().To<CharactersStorage>().AsSingle();
+            container.Bind<IBarrelsInfoDataProvider>().To<BarrelsInfoDataProvider>().AsSingle();
+            container.Bind<IBarrelsFactory>().To<BarrelsFactory>().AsSingle();
+            container.Bind<IBarrelsStorage>().To<BarrelsStorage>().AsSingle();
+            container.Bind<ISpawnPointProviderBarrels>().To<SpawnPointProviderBarrelsController>().AsSingle();
+            container.Bind<IBarrelsSpawner>().To<BarrelsSpawner>().AsSingle();
+
+            var pointsView = new GameObject("BarrelPoints").AddComponent<SpawnPointProviderBarrelsView>();
+            pointsView.SpawnPoints = new[] { 0f, 50f, 100f }.Select(x =>
+            {
+                var point = new GameObject("Point" + x).transform;
+                point.position = new Vector3(x, 0, 0);
+                return point;
+            }).ToArray();
+            container.Resolve<ISpawnPointProviderBarrels>().Bind(pointsView);
+            container.Resolve<IBarrelsInfoDataProvider>().LoadData("Jsons/Barrels");
+            container.Resolve<ICharactersStorage>().AddCharacter(new FakeCharacter(new Vector3(52, 0, 0), 100));
+
+            container.Resolve<IBarrelsSpawner>().CreateAndSpawnBarrels(3);
+
+            var barrels = container.Resolve<IBarrelsStorage>().GetBarrels().ToList();
+            Assert.Equal(2, barrels.Count);
+            Assert.Equal(new[] { 0f, 100f }, barrels.Select(b => b.Position.x).OrderBy(x => x));
         }
 
         [Fact]

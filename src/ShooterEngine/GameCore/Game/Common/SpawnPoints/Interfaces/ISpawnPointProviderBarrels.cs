@@ -6,6 +6,6 @@ namespace ShooterEngine.GameCore.Game.Common.SpawnPoints.Interfaces
 {
     public interface ISpawnPointProviderBarrels : ILogic<ESpawnPointProviderBarrelsLogicUnit>
     {
-        IEnumerable<SpawnPointInfo> GetRandomFreeSpawnPoints(int count, float v);
+        IEnumerable<SpawnPointInfo> GetRandomFreeSpawnPoints(int count, float freeRadius);
     }
 }

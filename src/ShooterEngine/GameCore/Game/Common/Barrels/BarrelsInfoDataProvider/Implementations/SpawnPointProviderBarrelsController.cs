@@ -1,20 +1,37 @@
 using System.Collections.Generic;
+using System.Linq;
 using Engine.LBV.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage.Interfaces;
 using ShooterEngine.GameCore.Game.Common.SpawnPoints.Enums;
 using ShooterEngine.GameCore.Game.Common.SpawnPoints.Interfaces;
+using UnityEngine;
 
 namespace ShooterEngine.GameCore.Game.Common.Barrels.BarrelsInfoDataProvider.Implementations
 {
+    /// <summary>Picks barrel spawn points at random among those with no character within the given radius.</summary>
     public class SpawnPointProviderBarrelsController : ISpawnPointProviderBarrels
     {
-        public void BinderInitialize(IBinder<ESpawnPointProviderBarrelsLogicUnit> binder)
+        private readonly ICharactersStorage _charactersStorage;
+        private SpawnPointInfo[] _spawnPoints = new SpawnPointInfo[0];
+
+        public SpawnPointProviderBarrelsController(ICharactersStorage charactersStorage)
         {
-            throw new System.NotImplementedException();
+            _charactersStorage = charactersStorage;
         }
 
-        public IEnumerable<SpawnPointInfo> GetRandomFreeSpawnPoints(int count, float v)
+        public void BinderInitialize(IBinder<ESpawnPointProviderBarrelsLogicUnit> binder)
         {
-            throw new System.NotImplementedException();
+            binder.AddListenerObject(ESpawnPointProviderBarrelsLogicUnit.SetSpawnPoints, points => _spawnPoints = (SpawnPointInfo[])points);
+        }
+
+        public IEnumerable<SpawnPointInfo> GetRandomFreeSpawnPoints(int count, float freeRadius)
+        {
+            var characters = _charactersStorage.GetCharacters().ToList();
+            return _spawnPoints
+                .Where(point => characters.All(character => Vector3.Distance(character.Position, point.Position) >= freeRadius))
+                .OrderBy(point => Random.value)
+                .Take(count)
+                .ToList();
         }
     }
 }
