@@ -190,6 +190,14 @@ namespace UnityEngine
             TickCoroutines();
         }
 
+        /// <summary>The host pausing or resuming the app: calls OnApplicationPause on every active behaviour.</summary>
+        public static void RunApplicationPause(bool paused)
+        {
+            var behaviours = GameObject.All.ToList().Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<MonoBehaviour>().ToList();
+            foreach (var behaviour in behaviours.Where(b => !b.destroyed))
+                behaviour.GetType().GetMethod("OnApplicationPause", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(bool) }, null)?.Invoke(behaviour, new object[] { paused });
+        }
+
         public void Invoke(string methodName, float time) =>
             GetType().GetMethod(methodName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)?.Invoke(this, null);
     }

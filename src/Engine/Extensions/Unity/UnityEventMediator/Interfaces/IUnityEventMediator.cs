@@ -1,4 +1,5 @@
 using System;
+using Engine.Extensions.Unity.Interfaces;
 
 namespace Engine.Extensions.Unity.UnityEventMediator.Interfaces
 {
@@ -7,7 +8,11 @@ namespace Engine.Extensions.Unity.UnityEventMediator.Interfaces
         event Action<float> OnUpdate;
 
         void Dispose();
-        void Register(object listener);
-        void UnRegister(object listener);
+        void Register(IUpdatable updatable);
+        void Register(IApplicationPauseListener pauseListener);
+        void Register(IApplicationQuitListener quitListener);
+        void UnRegister(IUpdatable updatable);
+        void UnRegister(IApplicationPauseListener pauseListener);
+        void UnRegister(IApplicationQuitListener quitListener);
     }
 }
