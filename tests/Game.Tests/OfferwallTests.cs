@@ -29,7 +29,7 @@ namespace Game.Tests
     {
         private const string AppRuntimeKey = "AppRuntimeController.AppRuntimeData";
 
-        private static (IOfferwallController, RecordingView<EOfferwallInfoLogicUnit>, RecordingView<EOfferwallWindowLogicUnit>, IOfferwallStorage) Build(int launchesBefore, int totalTime)
+        private static (IOfferwallController, RecordingView<EOfferwallInfoLogicUnit>, RecordingView<EOfferwallWindowLogicUnit>, IOfferwallStorage) Build(int launchesBefore, int totalTime, bool inLobby = false)
         {
             PlayerPrefs.DeleteAll();
             PlayerPrefs.SetString(AppRuntimeKey, "{\"NumberLaunch\":" + launchesBefore + ",\"TotalTime\":" + totalTime + ",\"Enable\":true}");
@@ -49,10 +49,13 @@ namespace Game.Tests
             container.Bind<IOfferwallStorage>().To<OfferwallStorage>().AsSingle();
             container.Bind<IOfferwallWindowController>().To<OfferwallWindowController>().AsSingle();
             container.Bind<IPlayerSettingsDataProvider>().To<PlayerSettingsDataProvider>().AsSingle();
-            container.Bind<IOfferwallInfoController>().To<OfferwallInfoControllerGame>().AsSingle();
+            if (inLobby)
+                container.Bind<IOfferwallInfoController>().To<OfferwallInfoControllerLobby>().AsSingle();
+            else
+                container.Bind<IOfferwallInfoController>().To<OfferwallInfoControllerGame>().AsSingle();
 
             var window = new RecordingView<EOfferwallWindowLogicUnit>(EOfferwallWindowLogicUnit.Show, EOfferwallWindowLogicUnit.Close);
-            var info = new RecordingView<EOfferwallInfoLogicUnit>(EOfferwallInfoLogicUnit.Show, EOfferwallInfoLogicUnit.Hide);
+            var info = new RecordingView<EOfferwallInfoLogicUnit>(EOfferwallInfoLogicUnit.Show, EOfferwallInfoLogicUnit.Hide, EOfferwallInfoLogicUnit.SetMessage, EOfferwallInfoLogicUnit.SetCurrency);
             ((OfferwallWindowController)container.Resolve<IOfferwallWindowController>()).Bind(window);
             container.Resolve<IOfferwallInfoController>().Bind(info);
             container.Resolve<ICurrencyStorage<ECurrencyType>>().Load();
@@ -101,6 +104,16 @@ namespace Game.Tests
             Assert.False(storage.GetOfferShowState(1));
             offerwall.CheckOffersAndShowButton(found => shown = found);
             Assert.True(shown);
+        }
+
+        [Fact]
+        public void LobbyButtonGetsItsLabelAndCurrencyBeforeShowingOnce()
+        {
+            var (offerwall, info, window, storage) = Build(launchesBefore: 2, totalTime: 600, inLobby: true);
+            offerwall.CheckOffersAndShowButton(found => { });
+            offerwall.CheckOffersAndShowButton(found => { });
+            Assert.Equal(new[] { EOfferwallInfoLogicUnit.SetMessage, EOfferwallInfoLogicUnit.SetCurrency, EOfferwallInfoLogicUnit.Show }, info.Received);
+            Assert.Equal("OFFERWALL_BUTTON", info.Values[0]);
         }
     }
 }
