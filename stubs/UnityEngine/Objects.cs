@@ -69,14 +69,25 @@ namespace UnityEngine
         public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
         public int layer { get; set; }
         public string tag { get; set; } = "Untagged";
-        public void SetActive(bool value) => activeSelf = value;
+        public void SetActive(bool value)
+        {
+            activeSelf = value;
+            if (activeInHierarchy) AwakeAll();
+        }
+
+        /// <summary>As in the engine, a behaviour wakes once, when its object is first active.</summary>
+        internal void AwakeAll()
+        {
+            foreach (var behaviour in GetComponentsInChildren<MonoBehaviour>().Where(b => b.gameObject.activeInHierarchy))
+                behaviour.CallAwake();
+        }
 
         public T AddComponent<T>() where T : Component, new() => (T)AddComponent(typeof(T));
         public Component AddComponent(Type type)
         {
             var c = (Component)Activator.CreateInstance(type);
             Attach(c);
-            (c as MonoBehaviour)?.CallAwake();
+            if (activeInHierarchy) (c as MonoBehaviour)?.CallAwake();
             return c;
         }
         void Attach(Component c) { c.gameObject = this; c.name = name; components.Add(c); }
@@ -96,6 +107,8 @@ namespace UnityEngine
                     foreach (var field in type.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
                         if (field.GetValue(clone) is Object value && copies.TryGetValue(value, out var mapped))
                             field.SetValue(clone, mapped);
+            foreach (var behaviour in copies.Values.OfType<MonoBehaviour>()) behaviour.awoken = false;
+            if (copy.activeInHierarchy) copy.AwakeAll();
             return copy;
         }
 
@@ -158,7 +171,14 @@ namespace UnityEngine
     {
         static readonly List<(MonoBehaviour owner, Coroutine routine)> Running = new List<(MonoBehaviour, Coroutine)>();
 
-        internal void CallAwake() => GetType().GetMethod("Awake", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, Type.EmptyTypes, null)?.Invoke(this, null);
+        internal bool awoken;
+
+        internal void CallAwake()
+        {
+            if (awoken) return;
+            awoken = true;
+            GetType().GetMethod("Awake", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, Type.EmptyTypes, null)?.Invoke(this, null);
+        }
 
         public Coroutine StartCoroutine(IEnumerator routine)
         {

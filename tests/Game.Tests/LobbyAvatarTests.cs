@@ -53,6 +53,8 @@ namespace Game.Tests
             Assert.False(model.GetComponent<Rigidbody>().useGravity);
             Assert.Null(model.GetComponent<PhotonView>());
 
+            // The lobby shows the chosen model; its animation view wakes then, as in the engine.
+            model.SetActive(true);
             avatars.SelectModel("Soldier");
             var pivot = model.GetComponent<AvatarTransformPoints>().GetTransformByKey(ETransformPointKeys.ThirdPersonWeaponPivot.ToString());
             var weapon = pivot.GetComponentInChildren<WeaponPoints>();

@@ -9,6 +9,7 @@ namespace ShooterEngine.GameCore.Game.Common.HudController.Interfaces
         void ActivateHudRoot();
         void DeactivateHudRoot();
         void HideAllElements();
+        void Initialize();
         void SetElementState(EHudControllerElement elementName, bool state);
         void SetWeaponButtonsState(bool state);
         void ShowAllElements();

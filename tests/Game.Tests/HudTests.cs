@@ -1,0 +1,62 @@
+using System;
+using System.Reflection;
+using Engine.Extensions.ConfigsProvider.Interfaces;
+using Engine.LBV.Controllers;
+using ShooterEngine.GameCore.Game.Common.HudController.Controllers;
+using ShooterEngine.GameCore.Game.Common.HudController.Enums;
+using ShooterEngine.GameCore.Game.Common.HudController.Interfaces;
+using ShooterEngine.GameCore.Game.Common.HudController.Views;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    public class HudTests
+    {
+        private static T Field<T>(HudControllerView view, string name) =>
+            (T)typeof(HudControllerView).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+
+        /// <summary>The HUD as the scene holds it: the view with a root object and a canvas group for every element.</summary>
+        private static HudControllerView HudInScene()
+        {
+            var hud = new GameObject("Hud");
+            hud.SetActive(false);
+            var view = hud.AddComponent<HudControllerView>();
+            foreach (var field in typeof(HudControllerView).GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+            {
+                if (field.FieldType == typeof(CanvasGroup))
+                    field.SetValue(view, new GameObject(field.Name).AddComponent<CanvasGroup>());
+                else if (field.FieldType == typeof(GameObject))
+                    field.SetValue(view, new GameObject(field.Name));
+            }
+            hud.SetActive(true);
+            return view;
+        }
+
+        [Fact]
+        public void ReleaseHudHidesDebugElementsAndSwitchesWeaponButtons()
+        {
+            var container = TestScene.Create();
+            container.Bind<IHudController>().To<HudController>().AsSingle();
+            container.Bind<IHudControllerBuilder>().To<HudControllerBuilder>().AsSingle();
+            var view = HudInScene();
+            var hud = container.Resolve<IHudController>();
+            hud.Bind(view);
+            container.Resolve<IHudControllerBuilder>().Build(new FakePlayer());
+
+            var playersTable = Field<CanvasGroup>(view, "_playersTableButton");
+            Assert.Equal(0f, playersTable.alpha);
+            hud.ShowAllElements();
+            Assert.Equal(0f, playersTable.alpha);
+
+            hud.SetWeaponButtonsState(false);
+            Assert.False(Field<CanvasGroup>(view, "_shotButton").interactable);
+            Assert.False(Field<CanvasGroup>(view, "_reloadButton").blocksRaycasts);
+            Assert.True(Field<CanvasGroup>(view, "_jumpButton").interactable);
+
+            hud.DeactivateHudRoot();
+            Assert.False(Field<GameObject>(view, "_hudParent").activeSelf);
+            Assert.Throws<Exception>(() => hud.SetElementState(EHudControllerElement.PlayersTableServiceButtons, true));
+        }
+    }
+}
