@@ -2,5 +2,6 @@ namespace ShooterEngine.General.ScreenFade.Enums
 {
 	public enum EScreenFadeLogicUnit
 	{
+		SetAlpha
 	}
 }

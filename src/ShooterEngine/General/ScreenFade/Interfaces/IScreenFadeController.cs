@@ -7,7 +7,7 @@ namespace ShooterEngine.General.ScreenFade.Interfaces
 {
     public interface IScreenFadeController : IUpdatable, ILogic<EScreenFadeLogicUnit>
     {
-        void BeginFastFade(Action value, bool v);
-        void FinishFastFade(object value);
+        void BeginFastFade(Action onFaded, bool instant);
+        void FinishFastFade(Action onCleared);
     }
 }
