@@ -2,5 +2,7 @@ namespace ShooterEngine.GameCore.Game.Common.BattleResults.Enums
 {
 	public enum EBattleResultsPersonLogicUnit
 	{
+		Show,
+		Hide
 	}
 }

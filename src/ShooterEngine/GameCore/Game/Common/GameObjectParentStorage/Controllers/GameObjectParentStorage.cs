@@ -1,12 +1,18 @@
+using System.Collections.Generic;
 using ShooterEngine.GameCore.Game.Common.GameObjectParentStorage.Interfaces;
+using UnityEngine;
 
 namespace ShooterEngine.GameCore.Game.Common.GameObjectParentStorage.Controllers
 {
+    /// <summary>Creates the named scene objects that group spawned objects, such as bullets and drop items; each name once.</summary>
     public class GameObjectParentStorage : IGameObjectParentStorage
     {
-        public void CreateGameObject(string v)
+        private readonly Dictionary<string, GameObject> _parents = new Dictionary<string, GameObject>();
+
+        public void CreateGameObject(string name)
         {
-            throw new System.NotImplementedException();
+            if (!_parents.ContainsKey(name))
+                _parents[name] = new GameObject(name);
         }
     }
 }

@@ -2,6 +2,6 @@ namespace ShooterEngine.GameCore.Game.Common.GameObjectParentStorage.Interfaces
 {
     public interface IGameObjectParentStorage
     {
-        void CreateGameObject(string v);
+        void CreateGameObject(string name);
     }
 }
