@@ -56,12 +56,16 @@ namespace UnityEngine
         internal static readonly List<GameObject> All = new List<GameObject>();
         internal readonly List<Component> components = new List<Component>();
         public GameObject() : this("New Game Object") { }
-        public GameObject(string name)
+        public GameObject(string name) : this(name, new Type[0]) { }
+        /// <summary>A RectTransform among the components replaces the plain transform, as for UI objects.</summary>
+        public GameObject(string name, params Type[] components)
         {
             this.name = name;
-            transform = new Transform();
+            transform = components.Contains(typeof(RectTransform)) ? new RectTransform() : new Transform();
             Attach(transform);
             All.Add(this);
+            foreach (var type in components.Where(t => t != typeof(RectTransform)))
+                AddComponent(type);
         }
         public Transform transform { get; private set; }
         public GameObject gameObject => this;
@@ -71,15 +75,25 @@ namespace UnityEngine
         public string tag { get; set; } = "Untagged";
         public void SetActive(bool value)
         {
+            bool wasActive = activeInHierarchy;
             activeSelf = value;
-            if (activeInHierarchy) AwakeAll();
+            if (!wasActive && activeInHierarchy) AwakeAll();
+            if (wasActive && !activeInHierarchy)
+                foreach (var behaviour in GetComponentsInChildren<MonoBehaviour>().Where(b => b.awoken && b.enabled))
+                    behaviour.CallMessage("OnDisable");
         }
 
-        /// <summary>As in the engine, a behaviour wakes once, when its object is first active.</summary>
+        /// <summary>As in the engine, a behaviour wakes once, when its object is first active, and is enabled each time it becomes active.</summary>
         internal void AwakeAll()
         {
             foreach (var behaviour in GetComponentsInChildren<MonoBehaviour>().Where(b => b.gameObject.activeInHierarchy))
-                behaviour.CallAwake();
+            {
+                if (behaviour.awoken)
+                {
+                    if (behaviour.enabled) behaviour.CallMessage("OnEnable");
+                }
+                else behaviour.CallAwake();
+            }
         }
 
         public T AddComponent<T>() where T : Component, new() => (T)AddComponent(typeof(T));
@@ -107,7 +121,7 @@ namespace UnityEngine
                     foreach (var field in type.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
                         if (field.GetValue(clone) is Object value && copies.TryGetValue(value, out var mapped))
                             field.SetValue(clone, mapped);
-            foreach (var behaviour in copies.Values.OfType<MonoBehaviour>()) behaviour.awoken = false;
+            foreach (var behaviour in copies.Values.OfType<MonoBehaviour>()) behaviour.awoken = behaviour.started = false;
             if (copy.activeInHierarchy) copy.AwakeAll();
             return copy;
         }
@@ -172,13 +186,18 @@ namespace UnityEngine
         static readonly List<(MonoBehaviour owner, Coroutine routine)> Running = new List<(MonoBehaviour, Coroutine)>();
 
         internal bool awoken;
+        internal bool started;
 
         internal void CallAwake()
         {
             if (awoken) return;
             awoken = true;
-            GetType().GetMethod("Awake", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, Type.EmptyTypes, null)?.Invoke(this, null);
+            CallMessage("Awake");
+            if (enabled) CallMessage("OnEnable");
         }
+
+        internal void CallMessage(string message) =>
+            GetType().GetMethod(message, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, Type.EmptyTypes, null)?.Invoke(this, null);
 
         public Coroutine StartCoroutine(IEnumerator routine)
         {
@@ -205,6 +224,11 @@ namespace UnityEngine
             Time.deltaTime = deltaTime;
             Time.time += deltaTime;
             var behaviours = GameObject.All.ToList().Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<MonoBehaviour>().ToList();
+            foreach (var behaviour in behaviours.Where(b => b.enabled && !b.destroyed && !b.started))
+            {
+                behaviour.started = true;
+                behaviour.CallMessage("Start");
+            }
             foreach (var behaviour in behaviours.Where(b => b.enabled && !b.destroyed))
                 behaviour.GetType().GetMethod("Update", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, Type.EmptyTypes, null)?.Invoke(behaviour, null);
             TickCoroutines();

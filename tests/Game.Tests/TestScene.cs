@@ -11,6 +11,7 @@ using Engine.PluginWrappers.Localization.Controllers;
 using Engine.PluginWrappers.Localization.Interfaces;
 using GameCore.Game.Common.InputController.Controllers;
 using Network.Interfaces;
+using Network.PhotonCloud;
 using ShooterEngine.GameCore.Game.Common.InputController.Interfaces;
 using ShooterEngine.General.AnalyticsEvents.Controllers;
 using ShooterEngine.General.AnalyticsEvents.Interfaces;
@@ -30,6 +31,8 @@ namespace Game.Tests
         public static DiContainer Create(string mapKey = "Map")
         {
             PlayerPrefs.DeleteAll();
+            PhotonRoom.All.Clear();
+            PhotonRoom.Current = null;
             var container = new DiContainer();
             new PhotonBootstrapper(container).Bind();
             container.Bind<IUnityResourceProvider>().To<UnityResourceProvider>().AsSingle();
