@@ -4,6 +4,7 @@ using GameCore.Game.Common.Inventory.Weapons.Components;
 using GameCore.Lobby.LobbyAvatarController.Implementations;
 using GameCore.Lobby.LobbyAvatarInputController.Controllers;
 using ShooterEngine.GameCore.Game.Common.Characters.Avatars.Views;
+using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Components;
 using ShooterEngine.GameCore.Lobby.LobbyAvatarInputController.Enums;
 using ShooterEngine.General.Pool;
 using UnityEngine;
@@ -38,6 +39,10 @@ namespace Game.Tests
                 var hands = new GameObject("Hands");
                 hands.transform.SetParent(prefab.transform);
                 prefab.AddComponent<WeaponPoints>().Hands = hands;
+                var flash = new GameObject("Flash");
+                flash.transform.SetParent(prefab.transform);
+                flash.SetActive(false);
+                prefab.AddComponent<ShotFlashHolder>().Flash = flash;
                 prefab.SetActive(false);
                 Resources.Register(weaponName, prefab);
             }
@@ -66,6 +71,12 @@ namespace Game.Tests
 
             avatars.SelectModel("Soldier");
             Assert.Single(pivot.GetComponentsInChildren<WeaponPoints>(), w => w.gameObject.activeSelf);
+
+            var shotFlash = Assert.Single(pivot.GetComponentsInChildren<ShotFlashHolder>(), h => h.gameObject.activeSelf).Flash;
+            inputView.Press(ELobbyAvatarInputLogicUnit.ShotFromView);
+            Assert.True(shotFlash.activeSelf);
+            MonoBehaviour.RunFrame(0.1f);
+            Assert.False(shotFlash.activeSelf);
 
             inputView.Press(ELobbyAvatarInputLogicUnit.JumpFromView);
             Assert.True(model.GetComponent<Animator>().GetBool("Jump"));
