@@ -15,6 +15,11 @@ using ShooterEngine.General.Enums;
 using ShooterEngine.General.MessageBox.Controllers;
 using ShooterEngine.General.MessageBox.Enums;
 using ShooterEngine.General.MessageBox.Interfaces;
+using Network.Interfaces;
+using Network.PhotonCloud;
+using ShooterEngine.GameCore.Game.Common.EntitiesBuilders.Builders;
+using ShooterEngine.GameCore.Game.Common.EntitiesBuilders.Interfaces;
+using ShooterEngine.General.MessageBox.Data;
 using Xunit;
 
 namespace Game.Tests
@@ -58,6 +63,33 @@ namespace Game.Tests
             Assert.Single(hudView.Received);
             Assert.False(input.CursorLocked);
             Assert.False(input.InputLocked);
+        }
+
+        [Fact]
+        public void DroppedConnectionTellsThePlayerThenLeavesTheMatch()
+        {
+            var container = TestScene.Create().WithWindows();
+            container.Bind<ICharactersStorage>().To<CharactersStorage>().AsSingle();
+            container.Bind<IMessageBox>().To<MessageBoxController>().AsSingle();
+            container.Bind<IGameSceneLogic>().To<GameSceneLogic>().AsSingle();
+            container.Bind<INetworkDisconnectBuilder>().To<GameNetworkRulesBuilder>().AsSingle();
+            container.Bind<IDisconnectEventBuilder>().To<DisconnectEventBuilder>().AsSingle();
+            var messageBoxView = new RecordingView<EMessageBoxLogicUnit>(EMessageBoxLogicUnit.Show, EMessageBoxLogicUnit.SetMessageData);
+            container.Resolve<IMessageBox>().Bind(messageBoxView);
+            int exits = 0;
+            container.Resolve<IGameSceneLogic>().OnExit += () => exits++;
+
+            container.Resolve<INetworkDisconnectBuilder>().Build();
+            container.Resolve<IDisconnectEventBuilder>().Build(new FakePlayer());
+            var observer = (PhotonDiconnectObserver)container.Resolve<INetworkDiconnectObserver>();
+            observer.SetDisconnectCallback(container.Resolve<IDisconnectEventBuilder>().Disconnect);
+            Assert.True(observer.DisconnectByPing);
+
+            observer.DisconnectCallback();
+            Assert.Equal("CONNECTION_FAILED", ((MessageBoxInfo)messageBoxView.Values[0]).Message);
+            Assert.Equal(0, exits);
+            messageBoxView.Press(EMessageBoxLogicUnit.CancelButtonPressed);
+            Assert.Equal(1, exits);
         }
     }
 }
