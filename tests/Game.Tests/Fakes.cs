@@ -51,7 +51,7 @@ namespace Game.Tests
             Model = new CharacterModel("fake", hp, hp);
         }
 
-        public int Id => 0;
+        public int Id { get; set; }
         public bool IsLocal { get; set; }
         public AvatarTransformPoints AvatarTransformPoints { get; set; }
         public bool IsBot => false;
