@@ -1,29 +1,45 @@
+using System.Reflection;
 using Engine.LBV.Controllers;
 using Network.Enums;
 using Network.Interfaces;
-using ShooterEngine.GameCore.Game.Common.GameRound.Controller;
-using ShooterEngine.GameCore.Game.Common.GameRound.Enums;
 using ShooterEngine.GameCore.Game.Common.GameRound.Interfaces;
+using ShooterEngine.GameCore.Game.Common.GameRound.Views;
 using ShooterEngine.General.Enums;
+using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests
 {
     public class GameRoundTests
     {
-        private static (IGameRoundController, RecordingView<EGameRoundLogicUnit>, INetworkProperties) StartRound()
+        private static void Set(object target, string field, object value) =>
+            target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
+
+        /// <summary>The round timer as the scene holds it: the round view over a time view with its two texts.</summary>
+        private static (GameRoundView, Text, Text) TimerInScene()
         {
-            var container = TestScene.Create();
-            var round = container.Resolve<IGameRoundController>();
-            var view = new RecordingView<EGameRoundLogicUnit>(EGameRoundLogicUnit.SetTimeLeft, EGameRoundLogicUnit.SetAnimationLevel);
-            round.Bind(view);
-            return (round, view, container.Resolve<INetworkProperties>());
+            var timer = new GameObject("RoundTimer");
+            timer.SetActive(false);
+            var timeView = timer.AddComponent<GameTimeView>();
+            var text = new GameObject("Text").AddComponent<Text>();
+            var animatedText = new GameObject("TextAnim").AddComponent<Text>();
+            Set(timeView, "_timerText", text);
+            Set(timeView, "_timerTextAnim", animatedText);
+            var roundView = timer.AddComponent<GameRoundView>();
+            Set(roundView, "_timeView", timeView);
+            timer.SetActive(true);
+            return (roundView, text, animatedText);
         }
 
         [Fact]
         public void MasterCountsDownClosesRoomAndCompletesOnce()
         {
-            var (round, view, properties) = StartRound();
+            var container = TestScene.Create();
+            var round = container.Resolve<IGameRoundController>();
+            var properties = container.Resolve<INetworkProperties>();
+            var (view, text, animatedText) = TimerInScene();
+            round.Bind(view);
             int completed = 0;
             round.SetTimeAnimationLevels(30, 10);
             round.Initialize(EGameMode.Deathmatch);
@@ -31,22 +47,23 @@ namespace Game.Tests
 
             round.CustomUpdate(0f);
             Assert.NotNull(properties.GetProperty(ENetworkRoomProperty.roomRoundStartTime));
-            Assert.Equal(300, view.Values[0]);
+            Assert.Equal("5:00", text.text);
 
             round.CustomUpdate(61f);
             Assert.Equal("TRUE", properties.GetProperty(ENetworkRoomProperty.C4));
-            Assert.Equal(239, view.Values[1]);
+            Assert.Equal("3:59", text.text);
+            Assert.Equal(0f, animatedText.canvasRenderer.GetAlpha());
 
             round.CustomUpdate(209.5f);
-            Assert.Equal(EGameRoundLogicUnit.SetAnimationLevel, view.Received[2]);
-            Assert.Equal(1, view.Values[2]);
-            Assert.Equal(29, view.Values[3]);
+            Assert.Equal("0:29", text.text);
+            Assert.True(animatedText.enabled);
+            Assert.Equal("0:29", animatedText.text);
 
             round.CustomUpdate(30f);
             round.CustomUpdate(1f);
             Assert.False(round.RoundInProgress);
             Assert.Equal(1, completed);
-            Assert.Equal(0, view.Values[view.Values.Count - 1]);
+            Assert.Equal("0:00", text.text);
         }
     }
 }
