@@ -19,13 +19,19 @@ using Network.Interfaces;
 using Network.PhotonCloud;
 using ShooterEngine.GameCore.Game.Common.EntitiesBuilders.Builders;
 using ShooterEngine.GameCore.Game.Common.EntitiesBuilders.Interfaces;
-using ShooterEngine.General.MessageBox.Data;
+using System.Reflection;
+using ShooterEngine.General.MessageBox.Views;
+using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests
 {
     public class ExitGameTests
     {
+        private static T Field<T>(MessageBoxControllerView view, string name) =>
+            (T)typeof(MessageBoxControllerView).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+
         [Fact]
         public void ExitAsksFirstAndTearsTheSceneDownOnlyOnOk()
         {
@@ -37,7 +43,7 @@ namespace Game.Tests
             container.Bind<IGameSceneBuilder>().To<GameSceneBuilder>().AsSingle();
 
             var sceneView = new RecordingView<EGameSceneLogicUnit>();
-            var messageBoxView = new RecordingView<EMessageBoxLogicUnit>(EMessageBoxLogicUnit.Show, EMessageBoxLogicUnit.SetActionButtonState);
+            var messageBoxView = TestScene.InScene<MessageBoxControllerView>();
             var hudView = new RecordingView<EHudControllerLogicUnit>(EHudControllerLogicUnit.DeactivateHudRoot);
             container.Resolve<IGameSceneLogic>().Bind(sceneView);
             container.Resolve<IMessageBox>().Bind(messageBoxView);
@@ -50,15 +56,17 @@ namespace Game.Tests
             container.Resolve<IGameSceneLogic>().OnExit += () => exits++;
 
             sceneView.Press(EGameSceneLogicUnit.ExitButtonPress);
-            Assert.Contains(EMessageBoxLogicUnit.Show, messageBoxView.Received);
-            Assert.Equal(true, messageBoxView.Values[messageBoxView.Received.IndexOf(EMessageBoxLogicUnit.SetActionButtonState)]);
-            messageBoxView.Press(EMessageBoxLogicUnit.CancelButtonPressed);
+            Assert.True(Field<GameObject>(messageBoxView, "_messageBox").activeSelf);
+            Assert.True(Field<Button>(messageBoxView, "_actionButton").gameObject.activeSelf);
+            Assert.Equal("QUESTION_LEAVE_ROOM", Field<Text>(messageBoxView, "_messageText").text);
+            Field<Button>(messageBoxView, "_cancelButton").onClick.Invoke();
+            Assert.False(Field<GameObject>(messageBoxView, "_messageBox").activeSelf);
             Assert.Equal(0, exits);
             Assert.Empty(hudView.Received);
 
             sceneView.Press(EGameSceneLogicUnit.ExitButtonPress);
-            messageBoxView.Press(EMessageBoxLogicUnit.ActionButtonPressed);
-            messageBoxView.Press(EMessageBoxLogicUnit.ActionButtonPressed);
+            Field<Button>(messageBoxView, "_actionButton").onClick.Invoke();
+            Field<Button>(messageBoxView, "_actionButton").onClick.Invoke();
             Assert.Equal(1, exits);
             Assert.Single(hudView.Received);
             Assert.False(input.CursorLocked);
@@ -74,7 +82,7 @@ namespace Game.Tests
             container.Bind<IGameSceneLogic>().To<GameSceneLogic>().AsSingle();
             container.Bind<INetworkDisconnectBuilder>().To<GameNetworkRulesBuilder>().AsSingle();
             container.Bind<IDisconnectEventBuilder>().To<DisconnectEventBuilder>().AsSingle();
-            var messageBoxView = new RecordingView<EMessageBoxLogicUnit>(EMessageBoxLogicUnit.Show, EMessageBoxLogicUnit.SetMessageData);
+            var messageBoxView = TestScene.InScene<MessageBoxControllerView>();
             container.Resolve<IMessageBox>().Bind(messageBoxView);
             int exits = 0;
             container.Resolve<IGameSceneLogic>().OnExit += () => exits++;
@@ -86,9 +94,10 @@ namespace Game.Tests
             Assert.True(observer.DisconnectByPing);
 
             observer.DisconnectCallback();
-            Assert.Equal("CONNECTION_FAILED", ((MessageBoxInfo)messageBoxView.Values[0]).Message);
+            Assert.Equal("CONNECTION_FAILED", Field<Text>(messageBoxView, "_messageText").text);
+            Assert.False(Field<Button>(messageBoxView, "_actionButton").gameObject.activeSelf);
             Assert.Equal(0, exits);
-            messageBoxView.Press(EMessageBoxLogicUnit.CancelButtonPressed);
+            Field<Button>(messageBoxView, "_closeButton").onClick.Invoke();
             Assert.Equal(1, exits);
         }
     }

@@ -16,30 +16,13 @@ namespace Game.Tests
         private static T Field<T>(HudControllerView view, string name) =>
             (T)typeof(HudControllerView).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
 
-        /// <summary>The HUD as the scene holds it: the view with a root object and a canvas group for every element.</summary>
-        private static HudControllerView HudInScene()
-        {
-            var hud = new GameObject("Hud");
-            hud.SetActive(false);
-            var view = hud.AddComponent<HudControllerView>();
-            foreach (var field in typeof(HudControllerView).GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
-            {
-                if (field.FieldType == typeof(CanvasGroup))
-                    field.SetValue(view, new GameObject(field.Name).AddComponent<CanvasGroup>());
-                else if (field.FieldType == typeof(GameObject))
-                    field.SetValue(view, new GameObject(field.Name));
-            }
-            hud.SetActive(true);
-            return view;
-        }
-
         [Fact]
         public void ReleaseHudHidesDebugElementsAndSwitchesWeaponButtons()
         {
             var container = TestScene.Create();
             container.Bind<IHudController>().To<HudController>().AsSingle();
             container.Bind<IHudControllerBuilder>().To<HudControllerBuilder>().AsSingle();
-            var view = HudInScene();
+            var view = TestScene.InScene<HudControllerView>();
             var hud = container.Resolve<IHudController>();
             hud.Bind(view);
             container.Resolve<IHudControllerBuilder>().Build(new FakePlayer());

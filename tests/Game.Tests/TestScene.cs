@@ -19,6 +19,7 @@ using ShooterEngine.General.WindowFSM.Controllers;
 using ShooterEngine.GameCore.Game.Common.GameRound.Controller;
 using ShooterEngine.GameCore.Game.Common.GameRound.Interfaces;
 using ShooterEngine.General.Enums;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 using Zenject;
@@ -57,6 +58,23 @@ namespace Game.Tests
             container.Bind<IWindowController<EGameWindowType>>().FromInstance(windowController);
             container.Bind<IWindowFSM<EGameWindowType>>().FromInstance(new GameWindowFsm(windowController, container.Resolve<IInputController>()));
             return container;
+        }
+
+        /// <summary>Puts a view in a scene the way the editor would: every serialized object field gets its own scene object.</summary>
+        public static T InScene<T>() where T : MonoBehaviour, new()
+        {
+            var holder = new GameObject(typeof(T).Name);
+            holder.SetActive(false);
+            var view = holder.AddComponent<T>();
+            foreach (var field in typeof(T).GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
+            {
+                if (field.FieldType == typeof(GameObject))
+                    field.SetValue(view, new GameObject(field.Name));
+                else if (typeof(Component).IsAssignableFrom(field.FieldType) && !field.FieldType.IsAbstract)
+                    field.SetValue(view, new GameObject(field.Name).AddComponent(field.FieldType));
+            }
+            holder.SetActive(true);
+            return view;
         }
     }
 }
