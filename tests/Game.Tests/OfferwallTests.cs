@@ -20,6 +20,10 @@ using ShooterEngine.General.Offerwall.Storage.Interfaces;
 using ShooterEngine.General.PlayerSettings.Controllers;
 using ShooterEngine.General.PlayerSettings.Interfaces;
 using UnityEngine;
+using System.Reflection;
+using Engine.LBV.Interfaces;
+using ShooterEngine.General.Offerwall.Common.Views;
+using UnityEngine.UI;
 using Xunit;
 using Zenject;
 
@@ -30,6 +34,14 @@ namespace Game.Tests
         private const string AppRuntimeKey = "AppRuntimeController.AppRuntimeData";
 
         private static (IOfferwallController, RecordingView<EOfferwallInfoLogicUnit>, RecordingView<EOfferwallWindowLogicUnit>, IOfferwallStorage) Build(int launchesBefore, int totalTime, bool inLobby = false)
+        {
+            var window = new RecordingView<EOfferwallWindowLogicUnit>(EOfferwallWindowLogicUnit.Show, EOfferwallWindowLogicUnit.Close);
+            var info = new RecordingView<EOfferwallInfoLogicUnit>(EOfferwallInfoLogicUnit.Show, EOfferwallInfoLogicUnit.Hide, EOfferwallInfoLogicUnit.SetMessage, EOfferwallInfoLogicUnit.SetCurrency);
+            var (offerwall, storage) = Build(launchesBefore, totalTime, inLobby, info, window);
+            return (offerwall, info, window, storage);
+        }
+
+        private static (IOfferwallController, IOfferwallStorage) Build(int launchesBefore, int totalTime, bool inLobby, IView<EOfferwallInfoLogicUnit> info, IView<EOfferwallWindowLogicUnit> window)
         {
             PlayerPrefs.DeleteAll();
             PlayerPrefs.SetString(AppRuntimeKey, "{\"NumberLaunch\":" + launchesBefore + ",\"TotalTime\":" + totalTime + ",\"Enable\":true}");
@@ -54,8 +66,6 @@ namespace Game.Tests
             else
                 container.Bind<IOfferwallInfoController>().To<OfferwallInfoControllerGame>().AsSingle();
 
-            var window = new RecordingView<EOfferwallWindowLogicUnit>(EOfferwallWindowLogicUnit.Show, EOfferwallWindowLogicUnit.Close);
-            var info = new RecordingView<EOfferwallInfoLogicUnit>(EOfferwallInfoLogicUnit.Show, EOfferwallInfoLogicUnit.Hide, EOfferwallInfoLogicUnit.SetMessage, EOfferwallInfoLogicUnit.SetCurrency);
             ((OfferwallWindowController)container.Resolve<IOfferwallWindowController>()).Bind(window);
             container.Resolve<IOfferwallInfoController>().Bind(info);
             container.Resolve<ICurrencyStorage<ECurrencyType>>().Load();
@@ -63,25 +73,33 @@ namespace Game.Tests
             container.Resolve<IPlayerSettingsDataProvider>().Load();
             var storage = container.Resolve<IOfferwallStorage>();
             storage.Initialization();
-            return (container.Resolve<IOfferwallController>(), info, window, storage);
+            return (container.Resolve<IOfferwallController>(), storage);
         }
 
         [Fact]
         public void AcceptedOfferIsRecordedAndNotOfferedAgain()
         {
-            var (offerwall, info, window, storage) = Build(launchesBefore: 2, totalTime: 600);
+            var infoView = TestScene.InScene<OfferwallInfoGameView>();
+            var windowView = TestScene.InScene<OfferwallWindowView>();
+            var (offerwall, storage) = Build(2, 600, false, infoView, windowView);
+            T Field<T>(object view, string name) => (T)view.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+            var offerButton = Field<Button>(infoView, "_offerwallRewardButton");
+            offerButton.gameObject.SetActive(false);
+
             bool? shown = null;
             offerwall.CheckOffersAndShowButton(found => shown = found);
             Assert.True(shown);
-            Assert.Equal(new[] { EOfferwallInfoLogicUnit.Show }, info.Received);
+            Assert.True(offerButton.gameObject.activeSelf);
 
-            info.Press(EOfferwallInfoLogicUnit.ButtonOfferPress);
-            Assert.Equal(EOfferwallWindowLogicUnit.Show, Assert.Single(window.Received));
-            window.Press(EOfferwallWindowLogicUnit.ButtonSelectPress);
+            offerButton.onClick.Invoke();
+            Assert.True(Field<GameObject>(windowView, "_window").activeSelf);
+            Assert.Equal("OFFERWALL_WINDOW_CAPTION", Field<Text>(windowView, "_captionText").text);
+            Field<Button>(windowView, "_selectButton").onClick.Invoke();
 
+            Assert.False(Field<GameObject>(windowView, "_window").activeSelf);
             Assert.True(storage.GetOfferShowState(1));
             Assert.Equal(3, storage.LastNumberLaunch);
-            Assert.Equal(EOfferwallInfoLogicUnit.Hide, info.Received[1]);
+            Assert.False(offerButton.gameObject.activeSelf);
             Assert.Equal(500, PlayerPrefs.GetInt("CurrencyStorage.Soft"));
 
             offerwall.CheckOffersAndShowButton(found => shown = found);
