@@ -32,7 +32,10 @@ using ShooterEngine.General.Enums;
 using ShooterEngine.General.SkinsDataProvider.Controllers;
 using ShooterEngine.General.SkinsDataProvider.Interfaces;
 using ShooterEngine.General.WindowFSM.Controllers;
+using System.Reflection;
+using ShooterEngine.GameCore.Game.Common.BattleResults.Views;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 using Zenject;
 
@@ -40,7 +43,14 @@ namespace Game.Tests
 {
     public class BattleResultsTests
     {
-        private static (DiContainer, RecordingView<EBattleResultsLogicUnit>) Build()
+        private static T Field<T>(BattleResultsView view, string name) =>
+            (T)typeof(BattleResultsView).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+
+        private static string Text(BattleResultsView view, string name) => Field<Text>(view, name).text;
+
+        private static void Press(BattleResultsView view, string button) => Field<Button>(view, button).onClick.Invoke();
+
+        private static (DiContainer, BattleResultsView) Build()
         {
             var container = TestScene.Create("Desert").WithWindows();
             container.Bind<SharedData>().AsSingle();
@@ -54,15 +64,15 @@ namespace Game.Tests
             container.Bind<IBattleResultsController>().To<BattleResultsController>().AsSingle();
             container.Bind<IWindowControllerBuilder>().To<WindowControllerBuilder>().AsSingle();
 
-            var view = new RecordingView<EBattleResultsLogicUnit>((EBattleResultsLogicUnit[])Enum.GetValues(typeof(EBattleResultsLogicUnit)));
+            var view = TestScene.InScene<BattleResultsView>();
+            // Hidden in the scene until the results open.
+            foreach (var hidden in new[] { "_window", "_rewardWindow", "_dangerSection" })
+                Field<GameObject>(view, hidden).SetActive(false);
             container.Resolve<IBattleResultsController>().Bind(view);
             container.Resolve<IWindowControllerBuilder>().Build();
             container.Resolve<IGameRoundController>().Initialize(EGameMode.Deathmatch);
             return (container, view);
         }
-
-        private static object Last(RecordingView<EBattleResultsLogicUnit> view, EBattleResultsLogicUnit unit) =>
-            view.Values[view.Received.LastIndexOf(unit)];
 
         [Fact]
         public void WinnerSeesResultsTakesDoubledCoinsAndPlaysAgain()
@@ -79,27 +89,31 @@ namespace Game.Tests
             container.Resolve<IWindowFSM<EGameWindowType>>().Advance(EGameWindowType.BattleResultsWindow);
             results.ShowDanger();
 
-            var data = (BattleResultsData)Last(view, EBattleResultsLogicUnit.Show);
-            Assert.True(data.IsWinned);
-            Assert.Equal("TOP #1", data.TopRankString);
-            Assert.Equal("100", Last(view, EBattleResultsLogicUnit.SetRewardText));
-            Assert.Equal(false, Last(view, EBattleResultsLogicUnit.SetRewardButtonState));
-            Assert.Equal("+5", Last(view, EBattleResultsLogicUnit.SetDangerRewardText));
+            Assert.True(Field<GameObject>(view, "_window").activeSelf);
+            Assert.Equal("BATTLE_RESULT_WIN", Text(view, "_resultMessageText"));
+            Assert.Equal("TOP #1", Text(view, "_topRankText"));
+            Assert.Equal("100", Text(view, "_rewardText"));
+            Assert.Equal("0", Text(view, "_killsText"));
+            Assert.False(Field<Button>(view, "_rewardButton").gameObject.activeSelf);
+            Assert.Equal("+5", Text(view, "_dangerRewardText"));
+            Assert.True(Field<GameObject>(view, "_dangerSection").activeSelf);
             Assert.False(container.Resolve<IGameRoundController>().RoundInProgress);
 
             ((ShowVideoController)container.Resolve<IShowVideo>()).IsReady = true;
-            view.Press(EBattleResultsLogicUnit.RewardButtonPress);
-            Assert.Equal("200", Last(view, EBattleResultsLogicUnit.OpenRewardWindow));
-            view.Press(EBattleResultsLogicUnit.TakeDoubleRewardButtonPress);
-            Assert.Equal("200", Last(view, EBattleResultsLogicUnit.SetRewardText));
+            Press(view, "_rewardButton");
+            Assert.True(Field<GameObject>(view, "_rewardWindow").activeSelf);
+            Assert.Equal("200", Text(view, "_doubleRewardText"));
+            Press(view, "_takeDoubleRewardButton");
+            Assert.False(Field<GameObject>(view, "_rewardWindow").activeSelf);
+            Assert.Equal("200", Text(view, "_rewardText"));
             Assert.Equal(100, PlayerPrefs.GetInt("CurrencyStorage.Soft"));
 
-            view.Press(EBattleResultsLogicUnit.OkButtonPress);
+            Press(view, "_okButton");
             Assert.True(container.Resolve<ISharedRestartGameDataController>().HasData);
             Assert.Equal(1, closed);
 
             container.Resolve<IWindowFSM<EGameWindowType>>().Advance(EGameWindowType.NothingWindow);
-            Assert.Equal(EBattleResultsLogicUnit.Hide, view.Received[view.Received.Count - 1]);
+            Assert.False(Field<GameObject>(view, "_window").activeSelf);
         }
 
         [Fact]
@@ -112,13 +126,12 @@ namespace Game.Tests
 
             results.SetRank(4);
             container.Resolve<IWindowFSM<EGameWindowType>>().Advance(EGameWindowType.BattleResultsWindow);
-            var data = (BattleResultsData)Last(view, EBattleResultsLogicUnit.Show);
-            Assert.False(data.IsWinned);
-            Assert.Equal("#4", data.TopRankString);
+            Assert.Equal("BATTLE_RESULT_LOSE", Text(view, "_resultMessageText"));
+            Assert.Equal("#4", Text(view, "_topRankText"));
 
-            view.Press(EBattleResultsLogicUnit.RewardButtonPress);
-            Assert.DoesNotContain(EBattleResultsLogicUnit.OpenRewardWindow, view.Received);
-            view.Press(EBattleResultsLogicUnit.CloseButtonPress);
+            Press(view, "_rewardButton");
+            Assert.False(Field<GameObject>(view, "_rewardWindow").activeSelf);
+            Press(view, "_closeButton");
             Assert.False(container.Resolve<ISharedRestartGameDataController>().HasData);
         }
     }
