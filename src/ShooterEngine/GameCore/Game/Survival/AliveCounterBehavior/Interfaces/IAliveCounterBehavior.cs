@@ -1,11 +1,12 @@
 using Engine.Extensions.Unity.Interfaces;
+
 namespace ShooterEngine.GameCore.Game.Survival.AliveCounterBehavior.Interfaces
 {
     public interface IAliveCounterBehavior : IUpdatable
     {
-        int CurrentAlive { get; set; }
+        int CurrentAlive { get; }
 
         void Initialize();
-        void SetMaxCharactersCount(object charactersCount);
+        void SetMaxCharactersCount(int charactersCount);
     }
 }
