@@ -4,6 +4,6 @@ namespace ShooterEngine.GameCore.Game.Common.SpawnPoints.Interfaces
 {
     public interface ISpawnPointProviderPlayer : ILogic<ESpawnPointProviderPlayerLogicUnit>
     {
-        SpawnPointInfo GetRandomFreeSpawnPoint(float timeAnimationLevelOne);
+        SpawnPointInfo GetRandomFreeSpawnPoint(float freeRadius);
     }
 }
