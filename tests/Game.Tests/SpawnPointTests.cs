@@ -6,6 +6,7 @@ using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Enums;
 using ShooterEngine.GameCore.Game.Common.SpawnPoints.Controllers;
 using ShooterEngine.GameCore.Game.Common.SpawnPoints.Views;
 using UnityEngine;
+using ShooterEngine.GameCore.Game.Survival.SpawnPoints.Controllers;
 using Xunit;
 
 namespace Game.Tests
@@ -38,6 +39,25 @@ namespace Game.Tests
 
             characters.AddCharacter(new FakeCharacter(new Vector3(2, 0, 0), 100));
             Assert.Contains(provider.GetRandomFreeSpawnPoint(10f).Position.x, new[] { 0f, 100f });
+        }
+
+        [Fact]
+        public void AirplaneFliesToThePointFarthestFromItsStart()
+        {
+            var view = new GameObject("AirplanePoints").AddComponent<SpawnPointProviderAirplaneView>();
+            view.SpawnPoints = new[] { new Vector3(0, 0, 0), new Vector3(500, 0, 0), new Vector3(0, 0, 900) }.Select(position =>
+            {
+                var point = new GameObject("Edge").transform;
+                point.position = position;
+                return point;
+            }).ToArray();
+            var provider = new SpawnPointProviderAirplaneController();
+            provider.Bind(view);
+
+            var start = provider.GetRandomAirplaneSpawnPoint();
+            var finish = provider.GetFarAirplaneSpawnPoint(start.Position);
+            Assert.Equal(start.Position.z == 900 ? 500f : 0f, finish.Position.x);
+            Assert.Equal(start.Position.z == 900 ? 0f : 900f, finish.Position.z);
         }
     }
 }

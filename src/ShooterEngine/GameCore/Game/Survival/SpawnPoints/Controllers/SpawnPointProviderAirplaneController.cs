@@ -1,24 +1,38 @@
+using System;
+using System.Linq;
 using Engine.LBV.Interfaces;
 using ShooterEngine.GameCore.Game.Survival.SpawnPoints.Enums;
 using ShooterEngine.GameCore.Game.Survival.SpawnPoints.Interfaces;
+using UnityEngine;
 
 namespace ShooterEngine.GameCore.Game.Survival.SpawnPoints.Controllers
 {
+    /// <summary>Chooses where the airplane starts, at random, and where it ends, at the point farthest from the start.</summary>
     public class SpawnPointProviderAirplaneController : ISpawnPointProviderAirplane
     {
+        private SpawnPointInfo[] _spawnPoints = new SpawnPointInfo[0];
+
         public void BinderInitialize(IBinder<ESpawnPointProviderAirplaneLogicUnit> binder)
         {
-            throw new System.NotImplementedException();
-        }
-
-        public SpawnPointInfo GetFarAirplaneSpawnPoint(UnityEngine.Vector3 position)
-        {
-            throw new System.NotImplementedException();
+            binder.AddListenerObject(ESpawnPointProviderAirplaneLogicUnit.SetSpawnPoints, points => _spawnPoints = (SpawnPointInfo[])points);
         }
 
         public SpawnPointInfo GetRandomAirplaneSpawnPoint()
         {
-            throw new System.NotImplementedException();
+            CheckPoints();
+            return _spawnPoints[UnityEngine.Random.Range(0, _spawnPoints.Length)];
+        }
+
+        public SpawnPointInfo GetFarAirplaneSpawnPoint(Vector3 position)
+        {
+            CheckPoints();
+            return _spawnPoints.OrderByDescending(point => Vector3.Distance(point.Position, position)).First();
+        }
+
+        private void CheckPoints()
+        {
+            if (_spawnPoints.Length == 0)
+                throw new Exception("Error. No airplane spawn points.");
         }
     }
 }

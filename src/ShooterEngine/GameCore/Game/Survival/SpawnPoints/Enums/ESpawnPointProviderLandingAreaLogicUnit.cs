@@ -2,5 +2,6 @@ namespace ShooterEngine.GameCore.Game.Survival.SpawnPoints.Enums
 {
 	public enum ESpawnPointProviderLandingAreaLogicUnit
 	{
+		SetSpawnPoints
 	}
 }

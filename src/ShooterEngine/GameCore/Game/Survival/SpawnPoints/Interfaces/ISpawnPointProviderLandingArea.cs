@@ -4,6 +4,6 @@ namespace ShooterEngine.GameCore.Game.Survival.SpawnPoints.Interfaces
 {
     public interface ISpawnPointProviderLandingArea : ILogic<ESpawnPointProviderLandingAreaLogicUnit>
     {
-        SpawnPointInfo GetRandomFreeSpawnPoint(float timeAnimationLevelThree);
+        SpawnPointInfo GetRandomFreeSpawnPoint(float freeRadius);
     }
 }
