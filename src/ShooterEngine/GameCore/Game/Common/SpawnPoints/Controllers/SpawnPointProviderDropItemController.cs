@@ -4,11 +4,14 @@ using ShooterEngine.GameCore.Game.Common.SpawnPoints.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.SpawnPoints.Controllers
 {
+    /// <summary>The drop-item spawn points' logic; it is linked to its view, and nothing asks it for points yet.</summary>
     public class SpawnPointProviderDropItemController : ISpawnPointProviderDropItem
     {
+        private IBinder<ESpawnPointProviderDropItemLogicUnit> _binder;
+
         public void BinderInitialize(IBinder<ESpawnPointProviderDropItemLogicUnit> binder)
         {
-            throw new System.NotImplementedException();
+            _binder = binder;
         }
     }
 }

@@ -4,11 +4,14 @@ using ShooterEngine.GameCore.Game.Common.WalkingCamera.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.WalkingCamera.Controllers
 {
+    /// <summary>The walking camera's spawn points' logic; it is linked to its view, and nothing asks it for points yet.</summary>
     public class SpawnPointProviderWalkingCameraController : ISpawnPointProviderWalkingCamera
     {
+        private IBinder<ESpawnPointProviderWalkingCameraLogicUnit> _binder;
+
         public void BinderInitialize(IBinder<ESpawnPointProviderWalkingCameraLogicUnit> binder)
         {
-            throw new System.NotImplementedException();
+            _binder = binder;
         }
     }
 }
