@@ -24,6 +24,7 @@ using System.Reflection;
 using Engine.LBV.Interfaces;
 using ShooterEngine.General.Offerwall.Common.Views;
 using UnityEngine.UI;
+using Unity.Components.Animation;
 using Xunit;
 using Zenject;
 
@@ -125,13 +126,28 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void LobbyButtonGetsItsLabelAndCurrencyBeforeShowingOnce()
+        public void LobbyButtonShowsItsLabelAndAnimatesUntilTheOfferIsTaken()
         {
-            var (offerwall, info, window, storage) = Build(launchesBefore: 2, totalTime: 600, inLobby: true);
+            var infoView = TestScene.InScene<OfferwallInfoLobbyView>();
+            infoView.gameObject.SetActive(false);
+            var window = new RecordingView<EOfferwallWindowLogicUnit>();
+            var (offerwall, storage) = Build(2, 600, true, infoView, window);
+            T Field<T>(object view, string name) => (T)view.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+
             offerwall.CheckOffersAndShowButton(found => { });
-            offerwall.CheckOffersAndShowButton(found => { });
-            Assert.Equal(new[] { EOfferwallInfoLogicUnit.SetMessage, EOfferwallInfoLogicUnit.SetCurrency, EOfferwallInfoLogicUnit.Show }, info.Received);
-            Assert.Equal("OFFERWALL_BUTTON", info.Values[0]);
+            Assert.True(infoView.gameObject.activeSelf);
+            Assert.Equal("OFFERWALL_BUTTON", Field<Text>(infoView, "_textOfferButton").text);
+            var flashing = Field<FlashingColorAnimation>(infoView, "flashingAnimation");
+            var renderer = Field<CanvasRenderer>(flashing, "_canvasRenderer");
+            MonoBehaviour.RunFrame(0.1f);
+            MonoBehaviour.RunFrame(0.1f);
+            Assert.NotEqual(Color.white, renderer.GetColor());
+
+            Field<Button>(infoView, "_buttonOffer").onClick.Invoke();
+            window.Press(EOfferwallWindowLogicUnit.ButtonSelectPress);
+            Assert.False(infoView.gameObject.activeSelf);
+            Assert.Equal(Color.white, renderer.GetColor());
+            Assert.True(storage.GetOfferShowState(1));
         }
     }
 }

@@ -60,21 +60,31 @@ namespace Game.Tests
             return container;
         }
 
-        /// <summary>Puts a view in a scene the way the editor would: every serialized object field gets its own scene object.</summary>
+        /// <summary>Puts a view in a scene the way the editor would: every serialized object field gets its own scene object, wired the same way.</summary>
         public static T InScene<T>() where T : MonoBehaviour, new()
         {
             var holder = new GameObject(typeof(T).Name);
             holder.SetActive(false);
             var view = holder.AddComponent<T>();
-            foreach (var field in typeof(T).GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
-            {
-                if (field.FieldType == typeof(GameObject))
-                    field.SetValue(view, new GameObject(field.Name));
-                else if (typeof(Component).IsAssignableFrom(field.FieldType) && !field.FieldType.IsAbstract)
-                    field.SetValue(view, new GameObject(field.Name).AddComponent(field.FieldType));
-            }
+            Wire(view);
             holder.SetActive(true);
             return view;
+        }
+
+        private static void Wire(Component component)
+        {
+            foreach (var field in component.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
+            {
+                if (field.FieldType == typeof(GameObject))
+                    field.SetValue(component, new GameObject(field.Name));
+                else if (typeof(Component).IsAssignableFrom(field.FieldType) && !field.FieldType.IsAbstract)
+                {
+                    var part = new GameObject(field.Name).AddComponent(field.FieldType);
+                    if (part is MonoBehaviour && field.FieldType.Assembly == component.GetType().Assembly)
+                        Wire(part);
+                    field.SetValue(component, part);
+                }
+            }
         }
     }
 }
