@@ -196,8 +196,9 @@ namespace UnityEngine
             if (enabled) CallMessage("OnEnable");
         }
 
-        internal void CallMessage(string message) =>
-            GetType().GetMethod(message, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, Type.EmptyTypes, null)?.Invoke(this, null);
+        /// <summary>Calls the engine message of that name whose parameters match the arguments, if the behaviour has one.</summary>
+        internal void CallMessage(string message, params object[] args) =>
+            GetType().GetMethod(message, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, args.Select(a => a.GetType()).ToArray(), null)?.Invoke(this, args);
 
         public Coroutine StartCoroutine(IEnumerator routine)
         {
@@ -223,27 +224,28 @@ namespace UnityEngine
         {
             Time.deltaTime = deltaTime;
             Time.time += deltaTime;
-            var behaviours = GameObject.All.ToList().Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<MonoBehaviour>().ToList();
-            foreach (var behaviour in behaviours.Where(b => b.enabled && !b.destroyed && !b.started))
+            var behaviours = ActiveBehaviours();
+            foreach (var behaviour in behaviours.Where(b => b.enabled && !b.started))
             {
                 behaviour.started = true;
                 behaviour.CallMessage("Start");
             }
-            foreach (var behaviour in behaviours.Where(b => b.enabled && !b.destroyed))
-                behaviour.GetType().GetMethod("Update", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, Type.EmptyTypes, null)?.Invoke(behaviour, null);
+            foreach (var behaviour in behaviours.Where(b => b.enabled))
+                behaviour.CallMessage("Update");
             TickCoroutines();
         }
 
         /// <summary>The host pausing or resuming the app: calls OnApplicationPause on every active behaviour.</summary>
         public static void RunApplicationPause(bool paused)
         {
-            var behaviours = GameObject.All.ToList().Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<MonoBehaviour>().ToList();
-            foreach (var behaviour in behaviours.Where(b => !b.destroyed))
-                behaviour.GetType().GetMethod("OnApplicationPause", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(bool) }, null)?.Invoke(behaviour, new object[] { paused });
+            foreach (var behaviour in ActiveBehaviours())
+                behaviour.CallMessage("OnApplicationPause", paused);
         }
 
-        public void Invoke(string methodName, float time) =>
-            GetType().GetMethod(methodName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)?.Invoke(this, null);
+        static List<MonoBehaviour> ActiveBehaviours() =>
+            GameObject.All.ToList().Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<MonoBehaviour>().Where(b => !b.destroyed).ToList();
+
+        public void Invoke(string methodName, float time) => CallMessage(methodName);
     }
 
     public class Transform : Component, IEnumerable
