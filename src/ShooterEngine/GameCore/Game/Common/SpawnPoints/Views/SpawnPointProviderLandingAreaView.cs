@@ -1,4 +1,3 @@
-using System.Linq;
 using ShooterEngine.GameCore.Game.Survival.SpawnPoints.Enums;
 using Engine.LBV.Interfaces;
 using UnityEngine;
@@ -15,9 +14,7 @@ namespace ShooterEngine.GameCore.Game.Common.SpawnPoints.Views
         public void BinderInitialize(IBinder<ESpawnPointProviderLandingAreaLogicUnit> binder)
         {
             _binder = binder;
-            _binder.InvokeEvent(ESpawnPointProviderLandingAreaLogicUnit.SetSpawnPoints, SpawnPoints
-                .Select(point => new SpawnPointInfo { Position = point.position, Rotation = point.rotation, Id = point.name })
-                .ToArray());
+            _binder.InvokeEvent(ESpawnPointProviderLandingAreaLogicUnit.SetSpawnPoints, SpawnPointSelection.FromTransforms(SpawnPoints));
         }
     }
 }

@@ -1,4 +1,3 @@
-using System.Linq;
 using Engine.LBV.Interfaces;
 using ShooterEngine.GameCore.Game.Common.SpawnPoints.Enums;
 using UnityEngine;
@@ -15,9 +14,7 @@ namespace ShooterEngine.GameCore.Game.Common.SpawnPoints.Views
         public void BinderInitialize(IBinder<ESpawnPointProviderPlayerLogicUnit> binder)
         {
             _binder = binder;
-            _binder.InvokeEvent(ESpawnPointProviderPlayerLogicUnit.SetSpawnPoints, SpawnPoints
-                .Select(point => new SpawnPointInfo { Position = point.position, Rotation = point.rotation, Id = point.name })
-                .ToArray());
+            _binder.InvokeEvent(ESpawnPointProviderPlayerLogicUnit.SetSpawnPoints, SpawnPointSelection.FromTransforms(SpawnPoints));
         }
     }
 }

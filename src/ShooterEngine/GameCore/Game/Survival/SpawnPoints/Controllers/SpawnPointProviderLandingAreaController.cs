@@ -1,10 +1,9 @@
 using System;
-using System.Linq;
 using Engine.LBV.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage.Interfaces;
+using ShooterEngine.GameCore.Game.Common.SpawnPoints;
 using ShooterEngine.GameCore.Game.Survival.SpawnPoints.Enums;
 using ShooterEngine.GameCore.Game.Survival.SpawnPoints.Interfaces;
-using UnityEngine;
 
 namespace ShooterEngine.GameCore.Game.Survival.SpawnPoints.Controllers
 {
@@ -32,12 +31,7 @@ namespace ShooterEngine.GameCore.Game.Survival.SpawnPoints.Controllers
             if (_spawnPoints.Length == 0)
                 throw new Exception("Error. No landing area spawn points.");
 
-            var living = _charactersStorage.GetCharacters().Where(character => character.Model.IsLive).ToList();
-            var free = _spawnPoints
-                .Where(point => living.All(character => Vector3.Distance(character.Position, point.Position) >= freeRadius))
-                .ToArray();
-            var candidates = free.Length > 0 ? free : _spawnPoints;
-            return candidates[UnityEngine.Random.Range(0, candidates.Length)];
+            return SpawnPointSelection.RandomFreeOrAny(_spawnPoints, _charactersStorage.GetCharacters(), freeRadius);
         }
     }
 }

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Engine.LBV.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage.Interfaces;
+using ShooterEngine.GameCore.Game.Common.SpawnPoints;
 using ShooterEngine.GameCore.Game.Common.SpawnPoints.Enums;
 using ShooterEngine.GameCore.Game.Common.SpawnPoints.Interfaces;
 using UnityEngine;
@@ -26,9 +27,7 @@ namespace ShooterEngine.GameCore.Game.Common.Barrels.BarrelsInfoDataProvider.Imp
 
         public IEnumerable<SpawnPointInfo> GetRandomFreeSpawnPoints(int count, float freeRadius)
         {
-            var characters = _charactersStorage.GetCharacters().ToList();
-            return _spawnPoints
-                .Where(point => characters.All(character => Vector3.Distance(character.Position, point.Position) >= freeRadius))
+            return SpawnPointSelection.Free(_spawnPoints, _charactersStorage.GetCharacters(), freeRadius)
                 .OrderBy(point => Random.value)
                 .Take(count)
                 .ToList();
