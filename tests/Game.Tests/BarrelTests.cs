@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Barrels.BarrelsInfoDataProvider.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Barrels.Interfaces;
@@ -21,6 +20,8 @@ using ShooterEngine.GameCore.Game.Common.Characters.Containers;
 using ShooterEngine.General.Pool;
 using UnityEngine;
 using Xunit;
+
+using static Game.Tests.TestScene;
 
 namespace Game.Tests
 {
@@ -68,8 +69,8 @@ namespace Game.Tests
             var view = prefab.AddComponent<BarrelView>();
             var mesh = new GameObject("Mesh");
             mesh.transform.SetParent(prefab.transform);
-            typeof(BarrelView).GetField("_barrelObject", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(view, mesh);
-            typeof(BarrelView).GetField("_explosionEffect", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(view, prefab.AddComponent<ParticleSystem>());
+            SetField(view, "_barrelObject", mesh);
+            SetField(view, "_explosionEffect", prefab.AddComponent<ParticleSystem>());
             prefab.SetActive(false);
             Resources.Register("Barrel", prefab);
 

@@ -32,20 +32,18 @@ using ShooterEngine.General.Enums;
 using ShooterEngine.General.SkinsDataProvider.Controllers;
 using ShooterEngine.General.SkinsDataProvider.Interfaces;
 using ShooterEngine.General.WindowFSM.Controllers;
-using System.Reflection;
 using ShooterEngine.GameCore.Game.Common.BattleResults.Views;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 using Zenject;
 
+using static Game.Tests.TestScene;
+
 namespace Game.Tests
 {
     public class BattleResultsTests
     {
-        private static T Field<T>(BattleResultsView view, string name) =>
-            (T)typeof(BattleResultsView).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
-
         private static string Text(BattleResultsView view, string name) => Field<Text>(view, name).text;
 
         private static void Press(BattleResultsView view, string button) => Field<Button>(view, button).onClick.Invoke();

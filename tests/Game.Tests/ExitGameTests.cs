@@ -19,19 +19,17 @@ using Network.Interfaces;
 using Network.PhotonCloud;
 using ShooterEngine.GameCore.Game.Common.EntitiesBuilders.Builders;
 using ShooterEngine.GameCore.Game.Common.EntitiesBuilders.Interfaces;
-using System.Reflection;
 using ShooterEngine.General.MessageBox.Views;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
+using static Game.Tests.TestScene;
+
 namespace Game.Tests
 {
     public class ExitGameTests
     {
-        private static T Field<T>(MessageBoxControllerView view, string name) =>
-            (T)typeof(MessageBoxControllerView).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
-
         [Fact]
         public void ExitAsksFirstAndTearsTheSceneDownOnlyOnOk()
         {

@@ -1,4 +1,3 @@
-using System.Reflection;
 using Engine.LBV.Controllers;
 using Network.Enums;
 using Network.Interfaces;
@@ -9,13 +8,12 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
+using static Game.Tests.TestScene;
+
 namespace Game.Tests
 {
     public class GameRoundTests
     {
-        private static void Set(object target, string field, object value) =>
-            target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
-
         /// <summary>The round timer as the scene holds it: the round view over a time view with its two texts.</summary>
         private static (GameRoundView, Text, Text) TimerInScene()
         {
@@ -24,10 +22,10 @@ namespace Game.Tests
             var timeView = timer.AddComponent<GameTimeView>();
             var text = new GameObject("Text").AddComponent<Text>();
             var animatedText = new GameObject("TextAnim").AddComponent<Text>();
-            Set(timeView, "_timerText", text);
-            Set(timeView, "_timerTextAnim", animatedText);
+            SetField(timeView, "_timerText", text);
+            SetField(timeView, "_timerTextAnim", animatedText);
             var roundView = timer.AddComponent<GameRoundView>();
-            Set(roundView, "_timeView", timeView);
+            SetField(roundView, "_timeView", timeView);
             timer.SetActive(true);
             return (roundView, text, animatedText);
         }

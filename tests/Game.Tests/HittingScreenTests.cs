@@ -1,10 +1,11 @@
-using System.Reflection;
 using Engine.LBV.Controllers;
 using ShooterEngine.GameCore.Game.Common.Characters.Player.HittingScreenDrawable.Controllers;
 using ShooterEngine.GameCore.Game.Common.Characters.Player.HittingScreenDrawable.Views;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+
+using static Game.Tests.TestScene;
 
 namespace Game.Tests
 {
@@ -15,7 +16,7 @@ namespace Game.Tests
         {
             var view = new GameObject("HittingScreen").AddComponent<HittingScreenControllerView>();
             var image = new GameObject("Overlay").AddComponent<Image>();
-            typeof(HittingScreenControllerView).GetField("_hittingScreenImage", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(view, image);
+            SetField(view, "_hittingScreenImage", image);
             var hitting = new HittingScreenController();
             hitting.Bind(view);
 

@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using Engine.Extensions.ConfigsProvider.Interfaces;
 using Engine.LBV.Controllers;
 using ShooterEngine.GameCore.Game.Common.HudController.Controllers;
@@ -9,13 +8,12 @@ using ShooterEngine.GameCore.Game.Common.HudController.Views;
 using UnityEngine;
 using Xunit;
 
+using static Game.Tests.TestScene;
+
 namespace Game.Tests
 {
     public class HudTests
     {
-        private static T Field<T>(HudControllerView view, string name) =>
-            (T)typeof(HudControllerView).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
-
         [Fact]
         public void ReleaseHudHidesDebugElementsAndSwitchesWeaponButtons()
         {

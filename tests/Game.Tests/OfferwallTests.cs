@@ -20,7 +20,6 @@ using ShooterEngine.General.Offerwall.Storage.Interfaces;
 using ShooterEngine.General.PlayerSettings.Controllers;
 using ShooterEngine.General.PlayerSettings.Interfaces;
 using UnityEngine;
-using System.Reflection;
 using Engine.LBV.Interfaces;
 using ShooterEngine.General.Offerwall.Common.Views;
 using UnityEngine.UI;
@@ -28,17 +27,19 @@ using Unity.Components.Animation;
 using Xunit;
 using Zenject;
 
+using static Game.Tests.TestScene;
+
 namespace Game.Tests
 {
     public class OfferwallTests
     {
         private const string AppRuntimeKey = "AppRuntimeController.AppRuntimeData";
 
-        private static (IOfferwallController, RecordingView<EOfferwallInfoLogicUnit>, RecordingView<EOfferwallWindowLogicUnit>, IOfferwallStorage) Build(int launchesBefore, int totalTime, bool inLobby = false)
+        private static (IOfferwallController, RecordingView<EOfferwallInfoLogicUnit>, RecordingView<EOfferwallWindowLogicUnit>, IOfferwallStorage) Build(int launchesBefore, int totalTime)
         {
             var window = new RecordingView<EOfferwallWindowLogicUnit>(EOfferwallWindowLogicUnit.Show, EOfferwallWindowLogicUnit.Close);
             var info = new RecordingView<EOfferwallInfoLogicUnit>(EOfferwallInfoLogicUnit.Show, EOfferwallInfoLogicUnit.Hide, EOfferwallInfoLogicUnit.SetMessage, EOfferwallInfoLogicUnit.SetCurrency);
-            var (offerwall, storage) = Build(launchesBefore, totalTime, inLobby, info, window);
+            var (offerwall, storage) = Build(launchesBefore, totalTime, false, info, window);
             return (offerwall, info, window, storage);
         }
 
@@ -83,7 +84,6 @@ namespace Game.Tests
             var infoView = TestScene.InScene<OfferwallInfoGameView>();
             var windowView = TestScene.InScene<OfferwallWindowView>();
             var (offerwall, storage) = Build(2, 600, false, infoView, windowView);
-            T Field<T>(object view, string name) => (T)view.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
             var offerButton = Field<Button>(infoView, "_offerwallRewardButton");
             offerButton.gameObject.SetActive(false);
 
@@ -132,7 +132,6 @@ namespace Game.Tests
             infoView.gameObject.SetActive(false);
             var window = new RecordingView<EOfferwallWindowLogicUnit>();
             var (offerwall, storage) = Build(2, 600, true, infoView, window);
-            T Field<T>(object view, string name) => (T)view.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
 
             offerwall.CheckOffersAndShowButton(found => { });
             Assert.True(infoView.gameObject.activeSelf);

@@ -1,10 +1,11 @@
-using System.Reflection;
 using Common;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using UnityStandardAssets.CrossPlatformInput;
 using Xunit;
+
+using static Game.Tests.TestScene;
 
 namespace Game.Tests
 {
@@ -19,10 +20,9 @@ namespace Game.Tests
             var stick = stickObject.AddComponent<StickController>();
             var graphic = new GameObject("Knob").AddComponent<Image>();
             graphic.color = new Color(1f, 1f, 1f, 1f);
-            void Set(string field, object value) => typeof(StickController).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(stick, value);
-            Set("_stickArea", (RectTransform)new GameObject("Area", typeof(RectTransform)).transform);
-            Set("_stickCenter", (RectTransform)new GameObject("Center", typeof(RectTransform)).transform);
-            Set("_skickGraphics", new[] { graphic });
+            SetField(stick, "_stickArea", (RectTransform)new GameObject("Area", typeof(RectTransform)).transform);
+            SetField(stick, "_stickCenter", (RectTransform)new GameObject("Center", typeof(RectTransform)).transform);
+            SetField(stick, "_skickGraphics", new[] { graphic });
             stickObject.SetActive(true);
             MonoBehaviour.RunFrame(0.02f);
             Assert.Equal(0.3f, graphic.color.a, 3);

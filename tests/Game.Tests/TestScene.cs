@@ -86,5 +86,13 @@ namespace Game.Tests
                 }
             }
         }
+
+        /// <summary>Reads a view's serialized private field, as the editor shows it.</summary>
+        public static T Field<T>(object target, string name) => (T)FieldOf(target, name).GetValue(target);
+
+        /// <summary>Sets a view's serialized private field, as the editor would.</summary>
+        public static void SetField(object target, string name, object value) => FieldOf(target, name).SetValue(target, value);
+
+        private static FieldInfo FieldOf(object target, string name) => target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using GameCore.Game.Common.CameraControllerSwitcher.Controllers;
 using GameCore.Game.Common.Characters.Enums;
 using GameCore.Game.Common.Inventory.Weapons.Components;
@@ -12,6 +11,8 @@ using ShooterEngine.GameCore.Game.Common.Characters.Containers;
 using ShooterEngine.General.Pool;
 using UnityEngine;
 using Xunit;
+
+using static Game.Tests.TestScene;
 
 namespace Game.Tests
 {
@@ -30,7 +31,7 @@ namespace Game.Tests
             var animated = new GameObject("Model");
             animated.transform.SetParent(prefab.transform);
             var animatorView = animated.AddComponent<WeaponAnimatorView>();
-            typeof(WeaponAnimatorView).GetField("_animator", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(animatorView, animated.AddComponent<Animator>());
+            SetField(animatorView, "_animator", animated.AddComponent<Animator>());
             prefab.SetActive(false);
             Resources.Register(weaponName, prefab);
         }
