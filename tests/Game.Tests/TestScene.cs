@@ -7,6 +7,8 @@ using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
 using Engine.Extensions.WindowController.Controllers;
 using Engine.Extensions.WindowController.Interfaces;
 using Engine.Extensions.WindowFSM.Interfaces;
+using GameCore.Game.Common.Inventory.Weapons.Components;
+using GameCore.Game.Common.Inventory.Weapons.Weapon.Views;
 using Engine.PluginWrappers.Localization.Controllers;
 using Engine.PluginWrappers.Localization.Interfaces;
 using GameCore.Game.Common.InputController.Controllers;
@@ -73,18 +75,40 @@ namespace Game.Tests
 
         private static void Wire(Component component)
         {
-            foreach (var field in component.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
-            {
-                if (field.FieldType == typeof(GameObject))
-                    field.SetValue(component, new GameObject(field.Name));
-                else if (typeof(Component).IsAssignableFrom(field.FieldType) && !field.FieldType.IsAbstract)
+            for (var type = component.GetType(); type != typeof(MonoBehaviour); type = type.BaseType)
+                foreach (var field in type.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
                 {
-                    var part = new GameObject(field.Name).AddComponent(field.FieldType);
-                    if (part is MonoBehaviour && field.FieldType.Assembly == component.GetType().Assembly)
-                        Wire(part);
-                    field.SetValue(component, part);
+                    if (field.FieldType == typeof(GameObject))
+                        field.SetValue(component, new GameObject(field.Name));
+                    else if (typeof(Component).IsAssignableFrom(field.FieldType) && !field.FieldType.IsAbstract)
+                    {
+                        var holder = new GameObject(field.Name);
+                        holder.SetActive(false);
+                        var part = holder.AddComponent(field.FieldType);
+                        if (part is MonoBehaviour && field.FieldType.Assembly == component.GetType().Assembly)
+                            Wire(part);
+                        holder.SetActive(true);
+                        field.SetValue(component, part);
+                    }
                 }
-            }
+        }
+
+        /// <summary>A local weapon prefab: the model with its hands and muzzle, and an animated child, wired as the editor would.</summary>
+        public static void RegisterWeaponPrefab(string weaponName)
+        {
+            var prefab = new GameObject(weaponName);
+            var hands = new GameObject("Hands");
+            hands.transform.SetParent(prefab.transform);
+            var points = prefab.AddComponent<WeaponPoints>();
+            points.Hands = hands;
+            points.SpawnBulletPoint = prefab.transform;
+            prefab.AddComponent<LocalWeaponView>();
+            var animated = new GameObject("Model");
+            animated.transform.SetParent(prefab.transform);
+            var animatorView = animated.AddComponent<WeaponAnimatorView>();
+            SetField(animatorView, "_animator", animated.AddComponent<Animator>());
+            prefab.SetActive(false);
+            Resources.Register(weaponName, prefab);
         }
 
         /// <summary>Reads a view's serialized private field, as the editor shows it.</summary>

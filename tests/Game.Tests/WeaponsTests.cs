@@ -18,24 +18,6 @@ namespace Game.Tests
 {
     public class WeaponsTests
     {
-        /// <summary>A local weapon prefab: the model with its hands and muzzle, and an animated child, wired as the editor would.</summary>
-        private static void RegisterWeaponPrefab(string weaponName)
-        {
-            var prefab = new GameObject(weaponName);
-            var hands = new GameObject("Hands");
-            hands.transform.SetParent(prefab.transform);
-            var points = prefab.AddComponent<WeaponPoints>();
-            points.Hands = hands;
-            points.SpawnBulletPoint = prefab.transform;
-            prefab.AddComponent<LocalWeaponView>();
-            var animated = new GameObject("Model");
-            animated.transform.SetParent(prefab.transform);
-            var animatorView = animated.AddComponent<WeaponAnimatorView>();
-            SetField(animatorView, "_animator", animated.AddComponent<Animator>());
-            prefab.SetActive(false);
-            Resources.Register(weaponName, prefab);
-        }
-
         private static FakePlayer Player()
         {
             var avatar = new GameObject("Avatar");

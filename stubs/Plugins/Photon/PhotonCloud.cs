@@ -103,6 +103,34 @@ namespace Network.PhotonCloud
         public void Dispose() { }
     }
 
+    /// <summary>One player's custom properties; with a single client they live on this machine only.</summary>
+    public class PhotonPlayerProperties : INetworkProperties
+    {
+        readonly Dictionary<object, object> _properties = new Dictionary<object, object>();
+
+        public bool LocalPlayerIsMaster => PhotonRoom.Current != null;
+        public object GetProperty(object key) => _properties.TryGetValue(key, out var value) ? value : null;
+        public void SetProperty(object key, object value) => _properties[key] = value;
+        public void ClearProperties() => _properties.Clear();
+        public void Dispose() { }
+    }
+
+    /// <summary>Calls a method by name on the behaviours of one networked object; with a single client, "others" reaches no one.</summary>
+    public class PhotonRPCController : INetworkRPCController
+    {
+        readonly PhotonView _view;
+
+        public PhotonRPCController(PhotonView view) => _view = view;
+
+        public void RPC(string methodName, ERPCTargets targets, params object[] parameters)
+        {
+            if (targets == ERPCTargets.Others || _view == null)
+                return;
+            foreach (var behaviour in _view.gameObject.GetComponentsInChildren<MonoBehaviour>())
+                behaviour.GetType().GetMethod(methodName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)?.Invoke(behaviour, parameters);
+        }
+    }
+
     public class PhotonObjectCreator : INetworkObjectCreator { }
 
     public class PhotonTimeProvider : INetworkTimeProvider

@@ -14,7 +14,15 @@ public static class PhotonNetwork
 	public static int GetPing() => 0;
 }
 
-public class PhotonView : MonoBehaviour { }
+/// <summary>A networked object's view; this one client numbers its views from 1001 up, as Photon does for the first player.</summary>
+public class PhotonView : MonoBehaviour
+{
+	static int _lastViewId = 1000;
+
+	public int viewID { get; private set; }
+
+	void Awake() => viewID = ++_lastViewId;
+}
 
 public class PhotonTransformView : MonoBehaviour { }
 

@@ -4,11 +4,14 @@ using ShooterEngine.GameCore.Game.Common.CameraShaker.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.CameraShaker.Controllers
 {
+    /// <summary>Holds the binder to its scene view; the view's logic units are still empty, so nothing is sent yet.</summary>
     public class CameraShaker : ICameraShaker
     {
+        private IBinder<ECameraShakerLogicUnit> _binder;
+
         public void BinderInitialize(IBinder<ECameraShakerLogicUnit> binder)
         {
-            throw new System.NotImplementedException();
+            _binder = binder;
         }
     }
 }

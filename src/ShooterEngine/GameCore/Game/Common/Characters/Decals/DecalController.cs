@@ -4,36 +4,47 @@ using ShooterEngine.GameCore.Game.Common.Characters.Decals.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.Characters.Decals
 {
+    /// <summary>
+    /// Keeps the decal settings that game modes choose: whether decals show at all, which parts
+    /// show, and how far away they are drawn. The decal view has no logic units yet, so there is
+    /// nothing to redraw per frame.
+    /// </summary>
     public class DecalController : IDecalController
     {
+        private IBinder<EDecalLogicUnit> _binder;
+
+        public bool Visible { get; private set; }
+        public bool VisibleHp { get; private set; }
+        public bool VisibleNickname { get; private set; }
+        public float MaxDistanceForDraw { get; private set; }
+
         public void BinderInitialize(IBinder<EDecalLogicUnit> binder)
         {
-            throw new System.NotImplementedException();
+            _binder = binder;
         }
 
         public void CustomUpdate(float deltaTime)
         {
-            throw new System.NotImplementedException();
         }
 
         public void SetMaxDistanceForDraw(float decalsMaxDistanceForDraw)
         {
-            throw new System.NotImplementedException();
+            MaxDistanceForDraw = decalsMaxDistanceForDraw;
         }
 
-        public void SetVisible(object v)
+        public void SetVisible(bool visible)
         {
-            throw new System.NotImplementedException();
+            Visible = visible;
         }
 
-        public void SetVisibleHp(bool v)
+        public void SetVisibleHp(bool visible)
         {
-            throw new System.NotImplementedException();
+            VisibleHp = visible;
         }
 
-        public void SetVisibleNickname(bool v)
+        public void SetVisibleNickname(bool visible)
         {
-            throw new System.NotImplementedException();
+            VisibleNickname = visible;
         }
     }
 }

@@ -13,6 +13,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Interfaces
         string Nickname { get; }
         Vector3 Position { get; }
         float MoveSpeedFactor { get; }
+        Vector2 MoveDirection { get; }
 
         /// <summary>Hit type, weapon type, killer id, weapon id and the ids of the other damage dealers.</summary>
         event Action<EHitType, EWeaponType, int, int, int[]> OnDie;

@@ -1,18 +1,23 @@
 using Engine.LBV.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
 using ShooterEngine.GameCore.Game.Common.DamageIndicator.Enums;
 
 namespace ShooterEngine.GameCore.Game.Common.DamageIndicator.Controllers
 {
+    /// <summary>Keeps the local player whose hits the indicator points at; the indicator view has no logic units yet, so no direction is drawn.</summary>
     public class DamageIndicatorController : IDamageIndicator
     {
+        private IBinder<EDamageIndicatorLogicUnit> _binder;
+        private IPlayer _localPlayer;
+
         public void BinderInitialize(IBinder<EDamageIndicatorLogicUnit> binder)
         {
-            throw new System.NotImplementedException();
+            _binder = binder;
         }
 
-        public void Initialize(object playerCharacter)
+        public void Initialize(IPlayer playerCharacter)
         {
-            throw new System.NotImplementedException();
+            _localPlayer = playerCharacter;
         }
     }
 }

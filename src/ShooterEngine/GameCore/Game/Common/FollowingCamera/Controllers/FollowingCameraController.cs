@@ -4,16 +4,18 @@ using ShooterEngine.GameCore.Game.Common.FollowingCamera.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.FollowingCamera.Controllers
 {
+    /// <summary>Holds the binder to its camera view; the view has no logic units yet, so the camera is not moved from here.</summary>
     public class FollowingCameraController : IFollowingCamera
     {
+        private IBinder<EFollowingCamera> _binder;
+
         public void BinderInitialize(IBinder<EFollowingCamera> binder)
         {
-            throw new System.NotImplementedException();
+            _binder = binder;
         }
 
         public void CustomUpdate(float deltaTime)
         {
-            throw new System.NotImplementedException();
         }
     }
 }

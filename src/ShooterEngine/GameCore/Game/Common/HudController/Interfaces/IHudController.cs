@@ -1,5 +1,6 @@
 using Engine.LBV.Interfaces;
 using System;
+using UnityEngine;
 using ShooterEngine.GameCore.Game.Common.HudController.Enums;
 
 namespace ShooterEngine.GameCore.Game.Common.HudController.Interfaces
@@ -10,6 +11,7 @@ namespace ShooterEngine.GameCore.Game.Common.HudController.Interfaces
         void DeactivateHudRoot();
         void HideAllElements();
         void Initialize();
+        void SetElementAnchors(EHudControllerElement elementName, Vector2 anchorMin, Vector2 anchorMax);
         void SetElementState(EHudControllerElement elementName, bool state);
         void SetWeaponButtonsState(bool state);
         void ShowAllElements();

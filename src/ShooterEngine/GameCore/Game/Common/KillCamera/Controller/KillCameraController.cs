@@ -1,25 +1,74 @@
 using System;
+using Engine.Extensions.Unity.UnityEventMediator.Interfaces;
 using Engine.LBV.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
 using ShooterEngine.GameCore.Game.Common.KillCamera.Enum;
 using ShooterEngine.GameCore.Game.Common.KillCamera.Interface;
+using UnityEngine;
 
 namespace ShooterEngine.GameCore.Game.Common.KillCamera.Controller
 {
+    /// <summary>
+    /// After the local player dies, turns the main camera from the player towards the killer and
+    /// holds it there for a few seconds, then hands control back through the finish callback.
+    /// </summary>
     public class KillCameraController : IKillCameraController
     {
+        public const float Duration = 3f;
+
+        private readonly IUnityEventMediator _unityEventMediator;
+        private readonly ICharactersStorage _charactersStorage;
+        private IBinder<EKillCameraLogicUnit> _binder;
+        private IPlayer _localPlayer;
+        private Action _onFinish;
+        private float _timeLeft;
+
+        public KillCameraController(IUnityEventMediator unityEventMediator, ICharactersStorage charactersStorage)
+        {
+            _unityEventMediator = unityEventMediator;
+            _charactersStorage = charactersStorage;
+        }
+
+        public string KillerWeaponName { get; private set; }
+        public bool WaitsForRespawn { get; private set; }
+
         public void BinderInitialize(IBinder<EKillCameraLogicUnit> binder)
         {
-            throw new NotImplementedException();
+            _binder = binder;
         }
 
-        public void Initialize(object playerCharacter)
+        public void Initialize(IPlayer playerCharacter)
         {
-            throw new NotImplementedException();
+            _localPlayer = playerCharacter;
         }
 
-        public void OnDie(int damageOwnerId, object weaponName, bool v, Action onFinishKillCamera)
+        public void OnDie(int damageOwnerId, string weaponName, bool waitsForRespawn, Action onFinishKillCamera)
         {
-            throw new NotImplementedException();
+            KillerWeaponName = weaponName;
+            WaitsForRespawn = waitsForRespawn;
+            var killer = _charactersStorage.GetCharacterById(damageOwnerId);
+            var camera = Camera.main.transform;
+            camera.position = _localPlayer.Position;
+            if (killer != null && killer != _localPlayer)
+                camera.LookAt(killer.Position);
+
+            if (_onFinish == null)
+                _unityEventMediator.OnUpdate += Tick;
+            _onFinish = onFinishKillCamera;
+            _timeLeft = Duration;
+        }
+
+        private void Tick(float deltaTime)
+        {
+            _timeLeft -= deltaTime;
+            if (_timeLeft > 0)
+                return;
+
+            _unityEventMediator.OnUpdate -= Tick;
+            var onFinish = _onFinish;
+            _onFinish = null;
+            onFinish?.Invoke();
         }
     }
 }

@@ -1,3 +1,4 @@
+using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
 using ShooterEngine.GameCore.Game.Common.KillCamera.Enum;
 using Engine.LBV.Interfaces;
 using System;
@@ -6,7 +7,7 @@ namespace ShooterEngine.GameCore.Game.Common.KillCamera.Interface
 {
     public interface IKillCameraController : ILogic<EKillCameraLogicUnit>
     {
-        void Initialize(object playerCharacter);
-        void OnDie(int damageOwnerId, object weaponName, bool v, Action onFinishKillCamera);
+        void Initialize(IPlayer playerCharacter);
+        void OnDie(int damageOwnerId, string weaponName, bool waitsForRespawn, Action onFinishKillCamera);
     }
 }

@@ -4,16 +4,19 @@ using ShooterEngine.GameCore.Game.Common.PlayersTable.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.PlayersTable.Controllers
 {
+    /// <summary>Holds the binder to its scene view; the view's logic units are still empty, so nothing is sent yet.</summary>
     public class PlayersTableController : IPlayersTableController
     {
+        private IBinder<EPlayersTableLogicUnit> _binder;
+
         public void BinderInitialize(IBinder<EPlayersTableLogicUnit> binder)
         {
-            throw new System.NotImplementedException();
+            _binder = binder;
         }
 
         public void Dispose()
         {
-            throw new System.NotImplementedException();
+            _binder?.Dispose();
         }
     }
 }

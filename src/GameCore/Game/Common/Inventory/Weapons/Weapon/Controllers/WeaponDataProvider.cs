@@ -1,28 +1,49 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
+using LitJson;
 using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Weapon.Data;
 using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Weapon.Interfaces;
+using UnityEngine;
 
 namespace GameCore.Game.Common.Inventory.Weapons.Weapon.Controllers
 {
+    /// <summary>Reads the weapons table and finds weapons by key or by id. The random key never picks the bare-hands weapon, which has no bullets.</summary>
     public class WeaponDataProvider : IWeaponDataProvider
     {
+        private readonly IUnityResourceProvider _resourceProvider;
+        private List<WeaponData> _weapons = new List<WeaponData>();
+
+        public WeaponDataProvider(IUnityResourceProvider resourceProvider)
+        {
+            _resourceProvider = resourceProvider;
+        }
+
         public string GetRandomWeaponKey()
         {
-            throw new System.NotImplementedException();
+            var firearms = _weapons.Where(weapon => !string.IsNullOrEmpty(weapon.BulletName)).ToList();
+            return firearms[UnityEngine.Random.Range(0, firearms.Count)].Key;
         }
 
         public WeaponData GetWeaponData(string weaponKey)
         {
-            throw new System.NotImplementedException();
+            return _weapons.First(weapon => weapon.Key == weaponKey);
         }
 
         public WeaponData GetWeaponDataById(int weaponId)
         {
-            throw new System.NotImplementedException();
+            return _weapons.First(weapon => weapon.Id == weaponId);
         }
 
-        public void LoadData(string v)
+        public void LoadData(string assetPath)
         {
-            throw new System.NotImplementedException();
+            TextAsset textAsset = _resourceProvider.LoadAsset<TextAsset>(assetPath);
+
+            if (textAsset == null)
+                throw new Exception($"Error. Json: {assetPath} - not found in resources.");
+
+            _weapons = JsonMapper.ToObject<List<WeaponData>>(textAsset.text);
         }
     }
 }

@@ -1,12 +1,38 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
+using LitJson;
 using ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces;
+using UnityEngine;
 
 namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Implementations
 {
+    /// <summary>Loads the bot nickname list and hands out names no character in the match uses yet.</summary>
     public class BotNamesProvider : IBotNamesProvider
     {
-        public void LoadData(string v)
+        private readonly IUnityResourceProvider _resourceProvider;
+        private List<string> _names = new List<string>();
+
+        public BotNamesProvider(IUnityResourceProvider resourceProvider)
         {
-            throw new System.NotImplementedException();
+            _resourceProvider = resourceProvider;
+        }
+
+        public string GetFreeName(IEnumerable<string> usedNames)
+        {
+            var free = _names.Except(usedNames).ToList();
+            return free.Count > 0 ? free[UnityEngine.Random.Range(0, free.Count)] : "Bot" + UnityEngine.Random.Range(100, 1000);
+        }
+
+        public void LoadData(string assetPath)
+        {
+            TextAsset textAsset = _resourceProvider.LoadAsset<TextAsset>(assetPath);
+
+            if (textAsset == null)
+                throw new Exception($"Error. Json: {assetPath} - not found in resources.");
+
+            _names = JsonMapper.ToObject<List<string>>(textAsset.text);
         }
     }
 }

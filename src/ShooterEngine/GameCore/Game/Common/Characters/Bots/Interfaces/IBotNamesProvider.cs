@@ -1,7 +1,10 @@
+using System.Collections.Generic;
+
 namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces
 {
     public interface IBotNamesProvider
     {
-        void LoadData(string v);
+        string GetFreeName(IEnumerable<string> usedNames);
+        void LoadData(string assetPath);
     }
 }

@@ -6,7 +6,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Decals.Interfaces
     public interface IDecalController : ILogic<EDecalLogicUnit>, IUpdatable
     {
         void SetMaxDistanceForDraw(float decalsMaxDistanceForDraw);
-        void SetVisible(object v);
+        void SetVisible(bool visible);
         void SetVisibleHp(bool v);
         void SetVisibleNickname(bool v);
     }

@@ -1,3 +1,4 @@
+using ShooterEngine.GameCore.Game.Common.Inventory.Structure.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Inventory.InventoryWindow.Enums;
 using Engine.LBV.Interfaces;
 namespace ShooterEngine.GameCore.Game.Common.Inventory.InventoryWindow.Interfaces
@@ -5,7 +6,7 @@ namespace ShooterEngine.GameCore.Game.Common.Inventory.InventoryWindow.Interface
     public interface IInventoryWindow : ILogic<EInventoryWindowLogicUnit>
     {
         void Dispose();
-        void Initialize(object inventory);
-        void SetInventoryButtonState(bool v);
+        void Initialize(IInventory inventory);
+        void SetInventoryButtonState(bool state);
     }
 }

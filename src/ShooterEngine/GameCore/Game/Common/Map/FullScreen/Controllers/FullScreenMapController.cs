@@ -4,21 +4,23 @@ using ShooterEngine.GameCore.Game.Common.Map.FullScreen.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.Map.FullScreen.Controllers
 {
+    /// <summary>Holds the binder to the full-screen map view; the view has no logic units yet, so nothing is drawn.</summary>
     public class FullScreenMapController : IFullScreenMap
     {
+        private IBinder<EFullScreenMapLogicUnit> _binder;
+
         public void BinderInitialize(IBinder<EFullScreenMapLogicUnit> binder)
         {
-            throw new System.NotImplementedException();
+            _binder = binder;
         }
 
         public void CustomUpdate(float deltaTime)
         {
-            throw new System.NotImplementedException();
         }
 
         public void Dispose()
         {
-            throw new System.NotImplementedException();
+            _binder?.Dispose();
         }
     }
 }

@@ -4,26 +4,30 @@ using ShooterEngine.GameCore.Game.Common.Map.Radar.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.Map.Radar.Controller
 {
+    /// <summary>Holds the binder to the radar view and whether the radar is shown; the view has no logic units yet, so nothing is drawn.</summary>
     public class RadarController : IRadar
     {
+        private IBinder<ERadarLogicUnit> _binder;
+
+        public bool Shown { get; private set; }
+
         public void BinderInitialize(IBinder<ERadarLogicUnit> binder)
         {
-            throw new System.NotImplementedException();
+            _binder = binder;
         }
 
         public void CustomUpdate(float deltaTime)
         {
-            throw new System.NotImplementedException();
         }
 
         public void Dispose()
         {
-            throw new System.NotImplementedException();
+            _binder?.Dispose();
         }
 
         public void Show()
         {
-            throw new System.NotImplementedException();
+            Shown = true;
         }
     }
 }

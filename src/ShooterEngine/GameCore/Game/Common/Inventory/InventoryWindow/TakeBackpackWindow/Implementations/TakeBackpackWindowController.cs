@@ -4,11 +4,14 @@ using ShooterEngine.GameCore.Game.Common.Inventory.InventoryWindow.TakeBackpackW
 
 namespace ShooterEngine.GameCore.Game.Common.Inventory.InventoryWindow.TakeBackpackWindow.Implementations
 {
+    /// <summary>Holds the binder to its scene view; the view's logic units are still empty, so nothing is sent yet.</summary>
     public class TakeBackpackWindowController : ITakeBackpackWindowController
     {
+        private IBinder<ETakeBackpackWindowLogicUnit> _binder;
+
         public void BinderInitialize(IBinder<ETakeBackpackWindowLogicUnit> binder)
         {
-            throw new System.NotImplementedException();
+            _binder = binder;
         }
     }
 }
