@@ -79,10 +79,10 @@ namespace Game.Tests
                 foreach (var field in type.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
                 {
                     if (field.FieldType == typeof(GameObject))
-                        field.SetValue(component, new GameObject(field.Name));
+                        field.SetValue(component, new GameObject(field.Name, typeof(RectTransform)));
                     else if (typeof(Component).IsAssignableFrom(field.FieldType) && !field.FieldType.IsAbstract)
                     {
-                        var holder = new GameObject(field.Name);
+                        var holder = new GameObject(field.Name, typeof(RectTransform));
                         holder.SetActive(false);
                         var part = holder.AddComponent(field.FieldType);
                         if (part is MonoBehaviour && field.FieldType.Assembly == component.GetType().Assembly)

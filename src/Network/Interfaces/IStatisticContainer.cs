@@ -5,6 +5,7 @@ namespace Network.Interfaces
     {
         int Kills { get; }
 
+        void AddKill();
         void Dispose();
         void SetInternalDanger(int playerDangerInternal);
         void SetNetworkPlayerProperties(INetworkProperties networkPlayerProperties);

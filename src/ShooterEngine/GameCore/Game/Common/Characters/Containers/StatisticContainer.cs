@@ -11,6 +11,11 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Containers
 
 		public int Kills => _networkPlayerProperties?.GetProperty(KillsPropertyName) as int? ?? 0;
 
+		public void AddKill()
+		{
+			_networkPlayerProperties.SetProperty(KillsPropertyName, Kills + 1);
+		}
+
 		public void SetNetworkPlayerProperties(INetworkProperties networkPlayerProperties)
 		{
 			_networkPlayerProperties = networkPlayerProperties;

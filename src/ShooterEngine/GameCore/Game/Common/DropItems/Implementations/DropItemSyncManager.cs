@@ -2,16 +2,15 @@ using ShooterEngine.GameCore.Game.Common.DropItems.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.DropItems.Implementations
 {
+    /// <summary>No drop items exist in a match yet, so there is nothing to keep in step across clients.</summary>
     public class DropItemSyncManager : IDropItemSyncManager
     {
         public void Dispose()
         {
-            throw new System.NotImplementedException();
         }
 
         public void Initialize()
         {
-            throw new System.NotImplementedException();
         }
     }
 }

@@ -1,12 +1,33 @@
+using System.Linq;
+using Network.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Characters.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
 using ShooterEngine.GameCore.Game.Common.RankCalculator.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Deathmatch.RankCalculator.Implementations
 {
+    /// <summary>Ranks the local player by kills: first, unless some character has more; characters with as many kills share the place.</summary>
     public class RankCalculatorDeathmatch : IRankCalculator
     {
+        private readonly ICharactersStorage _charactersStorage;
+
+        public RankCalculatorDeathmatch(ICharactersStorage charactersStorage)
+        {
+            _charactersStorage = charactersStorage;
+        }
+
         public int CalculateRank()
         {
-            throw new System.NotImplementedException();
+            var localKills = KillsOf(_charactersStorage.GetLocalCharacter());
+            return 1 + _charactersStorage.GetCharacters().Count(character => KillsOf(character) > localKills);
+        }
+
+        public static int KillsOf(ICharacter character)
+        {
+            var statistic = (character as IPlayer)?.StatisticContainer ?? (character as IBot)?.StatisticContainer;
+            return statistic?.Kills ?? 0;
         }
     }
 }

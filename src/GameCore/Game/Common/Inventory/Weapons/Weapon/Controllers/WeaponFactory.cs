@@ -2,7 +2,7 @@ using System;
 using Engine.LBV.Controllers;
 using Engine.LBV.Interfaces;
 using GameCore.Game.Common.Inventory.Weapons.Weapon.Views;
-using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Characters.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Weapon.Enums;
 using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Weapon.Interfaces;
 using ShooterEngine.General.Pool.Interfaces;
@@ -20,7 +20,7 @@ namespace GameCore.Game.Common.Inventory.Weapons.Weapon.Controllers
             _poolWrapper = poolWrapper;
         }
 
-        public IWeapon CreateWeapon(string weaponName, IPlayer player)
+        public IWeapon CreateWeapon(string weaponName, ICharacter owner)
         {
             GameObject weaponObject = _poolWrapper.Spawn(weaponName, Vector3.zero, Quaternion.identity);
 
@@ -30,7 +30,7 @@ namespace GameCore.Game.Common.Inventory.Weapons.Weapon.Controllers
             var weaponAnimatorController = new WeaponAnimatorController();
             weaponAnimatorController.Bind(weaponObject.GetComponentInChildren<WeaponAnimatorView>());
 
-            var weapon = new Weapon(weaponName, player, weaponAnimatorController);
+            var weapon = new Weapon(weaponName, owner, weaponAnimatorController);
             weapon.Bind(weaponObject.GetComponent<IView<EWeaponLogicUnit>>());
             return weapon;
         }

@@ -1,18 +1,27 @@
+using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.WeaponSelector.Interfaces;
 using UnityEngine;
+using Zenject;
 
 namespace GameCore.Game.Common.Inventory.Weapons.WeaponSelector.Controllers
 {
+    /// <summary>Creates the local player's weapon selector and binds it in the scene container, where the scene's Dispose finds it.</summary>
     public class WeaponSelectorBuilder : IWeaponSelectorBuilder
     {
-        public void Build(object playerCharacter, Transform weaponSelectorParent)
+        private readonly DiContainer _container;
+
+        public WeaponSelectorBuilder(DiContainer container)
         {
-            throw new System.NotImplementedException();
+            _container = container;
+        }
+
+        public void Build(IPlayer playerCharacter, Transform weaponSelectorParent)
+        {
+            _container.Bind<IWeaponSelector>().FromInstance(new WeaponSelector(playerCharacter, weaponSelectorParent));
         }
 
         public void Dispose()
         {
-            throw new System.NotImplementedException();
         }
     }
 }

@@ -2,5 +2,6 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces
 {
 	public interface IBotFactory
 	{
+		IBot CreateBot(string nickname);
 	}
 }

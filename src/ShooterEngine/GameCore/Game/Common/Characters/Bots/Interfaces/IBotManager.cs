@@ -2,7 +2,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces
 {
     public interface IBotManager
     {
-        void CreateSpawnDetmatchBot(bool v);
+        void CreateSpawnDetmatchBot(bool spawn);
         void RemoveAllBots();
     }
 }

@@ -2,5 +2,6 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces
 {
 	public interface IBotSpawner
 	{
+		void SpawnBot(IBot bot);
 	}
 }

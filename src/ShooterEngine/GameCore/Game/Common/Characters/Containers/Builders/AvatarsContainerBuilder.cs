@@ -1,5 +1,7 @@
 using ShooterEngine.GameCore.Game.Common.Characters.Avatars.Controllers;
+using ShooterEngine.GameCore.Game.Common.Characters.Avatars.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Containers.Builders.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Characters.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
 using UnityEngine;
 
@@ -16,10 +18,15 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Containers.Builders
 
         public void BuildRemoteAvatarsContainer(IPlayer player, GameObject playerView)
         {
-            var avatars = player.AvatarsContainer;
-            avatars.AvatarController = new AvatarController(playerView, player.Model);
-            avatars.AvatarHittingController = new AvatarHittingController(player.Model);
-            avatars.AvatarAnimationController = new AvatarAnimationController(playerView.GetComponentInChildren<Animator>(), player.Model, player.WeaponsContainer);
+            Fill(player.AvatarsContainer, player, playerView);
+        }
+
+        /// <summary>The controllers every character's avatar has, players' and bots' alike.</summary>
+        public static void Fill(IAvatarsContainer avatars, ICharacter character, GameObject view)
+        {
+            avatars.AvatarController = new AvatarController(view, character.Model);
+            avatars.AvatarHittingController = new AvatarHittingController(character.Model);
+            avatars.AvatarAnimationController = new AvatarAnimationController(view.GetComponentInChildren<Animator>(), character.Model, character.WeaponsContainer);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
 using LitJson;
 using ShooterEngine.GameCore.Game.Common.Inventory.Ammo.Interfaces;
@@ -6,17 +7,22 @@ using UnityEngine;
 
 namespace ShooterEngine.GameCore.Game.Common.Inventory.Ammo.Controllers
 {
-    /// <summary>Loads the ammo table. Nothing in the game reads an entry yet.</summary>
+    /// <summary>Loads the ammo table: how many bullets of each kind a new stock holds.</summary>
     public class AmmoDataProvider : IAmmoDataProvider
     {
         private readonly IUnityResourceProvider _resourceProvider;
+        private Dictionary<string, int> _startQuantities = new Dictionary<string, int>();
 
         public AmmoDataProvider(IUnityResourceProvider resourceProvider)
         {
             _resourceProvider = resourceProvider;
         }
 
-        public JsonData Data { get; private set; }
+        /// <summary>A bullet kind missing from the table starts empty.</summary>
+        public int GetStartQuantity(string bulletName)
+        {
+            return _startQuantities.TryGetValue(bulletName, out var quantity) ? quantity : 0;
+        }
 
         public void LoadData(string assetPath)
         {
@@ -25,7 +31,7 @@ namespace ShooterEngine.GameCore.Game.Common.Inventory.Ammo.Controllers
             if (textAsset == null)
                 throw new Exception($"Error. Json: {assetPath} - not found in resources.");
 
-            Data = JsonMapper.ToObject(textAsset.text);
+            _startQuantities = JsonMapper.ToObject<Dictionary<string, int>>(textAsset.text);
         }
     }
 }

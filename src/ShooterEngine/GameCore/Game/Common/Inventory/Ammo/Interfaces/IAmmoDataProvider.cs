@@ -2,6 +2,7 @@ namespace ShooterEngine.GameCore.Game.Common.Inventory.Ammo.Interfaces
 {
     public interface IAmmoDataProvider
     {
-        void LoadData(string v);
+        int GetStartQuantity(string bulletName);
+        void LoadData(string assetPath);
     }
 }

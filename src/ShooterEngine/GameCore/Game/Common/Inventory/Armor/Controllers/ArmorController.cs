@@ -1,17 +1,30 @@
+using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
+using ShooterEngine.GameCore.Game.Common.HudController.Enums;
+using ShooterEngine.GameCore.Game.Common.HudController.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Inventory.Armor.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.Inventory.Armor.Controllers
 {
+    /// <summary>Keeps the local player's armor state. Every player starts a match without armor, so the HUD armor gauge starts hidden.</summary>
     public class ArmorController : IArmorController
     {
-        public void Dispose()
+        private readonly IHudController _hudController;
+        private IPlayer _player;
+
+        public ArmorController(IHudController hudController)
         {
-            throw new System.NotImplementedException();
+            _hudController = hudController;
         }
 
-        public void Initialize(object playerCharacter)
+        public void Initialize(IPlayer playerCharacter)
         {
-            throw new System.NotImplementedException();
+            _player = playerCharacter;
+            _hudController.SetElementState(EHudControllerElement.PlayerArmor, false);
+        }
+
+        public void Dispose()
+        {
+            _player = null;
         }
     }
 }

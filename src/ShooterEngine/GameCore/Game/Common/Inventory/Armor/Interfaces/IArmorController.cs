@@ -1,8 +1,9 @@
+using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
 namespace ShooterEngine.GameCore.Game.Common.Inventory.Armor.Interfaces
 {
     public interface IArmorController
     {
         void Dispose();
-        void Initialize(object playerCharacter);
+        void Initialize(IPlayer playerCharacter);
     }
 }

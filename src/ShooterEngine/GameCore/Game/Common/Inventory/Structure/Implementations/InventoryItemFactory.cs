@@ -1,20 +1,31 @@
-using ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Characters.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Inventory.Ammo.Controllers;
 using ShooterEngine.GameCore.Game.Common.Inventory.Ammo.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Inventory.Structure.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Weapon.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.Inventory.Structure.Implementations
 {
+    /// <summary>Makes the items a character carries: weapons from their prefabs, and ammo stocks filled as the ammo table says.</summary>
     public class InventoryItemFactory : IInventoryItemFactory
     {
-        public IAmmo CreateAmmo(IBot bot, string bulletName)
+        private readonly IWeaponFactory _weaponFactory;
+        private readonly IAmmoDataProvider _ammoDataProvider;
+
+        public InventoryItemFactory(IWeaponFactory weaponFactory, IAmmoDataProvider ammoDataProvider)
         {
-            throw new System.NotImplementedException();
+            _weaponFactory = weaponFactory;
+            _ammoDataProvider = ammoDataProvider;
         }
 
-        public IWeapon CreateWeapon(IBot bot, string weaponKey)
+        public IAmmo CreateAmmo(ICharacter owner, string bulletName)
         {
-            throw new System.NotImplementedException();
+            return new Ammo.Controllers.Ammo(bulletName, _ammoDataProvider.GetStartQuantity(bulletName));
+        }
+
+        public IWeapon CreateWeapon(ICharacter owner, string weaponKey)
+        {
+            return _weaponFactory.CreateWeapon(weaponKey, owner);
         }
     }
 }

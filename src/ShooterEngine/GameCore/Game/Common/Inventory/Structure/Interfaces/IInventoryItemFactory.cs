@@ -1,4 +1,4 @@
-using ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Characters.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Inventory.Ammo.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Weapon.Interfaces;
 
@@ -6,7 +6,7 @@ namespace ShooterEngine.GameCore.Game.Common.Inventory.Structure.Interfaces
 {
     public interface IInventoryItemFactory
     {
-        IAmmo CreateAmmo(IBot bot, string bulletName);
-        IWeapon CreateWeapon(IBot bot, string weaponKey);
+        IAmmo CreateAmmo(ICharacter owner, string bulletName);
+        IWeapon CreateWeapon(ICharacter owner, string weaponKey);
     }
 }

@@ -1,13 +1,18 @@
+using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
 using Engine.LBV.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Map.Radar.Enums;
 using ShooterEngine.GameCore.Game.Common.Map.Radar.Interfaces;
+using UnityEngine;
 
 namespace ShooterEngine.GameCore.Game.Common.Map.Radar.Controller
 {
-    /// <summary>Holds the binder to the radar view and whether the radar is shown; the view has no logic units yet, so nothing is drawn.</summary>
+    /// <summary>Holds the binder to the radar view and whether the radar is shown; the view has no logic units yet, so the player's point on the map is worked out but not drawn.</summary>
     public class RadarController : IRadar
     {
         private IBinder<ERadarLogicUnit> _binder;
+        private IPlayer _player;
+        private Vector3 _mapNorthEast;
+        private Vector3 _mapWestSouth;
 
         public bool Shown { get; private set; }
 
@@ -16,8 +21,19 @@ namespace ShooterEngine.GameCore.Game.Common.Map.Radar.Controller
             _binder = binder;
         }
 
+        public Vector2 PlayerMapPoint { get; private set; }
+
+        public void SetMap(IPlayer player, Vector3 mapNorthEast, Vector3 mapWestSouth)
+        {
+            _player = player;
+            _mapNorthEast = mapNorthEast;
+            _mapWestSouth = mapWestSouth;
+        }
+
         public void CustomUpdate(float deltaTime)
         {
+            if (_player != null)
+                PlayerMapPoint = MapBuilder.ToMapPoint(_player.Position, _mapNorthEast, _mapWestSouth);
         }
 
         public void Dispose()

@@ -1,12 +1,14 @@
+using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
 using ShooterEngine.GameCore.Game.Survival.Landing.Airplane.Interfaces;
+using UnityEngine;
 
 namespace Scripts.ShooterEngine.GameCore.Game.Common.CameraControllerSwitcher.Interfaces.Builders
 {
     public interface ICameraControllerSwitcherBuilder
     {
-        void BuildCameraControllerSwitcher(IAirplaneController airplaneController, object gameObject);
-        void BuildCameraControllerSwitcher(object gameObject);
+        void BuildCameraControllerSwitcher(IAirplaneController airplaneController, GameObject avatar);
+        void BuildCameraControllerSwitcher(GameObject avatar);
         void Dispose();
-        void Initialize(object playerCharacter);
+        void Initialize(IPlayer playerCharacter);
     }
 }

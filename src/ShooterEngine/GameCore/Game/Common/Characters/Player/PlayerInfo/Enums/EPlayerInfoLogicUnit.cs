@@ -2,5 +2,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Player.PlayerInfo.Enums
 {
     public enum EPlayerInfoLogicUnit
     {
+        SetHp,
+        SetKills
     }
 }

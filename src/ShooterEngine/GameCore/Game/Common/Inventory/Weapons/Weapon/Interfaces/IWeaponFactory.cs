@@ -1,9 +1,9 @@
-using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Characters.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Weapon.Interfaces
 {
     public interface IWeaponFactory
     {
-        IWeapon CreateWeapon(string weaponName, IPlayer player);
+        IWeapon CreateWeapon(string weaponName, ICharacter owner);
     }
 }

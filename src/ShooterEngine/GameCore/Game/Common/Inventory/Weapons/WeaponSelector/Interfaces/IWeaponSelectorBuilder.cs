@@ -1,10 +1,11 @@
+using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
 using UnityEngine;
 
 namespace ShooterEngine.GameCore.Game.Common.Inventory.Weapons.WeaponSelector.Interfaces
 {
     public interface IWeaponSelectorBuilder
     {
-        void Build(object playerCharacter, Transform weaponSelectorParent);
+        void Build(IPlayer playerCharacter, Transform weaponSelectorParent);
         void Dispose();
     }
 }
