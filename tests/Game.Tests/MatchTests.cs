@@ -27,8 +27,14 @@ using ShooterEngine.General.AnalyticsEvents.Interfaces;
 using ShooterEngine.General.Enums;
 using ShooterEngine.General.SkinsDataProvider.Controllers;
 using ShooterEngine.General.SkinsDataProvider.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Enums;
+using ShooterEngine.GameCore.Game.Common.KillCamera.Controller;
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests
@@ -50,8 +56,14 @@ namespace Game.Tests
             Resources.Register(skinName, prefab);
         }
 
+        private static void RunSeconds(float seconds)
+        {
+            for (float time = 0; time < seconds; time += 0.1f)
+                MonoBehaviour.RunFrame(0.1f);
+        }
+
         [Fact]
-        public void DeathmatchSceneSetsUpWithoutFallingBackToLogin()
+        public void DeathmatchRunsFromSetupThroughDeathAndRespawnToResultsAndBackToLobby()
         {
             PlayerPrefs.DeleteAll();
             PlayerPrefs.SetString("SkinName", "Soldier");
@@ -77,7 +89,8 @@ namespace Game.Tests
             Assert.True(joined);
             SceneManager.LoadScene(ESceneType.Game.ToString());
             var storage = TestScene.InScene<GameMonoBehaviorStorage>();
-            storage.SpawnPointProviderPlayerView.SpawnPoints = new[] { 0, 1, 2, 3 }.Select(i =>
+            // Spawn points far apart, so that each character starts out of every other's reach.
+            storage.SpawnPointProviderPlayerView.SpawnPoints = Enumerable.Range(0, 12).Select(i =>
             {
                 var point = new GameObject("SpawnPoint" + i).transform;
                 point.position = new Vector3(i * 100, 0, 0);
@@ -87,11 +100,49 @@ namespace Game.Tests
             var errors = new StringWriter();
             var stderr = Console.Error;
             Console.SetError(errors);
-            try { new GameInfrastructure(new SharedContainer(shared)).Initialization(); }
-            finally { Console.SetError(stderr); File.WriteAllText("/tmp/err.txt", errors.ToString()); }
-
+            var game = new GameInfrastructure(new SharedContainer(shared));
+            try { game.Initialization(); }
+            finally { Console.SetError(stderr); }
             Assert.Equal("", errors.ToString());
             Assert.Equal("Game", SceneManager.ActiveScene);
+
+            var characters = TestScene.Field<Zenject.DiContainer>(game, "_container").Resolve<ICharactersStorage>();
+            var player = (IPlayer)characters.GetLocalCharacter();
+            var bots = characters.GetCharacters().OfType<IBot>().ToList();
+            Assert.Equal(9, bots.Count);
+            Assert.Equal(9, bots.Select(bot => bot.Nickname).Distinct().Count());
+            Assert.NotEqual("Fistattack", player.WeaponsContainer.CurrentWeapon.ToString());
+            Assert.Single(player.Inventory.Ammos.GetContainsItems());
+            Assert.Equal("100", TestScene.Field<Text>(storage.PlayerInfoView, "_hpText").text);
+
+            // The fade ends with the player on a spawn point, and nobody is close enough to shoot.
+            RunSeconds(1f);
+            Assert.Contains(storage.SpawnPointProviderPlayerView.SpawnPoints, point => point.position == player.Position);
+            Assert.Equal(100, player.Model.Hp);
+
+            // A bot kills the player: the kill camera holds, then the player is back at full health.
+            var killer = bots[0];
+            var weaponId = killer.WeaponsContainer.CurrentWeapon.ToString() == "M249" ? 1 : 2;
+            player.Model.TakeDamage(1000, EHitType.Normal, EWeaponType.Melee, weaponId, killer.Id);
+            Assert.Equal(1, killer.StatisticContainer.Kills);
+            MonoBehaviour.RunFrame(0.1f);
+            Assert.Equal("0", TestScene.Field<Text>(storage.PlayerInfoView, "_hpText").text);
+            RunSeconds(KillCameraController.Duration + 0.5f);
+            Assert.Equal(100, player.Model.Hp);
+            Assert.Equal("100", TestScene.Field<Text>(storage.PlayerInfoView, "_hpText").text);
+
+            // The round runs out: second place earns its bonus, and the results window opens.
+            RunSeconds(301f);
+            Assert.True(TestScene.Field<GameObject>(storage.BattleResultsView, "_window").activeSelf);
+            Assert.Equal("#2", TestScene.Field<Text>(storage.BattleResultsView, "_topRankText").text);
+            Assert.Equal("30", TestScene.Field<Text>(storage.BattleResultsView, "_rewardText").text);
+            Assert.Equal(30, PlayerPrefs.GetInt("CurrencyStorage.Soft"));
+            Assert.Empty(characters.GetCharacters().OfType<IBot>());
+
+            TestScene.Field<Button>(storage.BattleResultsView, "_closeButton").onClick.Invoke();
+            RunSeconds(1f);
+            Assert.Equal("Lobby", SceneManager.ActiveScene);
+            Assert.Equal(1, shared.Resolve<SharedData>().GamesCount);
         }
     }
 }

@@ -28,7 +28,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage
 
         public ICharacter GetCharacterById(int id)
         {
-            return _characters.OfType<IPlayer>().FirstOrDefault(player => player.Id == id);
+            return _characters.FirstOrDefault(character => character.Id == id);
         }
 
         public IEnumerable<ICharacter> GetCharacters()

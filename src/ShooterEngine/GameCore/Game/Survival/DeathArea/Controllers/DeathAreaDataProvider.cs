@@ -1,12 +1,14 @@
 using System;
+using System.Collections.Generic;
 using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
 using LitJson;
+using ShooterEngine.GameCore.Game.Survival.DeathArea.Data;
 using ShooterEngine.GameCore.Game.Survival.DeathArea.Interfaces;
 using UnityEngine;
 
 namespace ShooterEngine.GameCore.Game.Survival.DeathArea.Controllers
 {
-    /// <summary>Loads the death area table: how the survival death area shrinks. Nothing in the game reads an entry yet.</summary>
+    /// <summary>Loads the death area table: its shrink stages in order.</summary>
     public class DeathAreaDataProvider : IDeathAreaDataProvider
     {
         private readonly IUnityResourceProvider _resourceProvider;
@@ -16,7 +18,7 @@ namespace ShooterEngine.GameCore.Game.Survival.DeathArea.Controllers
             _resourceProvider = resourceProvider;
         }
 
-        public JsonData Data { get; private set; }
+        public IList<DeathAreaStageData> Stages { get; private set; } = new List<DeathAreaStageData>();
 
         public void LoadData(string assetPath)
         {
@@ -25,7 +27,7 @@ namespace ShooterEngine.GameCore.Game.Survival.DeathArea.Controllers
             if (textAsset == null)
                 throw new Exception($"Error. Json: {assetPath} - not found in resources.");
 
-            Data = JsonMapper.ToObject(textAsset.text);
+            Stages = JsonMapper.ToObject<List<DeathAreaStageData>>(textAsset.text);
         }
     }
 }

@@ -3,7 +3,7 @@ namespace ShooterEngine.GameCore.Game.Survival.DeathArea.Interfaces
     public interface IDeathAreaController
     {
         void Dispose();
-        void Initialize(object v);
+        void Initialize(float startRadius);
         void Run();
     }
 }

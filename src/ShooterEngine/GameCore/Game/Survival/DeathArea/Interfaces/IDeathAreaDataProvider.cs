@@ -1,7 +1,12 @@
+using System.Collections.Generic;
+using ShooterEngine.GameCore.Game.Survival.DeathArea.Data;
+
 namespace ShooterEngine.GameCore.Game.Survival.DeathArea.Interfaces
 {
     public interface IDeathAreaDataProvider
     {
-        void LoadData(string v);
+        IList<DeathAreaStageData> Stages { get; }
+
+        void LoadData(string assetPath);
     }
 }
