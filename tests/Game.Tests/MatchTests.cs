@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Object = UnityEngine.Object;
 using System.Linq;
 using Engine.Extensions.ConfigsProvider.Controllers;
 using Engine.Extensions.ConfigsProvider.Interfaces;
@@ -32,6 +33,9 @@ using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Enums;
 using ShooterEngine.GameCore.Game.Common.KillCamera.Controller;
+using ShooterEngine.GameCore.Game.Common.CameraControllerSwitcher.Enums;
+using ShooterEngine.GameCore.Game.Common.Characters.Player.Controller;
+using ShooterEngine.GameCore.Game.Polygon.Operations.Implementations;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -62,12 +66,13 @@ namespace Game.Tests
                 MonoBehaviour.RunFrame(0.1f);
         }
 
-        [Fact]
-        public void DeathmatchRunsFromSetupThroughDeathAndRespawnToResultsAndBackToLobby()
+        /// <summary>Starts the game scene as the game does after the lobby joined a room of the given mode on Map1, with the map's places laid out by the caller.</summary>
+        private static (GameInfrastructure, GameMonoBehaviorStorage, Zenject.DiContainer, ICharactersStorage) StartMatch(EGameMode gameMode, Action<GameMonoBehaviorStorage> layOutMap)
         {
             PlayerPrefs.DeleteAll();
             PlayerPrefs.SetString("SkinName", "Soldier");
             RegisterSkinPrefab("Soldier");
+            RegisterSkinPrefab("TrainingSoldier");
             foreach (var weaponName in new[] { "Fistattack", "M249", "SCARb", "MGLMK1S", "M82A1", "BenelliM4" })
                 TestScene.RegisterWeaponPrefab(weaponName);
             PhotonRoom.All.Clear();
@@ -85,17 +90,14 @@ namespace Game.Tests
             new PluginsBootstrapper(shared).Bind();
             shared.Bind<IAnalyticsEvents>().To<AnalyticsEvents>().AsSingle();
             bool joined = false;
-            shared.Resolve<INetworkMatchmaking<EGameMode>>().JoinOrCreateRoom("Map1", 10, EGameMode.Deathmatch, "", 0, ok => joined = ok);
+            shared.Resolve<INetworkMatchmaking<EGameMode>>().JoinOrCreateRoom("Map1", 10, gameMode, "", 0, ok => joined = ok);
             Assert.True(joined);
             SceneManager.LoadScene(ESceneType.Game.ToString());
+            // The game scene holds one storage; an earlier match's is gone with its scene.
+            for (var old = Object.FindObjectOfType<GameMonoBehaviorStorage>(); old != null; old = Object.FindObjectOfType<GameMonoBehaviorStorage>())
+                Object.Destroy(old.gameObject);
             var storage = TestScene.InScene<GameMonoBehaviorStorage>();
-            // Spawn points far apart, so that each character starts out of every other's reach.
-            storage.SpawnPointProviderPlayerView.SpawnPoints = Enumerable.Range(0, 12).Select(i =>
-            {
-                var point = new GameObject("SpawnPoint" + i).transform;
-                point.position = new Vector3(i * 100, 0, 0);
-                return point;
-            }).ToArray();
+            layOutMap(storage);
 
             var errors = new StringWriter();
             var stderr = Console.Error;
@@ -105,8 +107,23 @@ namespace Game.Tests
             finally { Console.SetError(stderr); }
             Assert.Equal("", errors.ToString());
             Assert.Equal("Game", SceneManager.ActiveScene);
+            return (game, storage, shared, TestScene.Field<Zenject.DiContainer>(game, "_container").Resolve<ICharactersStorage>());
+        }
 
-            var characters = TestScene.Field<Zenject.DiContainer>(game, "_container").Resolve<ICharactersStorage>();
+        private static Transform Point(float x, float z)
+        {
+            var point = new GameObject("Point").transform;
+            point.position = new Vector3(x, 0, z);
+            return point;
+        }
+
+        [Fact]
+        public void DeathmatchRunsFromSetupThroughDeathAndRespawnToResultsAndBackToLobby()
+        {
+            // Spawn points far apart, so that each character starts out of every other's reach.
+            var (game, storage, shared, characters) = StartMatch(EGameMode.Deathmatch, scene =>
+                scene.SpawnPointProviderPlayerView.SpawnPoints = Enumerable.Range(0, 12).Select(i => Point(i * 100, 0)).ToArray());
+
             var player = (IPlayer)characters.GetLocalCharacter();
             var bots = characters.GetCharacters().OfType<IBot>().ToList();
             Assert.Equal(9, bots.Count);
@@ -143,6 +160,49 @@ namespace Game.Tests
             RunSeconds(1f);
             Assert.Equal("Lobby", SceneManager.ActiveScene);
             Assert.Equal(1, shared.Resolve<SharedData>().GamesCount);
+        }
+
+        [Fact]
+        public void PolygonPlacesTheRangeBotsAndBringsBackWhateverFalls()
+        {
+            var (game, storage, shared, characters) = StartMatch(EGameMode.Polygon, scene =>
+            {
+                var range = scene.SpawnPointProviderPolygonView;
+                range.PlayerPoint = Point(0, 0);
+                range.StandPoints = new[] { Point(-5, 100), Point(5, 100) };
+                range.AreaPoints = new[] { Point(0, 200) };
+                var ways = new GameObject("Ways").transform;
+                foreach (var x in new[] { 300, 310, 320, 330 })
+                    Point(x, 300).SetParent(ways);
+                range.WayPointsGroups = new[] { ways };
+            });
+            var player = (IPlayer)characters.GetLocalCharacter();
+            var bots = characters.GetCharacters().OfType<IBot>().ToList();
+            Assert.Equal(new[] { "StandBot 1", "StandBot 2", "AreaBot 1", "WayBot 1", "WayBot 2" }, bots.Select(bot => bot.Nickname));
+            Assert.Equal(new[] { -5f, 5f, 0f, 300f, 320f }, bots.Select(bot => bot.Position.x));
+            Assert.True(bots[2].Inventory.Ammos.GetContainsItems().Single().Data.Quantity > 999999);
+
+            // After the fade the player stands on the range's place, looking through the avatar's eyes.
+            RunSeconds(1f);
+            Assert.Equal(Vector3.zero, player.Position);
+            Assert.Equal(ECameraControllerType.FirstPerson, ((Player)player).CameraControllerType);
+            Assert.Equal(ETransformPointKeys.CameraParent.ToString(), Camera.main.transform.parent.name);
+
+            // A fallen stand bot stands up again on its own point, and the player's kill is counted.
+            var standBot = bots[1];
+            standBot.Model.TakeDamage(1000, EHitType.Normal, EWeaponType.Melee, 1, player.Id);
+            MonoBehaviour.RunFrame(0.1f);
+            Assert.Equal("1", TestScene.Field<Text>(storage.PlayerInfoView, "_killsText").text);
+            RunSeconds(BotSpawnerPolygon.RespawnDelay);
+            Assert.Equal(100, standBot.Model.Hp);
+            Assert.Equal(5f, standBot.Position.x);
+
+            // The player falls too, and is back on the same place after the fade.
+            player.Model.TakeDamage(1000, EHitType.Normal, EWeaponType.Melee, 1, bots[2].Id);
+            Assert.False(player.Model.IsLive);
+            RunSeconds(1f);
+            Assert.Equal(100, player.Model.Hp);
+            Assert.Equal(Vector3.zero, player.Position);
         }
     }
 }

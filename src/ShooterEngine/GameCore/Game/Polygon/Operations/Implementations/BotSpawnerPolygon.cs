@@ -1,39 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Engine.Extensions.Unity.UnityEventMediator.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces;
 using ShooterEngine.GameCore.Game.Polygon.Operations.Interfaces;
 using ShooterEngine.GameCore.Game.Polygon.SpawnPoints.Controllers;
+using ShooterEngine.GameCore.Game.Polygon.SpawnPoints.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Polygon.Operations.Implementations
 {
+    /// <summary>
+    /// Places the shooting range's bots and brings each back a few seconds after it falls: a stand
+    /// bot on its own stand point (the first configured takes the first point), the area bot on a
+    /// random area point, and a way bot at the start of its way.
+    /// </summary>
     public class BotSpawnerPolygon : IBotSpawnerPolygon
     {
-        public void ConfigureAreaBotRespawn(IBot bot)
+        public const float RespawnDelay = 3f;
+
+        private readonly ISpawnPointProviderPolygon _spawnPointProvider;
+        private readonly IUnityEventMediator _unityEventMediator;
+        private readonly Dictionary<IBot, Func<SpawnPointInfo>> _spawnPoints = new Dictionary<IBot, Func<SpawnPointInfo>>();
+        private readonly Dictionary<IBot, float> _respawnTimes = new Dictionary<IBot, float>();
+        private int _standBotsCount;
+
+        public BotSpawnerPolygon(ISpawnPointProviderPolygon spawnPointProvider, IUnityEventMediator unityEventMediator)
         {
-            throw new System.NotImplementedException();
+            _spawnPointProvider = spawnPointProvider;
+            _unityEventMediator = unityEventMediator;
+            _unityEventMediator.OnUpdate += Tick;
         }
 
         public void ConfigureStandBotRespawn(IBot bot)
         {
-            throw new System.NotImplementedException();
+            var point = _spawnPointProvider.GetAllStandPoints()[_standBotsCount++];
+            Configure(bot, () => point);
+        }
+
+        public void ConfigureAreaBotRespawn(IBot bot)
+        {
+            var points = _spawnPointProvider.GetAllAreaPoints();
+            Configure(bot, () => points[UnityEngine.Random.Range(0, points.Count)]);
         }
 
         public void ConfigureWayBotsGroupRespawn(BotsPolygonWayPointsGroup waysPointsGroup)
         {
-            throw new System.NotImplementedException();
+            for (var i = 0; i < waysPointsGroup.Bots.Count; i++)
+            {
+                var way = waysPointsGroup.PointsPairs[i];
+                Configure(waysPointsGroup.Bots[i], () => way.Key);
+            }
         }
 
-        public void SpawnAreaBot(IBot bot)
-        {
-            throw new System.NotImplementedException();
-        }
+        public void SpawnStandBot(IBot bot) => Spawn(bot);
 
-        public void SpawnStandBot(IBot bot)
-        {
-            throw new System.NotImplementedException();
-        }
+        public void SpawnAreaBot(IBot bot) => Spawn(bot);
 
         public void SpawnWayBotsGroup(BotsPolygonWayPointsGroup waysPointsGroup)
         {
-            throw new System.NotImplementedException();
+            foreach (var bot in waysPointsGroup.Bots)
+                Spawn(bot);
+        }
+
+        private void Configure(IBot bot, Func<SpawnPointInfo> spawnPoint)
+        {
+            _spawnPoints[bot] = spawnPoint;
+            bot.Model.OnDie += (hitType, weaponType, killerId, weaponId, assists) =>
+            {
+                bot.Die();
+                _respawnTimes[bot] = RespawnDelay;
+            };
+        }
+
+        private void Spawn(IBot bot)
+        {
+            bot.Spawn(_spawnPoints[bot]());
+        }
+
+        private void Tick(float deltaTime)
+        {
+            foreach (var bot in _respawnTimes.Keys.ToList())
+            {
+                _respawnTimes[bot] -= deltaTime;
+                if (_respawnTimes[bot] > 0)
+                    continue;
+
+                _respawnTimes.Remove(bot);
+                Spawn(bot);
+            }
         }
     }
 }

@@ -5,6 +5,6 @@ namespace ShooterEngine.GameCore.Game.Polygon.Operations.Interfaces
 {
     public interface IBotFactoryPolygon
     {
-        IBot CreateBot(EBotPolygonType standBot);
+        IBot CreateBot(EBotPolygonType botType);
     }
 }

@@ -1,19 +1,18 @@
 using System.Collections.Generic;
 using ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces;
-using UnityEngine;
-using UnityEngine;
 
 namespace ShooterEngine.GameCore.Game.Polygon.SpawnPoints.Controllers
 {
-    public class BotsPolygonWayPointsGroup : MonoBehaviour
+    /// <summary>Way bots that share one group of ways: the bot at each index walks the way at the same index, from its first point to its second.</summary>
+    public class BotsPolygonWayPointsGroup
     {
-        private IList<KeyValuePair<SpawnPointInfo, SpawnPointInfo>> pointsPair;
-        private List<IBot> bots;
-
         public BotsPolygonWayPointsGroup(IList<KeyValuePair<SpawnPointInfo, SpawnPointInfo>> pointsPair, List<IBot> bots)
         {
-            this.pointsPair = pointsPair;
-            this.bots = bots;
+            PointsPairs = pointsPair;
+            Bots = bots;
         }
+
+        public IList<KeyValuePair<SpawnPointInfo, SpawnPointInfo>> PointsPairs { get; }
+        public List<IBot> Bots { get; }
     }
 }

@@ -2,5 +2,9 @@ namespace ShooterEngine.GameCore.Game.Polygon.SpawnPoints.Enums
 {
     public enum ESpawnPointProviderPolygonLogicUnit
     {
+        SetPlayerPoint,
+        SetStandPoints,
+        SetAreaPoints,
+        SetWayPointsGroups
     }
 }

@@ -6,6 +6,7 @@ namespace ShooterEngine.GameCore.Game.Polygon.SpawnPoints.Interfaces
 {
     public interface ISpawnPointProviderPolygon : ILogic<ESpawnPointProviderPolygonLogicUnit>
     {
+        IList<SpawnPointInfo> GetAllAreaPoints();
         IList<SpawnPointInfo> GetAllStandPoints();
         IList<IList<KeyValuePair<SpawnPointInfo, SpawnPointInfo>>> GetAllWayPointsGroups();
         SpawnPointInfo GetPlayerPoint();
