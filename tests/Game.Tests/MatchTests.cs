@@ -13,6 +13,9 @@ using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
 using Engine.PluginWrappers.IAPs.Interfaces;
 using Engine.PluginWrappers.IAPs.UnityIAP;
 using GameCore.Game.Common.Characters.Enums;
+using GameCore.Game.Common.InputController.Controllers;
+using ShooterEngine.GameCore.Game.Common.InputController.Enums;
+using ShooterEngine.GameCore.Game.Common.InputController.Interfaces;
 using General.Enums;
 using Infrastructures;
 using Infrastructures.MonoBehaviorStorages;
@@ -112,7 +115,7 @@ namespace Game.Tests
 
         private static Transform Point(float x, float z)
         {
-            var point = new GameObject("Point").transform;
+            var point = new GameObject($"Point {x} {z}").transform;
             point.position = new Vector3(x, 0, z);
             return point;
         }
@@ -139,8 +142,7 @@ namespace Game.Tests
 
             // A bot kills the player: the kill camera holds, then the player is back at full health.
             var killer = bots[0];
-            var weaponId = killer.WeaponsContainer.CurrentWeapon.ToString() == "M249" ? 1 : 2;
-            player.Model.TakeDamage(1000, EHitType.Normal, EWeaponType.Melee, weaponId, killer.Id);
+            player.Model.TakeDamage(1000, EHitType.Normal, EWeaponType.Melee, 1, killer.Id);
             Assert.Equal(1, killer.StatisticContainer.Kills);
             MonoBehaviour.RunFrame(0.1f);
             Assert.Equal("0", TestScene.Field<Text>(storage.PlayerInfoView, "_hpText").text);
@@ -203,6 +205,53 @@ namespace Game.Tests
             RunSeconds(1f);
             Assert.Equal(100, player.Model.Hp);
             Assert.Equal(Vector3.zero, player.Position);
+        }
+    
+        [Fact]
+        public void SurvivalFliesJumpsLandsAndEndsWithTheLastOneStanding()
+        {
+            var (game, storage, shared, characters) = StartMatch(EGameMode.Survival, scene =>
+            {
+                scene.SpawnPointProviderLandingAreaView.SpawnPoints = new[] { Point(2000, 0), Point(2100, 0) };
+                scene.SpawnPointProviderAirplaneView.SpawnPoints = new[] { Point(0, -500), Point(0, 500) };
+                foreach (var point in scene.SpawnPointProviderAirplaneView.SpawnPoints)
+                    point.position += Vector3.up * 200;
+            });
+            var container = TestScene.Field<Zenject.DiContainer>(game, "_container");
+            var player = (Player)characters.GetLocalCharacter();
+            var bots = characters.GetCharacters().OfType<IBot>().ToList();
+            Assert.Equal(29, bots.Count);
+
+            // The landing area: the player waits there until the flight.
+            RunSeconds(1f);
+            Assert.Contains(player.Position.x, new[] { 2000f, 2100f });
+            RunSeconds(61f);
+            Assert.Equal(ECameraControllerType.AirplaneCamera, player.CameraControllerType);
+
+            // Over the jump area, a fifth of the way from either end, the bots drop; all but one are shot before the player jumps.
+            RunSeconds(5f);
+            Assert.All(bots, bot => Assert.True(Mathf.Abs(Mathf.Abs(bot.Position.z) - 300) < 100 && bot.Position.y == 0));
+            var survivor = bots.First(bot => bot.Model.IsLive);
+            foreach (var bot in bots.Where(bot => bot != survivor))
+                bot.Model.TakeDamage(1000, EHitType.Normal, EWeaponType.Melee, 1, player.Id);
+            ((InputController)container.Resolve<IInputController>()).PressButton(EInputEvents.AirdropButton);
+            Assert.Equal(ECameraControllerType.ThirdPerson, player.CameraControllerType);
+            Assert.True(player.Position.y > 100);
+
+            // The parachute brings the player down, and the last bot falls: the player wins.
+            RunSeconds(11f);
+            Assert.Equal(0f, player.Position.y);
+            Assert.Equal(ECameraControllerType.FirstPerson, player.CameraControllerType);
+            Assert.True(player.Model.IsLive);
+            survivor.Model.TakeDamage(1000, EHitType.Normal, EWeaponType.Melee, 1, player.Id);
+            RunSeconds(1f);
+            Assert.True(TestScene.Field<GameObject>(storage.BattleResultsView, "_window").activeSelf);
+            Assert.Equal("TOP #1", TestScene.Field<Text>(storage.BattleResultsView, "_topRankText").text);
+            Assert.Equal((player.StatisticContainer.Kills * 10 + 100).ToString(), TestScene.Field<Text>(storage.BattleResultsView, "_rewardText").text);
+
+            TestScene.Field<Button>(storage.BattleResultsView, "_closeButton").onClick.Invoke();
+            RunSeconds(1f);
+            Assert.Equal("Lobby", SceneManager.ActiveScene);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using GameCore.Game.Deathmatch;
 using GameCore.Game.Polygon;
+using GameCore.Game.Survival;
 using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Player.PlayerInfo;
 using ShooterEngine.GameCore.Game.Common.EntitiesBuilders.Interfaces;
@@ -35,6 +36,10 @@ namespace ShooterEngine.GameCore.Game.Common.EntitiesBuilders.Builders
                     var polygon = new GameModeStatePolygon(_container, playerInfoView, spawnPointProviderPolygonView);
                     polygon.Initialize(playerCharacter);
                     return polygon;
+                case EGameMode.Survival:
+                    var survival = new GameModeStateSurvival(_container, playerInfoView);
+                    survival.Initialize(playerCharacter);
+                    return survival;
                 default:
                     throw new NotSupportedException($"Error. No game mode state for {gameMode}.");
             }

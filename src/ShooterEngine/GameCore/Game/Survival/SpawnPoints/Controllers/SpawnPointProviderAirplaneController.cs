@@ -7,7 +7,7 @@ using UnityEngine;
 
 namespace ShooterEngine.GameCore.Game.Survival.SpawnPoints.Controllers
 {
-    /// <summary>Chooses where the airplane starts, at random, and where it ends, at the point farthest from the start.</summary>
+    /// <summary>Chooses where the airplane starts, at random, and where it ends, at the point farthest from the start; clients find both again by their ids.</summary>
     public class SpawnPointProviderAirplaneController : ISpawnPointProviderAirplane
     {
         private SpawnPointInfo[] _spawnPoints = new SpawnPointInfo[0];
@@ -21,6 +21,12 @@ namespace ShooterEngine.GameCore.Game.Survival.SpawnPoints.Controllers
         {
             CheckPoints();
             return _spawnPoints[UnityEngine.Random.Range(0, _spawnPoints.Length)];
+        }
+
+        public SpawnPointInfo GetAirplaneSpawnPoint(string id)
+        {
+            CheckPoints();
+            return _spawnPoints.First(point => point.Id == id);
         }
 
         public SpawnPointInfo GetFarAirplaneSpawnPoint(Vector3 position)

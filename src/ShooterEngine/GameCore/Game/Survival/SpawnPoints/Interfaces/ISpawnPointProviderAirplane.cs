@@ -4,6 +4,7 @@ namespace ShooterEngine.GameCore.Game.Survival.SpawnPoints.Interfaces
 {
     public interface ISpawnPointProviderAirplane : ILogic<ESpawnPointProviderAirplaneLogicUnit>
     {
+        SpawnPointInfo GetAirplaneSpawnPoint(string id);
         SpawnPointInfo GetFarAirplaneSpawnPoint(UnityEngine.Vector3 position);
         SpawnPointInfo GetRandomAirplaneSpawnPoint();
     }

@@ -6,6 +6,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Avatars.Interfaces
     public interface IAvatarHittingController : IUpdatable
     {
         bool IsInvulnerability { get; set; }
+        bool TakesDamage { get; }
         Action OnTouchGround { get; set; }
         Action<object> OnHit { get; set; }
 

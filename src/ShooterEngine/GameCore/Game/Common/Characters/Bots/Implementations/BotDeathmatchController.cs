@@ -76,8 +76,14 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Implementations
 
         private void Shoot(IBot bot)
         {
-            var target = _charactersStorage.GetCharacters()
-                .Where(character => character != bot && character.Model.IsLive && character.AvatarHittingController?.IsInvulnerability != true)
+            ShootNearest(bot, _charactersStorage, _weaponDataProvider);
+        }
+
+        /// <summary>One shot of a bot: at the nearest living character in range that can be hurt, with the bot's current weapon.</summary>
+        public static void ShootNearest(IBot bot, ICharactersStorage charactersStorage, IWeaponDataProvider weaponDataProvider)
+        {
+            var target = charactersStorage.GetCharacters()
+                .Where(character => character != bot && character.Model.IsLive && character.AvatarHittingController?.IsInvulnerability != true && character.AvatarHittingController?.TakesDamage != false)
                 .Where(character => Vector3.Distance(character.Position, bot.Position) <= ShotRange)
                 .OrderBy(character => Vector3.Distance(character.Position, bot.Position))
                 .FirstOrDefault();
@@ -85,7 +91,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Implementations
             if (target == null || weapon == null)
                 return;
 
-            var weaponId = _weaponDataProvider.GetWeaponData(weapon.ToString()).Id;
+            var weaponId = weaponDataProvider.GetWeaponData(weapon.ToString()).Id;
             target.Model.TakeDamage(ShotDamage, EHitType.Normal, EWeaponType.Melee, weaponId, bot.Id);
         }
 

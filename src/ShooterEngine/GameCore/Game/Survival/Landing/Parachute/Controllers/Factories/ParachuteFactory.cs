@@ -1,3 +1,4 @@
+using Engine.Extensions.Unity.UnityEventMediator.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
 using ShooterEngine.GameCore.Game.Survival.Landing.Parachute.Interfaces;
 using ShooterEngine.GameCore.Game.Survival.Landing.Parachute.Interfaces.Factories;
@@ -6,9 +7,16 @@ namespace ShooterEngine.GameCore.Game.Survival.Landing.Parachute.Controllers.Fac
 {
     public class ParachuteFactory : IParachuteFactory
     {
+        private readonly IUnityEventMediator _unityEventMediator;
+
+        public ParachuteFactory(IUnityEventMediator unityEventMediator)
+        {
+            _unityEventMediator = unityEventMediator;
+        }
+
         public IParachuteController CreateParachute(IPlayer player)
         {
-            throw new System.NotImplementedException();
+            return new ParachuteController(player, _unityEventMediator);
         }
     }
 }
