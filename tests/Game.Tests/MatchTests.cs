@@ -35,6 +35,7 @@ using ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Enums;
+using ShooterEngine.GameCore.Game.Common.GameSceneLogic.Interfaces;
 using ShooterEngine.GameCore.Game.Common.KillCamera.Controller;
 using ShooterEngine.GameCore.Game.Common.CameraControllerSwitcher.Enums;
 using ShooterEngine.GameCore.Game.Common.Characters.Player.Controller;
@@ -205,6 +206,10 @@ namespace Game.Tests
             RunSeconds(1f);
             Assert.Equal(100, player.Model.Hp);
             Assert.Equal(Vector3.zero, player.Position);
+
+            TestScene.Field<Zenject.DiContainer>(game, "_container").Resolve<IGameSceneLogic>().ExitGame();
+            RunSeconds(1f);
+            Assert.Equal("Lobby", SceneManager.ActiveScene);
         }
     
         [Fact]
