@@ -65,10 +65,10 @@ namespace Game.Tests
         public void Dispose() { }
     }
 
-    /// <summary>A player with only a real statistic container, for windows that read the local player's results.</summary>
+    /// <summary>A player with only a real statistic container, which counts kills, for windows and rules that read the local player's results.</summary>
     internal class FakePlayer : FakeCharacter, IPlayer
     {
-        public FakePlayer() : base(Vector3.zero, 100) { }
+        public FakePlayer() : base(Vector3.zero, 100) => StatisticContainer.SetNetworkPlayerProperties(new Network.PhotonCloud.PhotonPlayerProperties());
 
         public IAvatarsContainer AvatarsContainer => null;
         public INetworkContainer NetworkContainer => null;

@@ -1,4 +1,5 @@
 using ShooterEngine.GameCore.Game.Common.Characters.Avatars.Enums;
+using ShooterEngine.GameCore.Game.Common.Characters.CharacterEvents;
 using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage;
 using ShooterEngine.GameCore.Game.Common.Characters.Player.Controller;
 using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Enums;
@@ -17,7 +18,9 @@ namespace Game.Tests
             var characters = new CharactersStorage();
             var player = new FakePlayer { Id = 7 };
             characters.AddCharacter(player);
-            var saver = new PlayerKillsAndDeathsSaver(characters);
+            var events = new CharacterEvents(characters);
+            events.Initialize();
+            var saver = new PlayerKillsAndDeathsSaver(events);
             saver.Build(player);
             var enemy = new FakeCharacter(Vector3.zero, 100) { Id = 9 };
             var other = new FakeCharacter(Vector3.zero, 100) { Id = 11 };

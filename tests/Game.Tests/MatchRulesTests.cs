@@ -6,7 +6,6 @@ using Engine.Extensions.Unity.UnityEventMediator.Interfaces;
 using Engine.Extensions.Unity.UnityResourceProviders.Controllers;
 using Engine.LBV.Controllers;
 using GameCore.Game.Common.Inventory.Weapons.Weapon.Controllers;
-using Network.PhotonCloud;
 using ShooterEngine.GameCore.Game.Common.Characters.Avatars.Controllers;
 using ShooterEngine.GameCore.Game.Common.Characters.Bots.Implementations;
 using ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces;
@@ -40,13 +39,7 @@ namespace Game.Tests
         private static void Kill(IBot victim, IBot killer) =>
             victim.Model.TakeDamage(1000, EHitType.Normal, EWeaponType.Melee, 1, killer.Id);
 
-        /// <summary>A local player with real network properties, so kills can be counted.</summary>
-        private static FakePlayer LocalPlayer()
-        {
-            var player = new FakePlayer { Id = 7, IsLocal = true };
-            player.StatisticContainer.SetNetworkPlayerProperties(new PhotonPlayerProperties());
-            return player;
-        }
+        private static FakePlayer LocalPlayer() => new FakePlayer { Id = 7, IsLocal = true };
 
         [Fact]
         public void KillsAreCreditedToTheKillerAndRankAndRewardFollowThem()

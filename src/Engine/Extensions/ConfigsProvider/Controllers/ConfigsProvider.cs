@@ -1,9 +1,9 @@
 using System;
 using System.Globalization;
 using Engine.Extensions.ConfigsProvider.Interfaces;
+using Engine.Extensions.Unity.UnityResourceProviders.Extensions;
 using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
 using LitJson;
-using UnityEngine;
 
 namespace Engine.Extensions.ConfigsProvider.Controllers
 {
@@ -29,12 +29,7 @@ namespace Engine.Extensions.ConfigsProvider.Controllers
         private string GetValue(EConfigProperty property)
         {
             if (_configs == null)
-            {
-                TextAsset textAsset = _resourceProvider.LoadAsset<TextAsset>(ConfigsJsonPath);
-                if (textAsset == null)
-                    throw new Exception($"Error. Json: {ConfigsJsonPath} - not found in resources.");
-                _configs = JsonMapper.ToObject(textAsset.text);
-            }
+                _configs = _resourceProvider.LoadJson<JsonData>(ConfigsJsonPath);
 
             string key = property.ToString();
             if (!_configs.ContainsKey(key))

@@ -1,10 +1,8 @@
-using System;
 using System.Collections.Generic;
+using Engine.Extensions.Unity.UnityResourceProviders.Extensions;
 using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
-using LitJson;
 using ShooterEngine.GameCore.Lobby.MapInfoDataProvider.Data;
 using ShooterEngine.GameCore.Lobby.MapInfoDataProvider.Interfaces;
-using UnityEngine;
 
 namespace ShooterEngine.GameCore.Lobby.MapInfoDataProvider.Controllers
 {
@@ -26,12 +24,7 @@ namespace ShooterEngine.GameCore.Lobby.MapInfoDataProvider.Controllers
 
         public void LoadData(string assetPath)
         {
-            TextAsset textAsset = _resourceProvider.LoadAsset<TextAsset>(assetPath);
-
-            if (textAsset == null)
-                throw new Exception($"Error. Json: {assetPath} - not found in resources.");
-
-            _mapsInfo = JsonMapper.ToObject<List<MapInfo>>(textAsset.text);
+            _mapsInfo = _resourceProvider.LoadJson<List<MapInfo>>(assetPath);
         }
     }
 }

@@ -1,10 +1,8 @@
-using System;
 using System.Collections.Generic;
+using Engine.Extensions.Unity.UnityResourceProviders.Extensions;
 using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
-using LitJson;
 using ShooterEngine.General.Offerwall.Common.Interfaces;
 using ShooterEngine.General.Offerwall.Storage.Data;
-using UnityEngine;
 
 namespace ShooterEngine.General.Offerwall.Common.Controllers
 {
@@ -28,12 +26,7 @@ namespace ShooterEngine.General.Offerwall.Common.Controllers
 
         public void LoadData(string assetPath)
         {
-            TextAsset textAsset = _resourceProvider.LoadAsset<TextAsset>(assetPath);
-
-            if (textAsset == null)
-                throw new Exception($"Error. Json: {assetPath} - not found in resources.");
-
-            _offers = JsonMapper.ToObject<List<OfferItemData>>(textAsset.text);
+            _offers = _resourceProvider.LoadJson<List<OfferItemData>>(assetPath);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.CharacterEvents.Interfaces;
@@ -7,9 +8,11 @@ using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.Characters.CharacterEvents
 {
-    /// <summary>Watches every character of the match and credits a kill to the killer's statistics each time one dies.</summary>
+    /// <summary>Watches every character of the match: each time one dies, the killer is credited with a kill and the death is told to the listeners.</summary>
     public class CharacterEvents : ICharacterEvents
     {
+        public event Action<ICharacter, int> OnCharacterDie;
+
         private readonly ICharactersStorage _charactersStorage;
         private readonly List<ICharacter> _watched = new List<ICharacter>();
 
@@ -31,23 +34,23 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.CharacterEvents
                 return;
 
             _watched.Add(character);
-            character.Model.OnDie += (hitType, weaponType, killerId, weaponId, assists) => OnCharacterDie(character, killerId);
+            character.Model.OnDie += (hitType, weaponType, killerId, weaponId, assists) => CharacterDied(character, killerId);
         }
 
-        private void OnCharacterDie(ICharacter character, int killerId)
+        private void CharacterDied(ICharacter character, int killerId)
         {
             var killer = _charactersStorage.GetCharacterById(killerId);
-            if (killer == null || killer == character)
-                return;
+            if (killer != null && killer != character)
+                ((killer as IPlayer)?.StatisticContainer ?? (killer as IBot)?.StatisticContainer)?.AddKill();
 
-            var statistic = (killer as IPlayer)?.StatisticContainer ?? (killer as IBot)?.StatisticContainer;
-            statistic?.AddKill();
+            OnCharacterDie?.Invoke(character, killerId);
         }
 
         public void Dispose()
         {
             _charactersStorage.OnAddCharacter -= Watch;
             _watched.Clear();
+            OnCharacterDie = null;
         }
     }
 }

@@ -1,11 +1,10 @@
 using System;
 using System.Collections.Generic;
+using Engine.Extensions.Unity.UnityResourceProviders.Extensions;
 using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
-using LitJson;
 using ShooterEngine.GameCore.Game.Common.HudController.Enums;
 using ShooterEngine.GameCore.Game.Common.UiLayoutDataProvider.Data;
 using ShooterEngine.GameCore.Game.Common.UiLayoutDataProvider.Interfaces;
-using UnityEngine;
 
 namespace ShooterEngine.GameCore.Game.Common.UiLayoutDataProvider.Implementations
 {
@@ -32,12 +31,7 @@ namespace ShooterEngine.GameCore.Game.Common.UiLayoutDataProvider.Implementation
         public void LoadData(string folderPath)
         {
             var assetPath = folderPath + DefaultLayoutName;
-            TextAsset textAsset = _resourceProvider.LoadAsset<TextAsset>(assetPath);
-
-            if (textAsset == null)
-                throw new Exception($"Error. Json: {assetPath} - not found in resources.");
-
-            _elements = JsonMapper.ToObject<Dictionary<string, UiLayoutElementData>>(textAsset.text);
+            _elements = _resourceProvider.LoadJson<Dictionary<string, UiLayoutElementData>>(assetPath);
         }
     }
 }

@@ -1,33 +1,12 @@
-using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
 using ShooterEngine.GameCore.Game.Common.RankCalculator.Interfaces;
-using ShooterEngine.GameCore.Game.Common.RewardCalculator.Interfaces;
+using ShooterEngine.GameCore.Game.Common.RewardCalculator.Implementations;
 
 namespace ShooterEngine.GameCore.Game.Deathmatch.RewardCalculator.Implementations
 {
-    /// <summary>Pays soft currency for each kill, plus a bonus for finishing in the top three.</summary>
-    public class RewardCalculatorDeathmatch : IRewardCalculator
+    public class RewardCalculatorDeathmatch : RewardCalculatorByKills
     {
-        public const int RewardPerKill = 10;
-        private static readonly int[] PlaceBonuses = { 50, 30, 20 };
-
-        private readonly IRankCalculator _rankCalculator;
-        private IPlayer _localPlayer;
-
-        public RewardCalculatorDeathmatch(IRankCalculator rankCalculator)
+        public RewardCalculatorDeathmatch(IRankCalculator rankCalculator) : base(rankCalculator, new[] { 50, 30, 20 })
         {
-            _rankCalculator = rankCalculator;
-        }
-
-        public void Initialize(IPlayer localPlayer)
-        {
-            _localPlayer = localPlayer;
-        }
-
-        public int CalculateReward()
-        {
-            var rank = _rankCalculator.CalculateRank();
-            var placeBonus = rank <= PlaceBonuses.Length ? PlaceBonuses[rank - 1] : 0;
-            return _localPlayer.StatisticContainer.Kills * RewardPerKill + placeBonus;
         }
     }
 }

@@ -1,10 +1,8 @@
-using System;
 using System.Collections.Generic;
+using Engine.Extensions.Unity.UnityResourceProviders.Extensions;
 using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
-using LitJson;
 using ShooterEngine.GameCore.Game.Survival.DeathArea.Data;
 using ShooterEngine.GameCore.Game.Survival.DeathArea.Interfaces;
-using UnityEngine;
 
 namespace ShooterEngine.GameCore.Game.Survival.DeathArea.Controllers
 {
@@ -22,12 +20,7 @@ namespace ShooterEngine.GameCore.Game.Survival.DeathArea.Controllers
 
         public void LoadData(string assetPath)
         {
-            TextAsset textAsset = _resourceProvider.LoadAsset<TextAsset>(assetPath);
-
-            if (textAsset == null)
-                throw new Exception($"Error. Json: {assetPath} - not found in resources.");
-
-            Stages = JsonMapper.ToObject<List<DeathAreaStageData>>(textAsset.text);
+            Stages = _resourceProvider.LoadJson<List<DeathAreaStageData>>(assetPath);
         }
     }
 }

@@ -1,8 +1,7 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
+using Engine.Extensions.Unity.UnityResourceProviders.Extensions;
 using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
-using LitJson;
 using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Weapon.Data;
 using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Weapon.Interfaces;
 using UnityEngine;
@@ -38,12 +37,7 @@ namespace GameCore.Game.Common.Inventory.Weapons.Weapon.Controllers
 
         public void LoadData(string assetPath)
         {
-            TextAsset textAsset = _resourceProvider.LoadAsset<TextAsset>(assetPath);
-
-            if (textAsset == null)
-                throw new Exception($"Error. Json: {assetPath} - not found in resources.");
-
-            _weapons = JsonMapper.ToObject<List<WeaponData>>(textAsset.text);
+            _weapons = _resourceProvider.LoadJson<List<WeaponData>>(assetPath);
         }
     }
 }

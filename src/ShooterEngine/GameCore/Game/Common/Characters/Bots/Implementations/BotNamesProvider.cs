@@ -1,8 +1,7 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
+using Engine.Extensions.Unity.UnityResourceProviders.Extensions;
 using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
-using LitJson;
 using ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces;
 using UnityEngine;
 
@@ -27,12 +26,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Implementations
 
         public void LoadData(string assetPath)
         {
-            TextAsset textAsset = _resourceProvider.LoadAsset<TextAsset>(assetPath);
-
-            if (textAsset == null)
-                throw new Exception($"Error. Json: {assetPath} - not found in resources.");
-
-            _names = JsonMapper.ToObject<List<string>>(textAsset.text);
+            _names = _resourceProvider.LoadJson<List<string>>(assetPath);
         }
     }
 }

@@ -1,5 +1,4 @@
-using System.Collections.Generic;
-using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Characters.CharacterEvents.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
 using UnityEngine;
@@ -12,29 +11,18 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Player.Controller
         private const string KillsPrefsKey = "PlayerKills";
         private const string DeathsPrefsKey = "PlayerDeaths";
 
-        private readonly ICharactersStorage _charactersStorage;
-        private readonly List<ICharacter> _watched = new List<ICharacter>();
+        private readonly ICharacterEvents _characterEvents;
         private IPlayer _player;
 
-        public PlayerKillsAndDeathsSaver(ICharactersStorage charactersStorage)
+        public PlayerKillsAndDeathsSaver(ICharacterEvents characterEvents)
         {
-            _charactersStorage = charactersStorage;
+            _characterEvents = characterEvents;
         }
 
         public void Build(object playerCharacter)
         {
             _player = (IPlayer)playerCharacter;
-            foreach (var character in _charactersStorage.GetCharacters())
-                Watch(character);
-            _charactersStorage.OnAddCharacter += Watch;
-        }
-
-        private void Watch(ICharacter character)
-        {
-            if (_watched.Contains(character))
-                return;
-            _watched.Add(character);
-            character.Model.OnDie += (hitType, weaponType, killerId, weaponId, assists) => OnCharacterDie(character, killerId);
+            _characterEvents.OnCharacterDie += OnCharacterDie;
         }
 
         private void OnCharacterDie(ICharacter character, int killerId)
@@ -50,7 +38,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Player.Controller
 
         public void Dispose()
         {
-            _charactersStorage.OnAddCharacter -= Watch;
+            _characterEvents.OnCharacterDie -= OnCharacterDie;
             _player = null;
         }
     }

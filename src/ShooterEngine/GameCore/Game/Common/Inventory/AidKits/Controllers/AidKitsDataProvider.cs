@@ -1,31 +1,14 @@
-using System;
+using Engine.Extensions.Unity.UnityResourceProviders.Controllers;
 using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
-using LitJson;
 using ShooterEngine.GameCore.Game.Common.Inventory.AidKits.Interfaces;
-using UnityEngine;
 
 namespace ShooterEngine.GameCore.Game.Common.Inventory.AidKits.Controllers
 {
-    /// <summary>Loads the aid kits table. Nothing in the game reads an entry yet.</summary>
-    public class AidKitsDataProvider : IAidKitsDataProvider
+    /// <summary>Loads the aid kits table.</summary>
+    public class AidKitsDataProvider : JsonTableProvider, IAidKitsDataProvider
     {
-        private readonly IUnityResourceProvider _resourceProvider;
-
-        public AidKitsDataProvider(IUnityResourceProvider resourceProvider)
+        public AidKitsDataProvider(IUnityResourceProvider resourceProvider) : base(resourceProvider)
         {
-            _resourceProvider = resourceProvider;
-        }
-
-        public JsonData Data { get; private set; }
-
-        public void LoadData(string assetPath)
-        {
-            TextAsset textAsset = _resourceProvider.LoadAsset<TextAsset>(assetPath);
-
-            if (textAsset == null)
-                throw new Exception($"Error. Json: {assetPath} - not found in resources.");
-
-            Data = JsonMapper.ToObject(textAsset.text);
         }
     }
 }

@@ -1,9 +1,7 @@
-using System;
 using System.Collections.Generic;
+using Engine.Extensions.Unity.UnityResourceProviders.Extensions;
 using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
-using LitJson;
 using ShooterEngine.GameCore.Game.Common.Inventory.Ammo.Interfaces;
-using UnityEngine;
 
 namespace ShooterEngine.GameCore.Game.Common.Inventory.Ammo.Controllers
 {
@@ -26,12 +24,7 @@ namespace ShooterEngine.GameCore.Game.Common.Inventory.Ammo.Controllers
 
         public void LoadData(string assetPath)
         {
-            TextAsset textAsset = _resourceProvider.LoadAsset<TextAsset>(assetPath);
-
-            if (textAsset == null)
-                throw new Exception($"Error. Json: {assetPath} - not found in resources.");
-
-            _startQuantities = JsonMapper.ToObject<Dictionary<string, int>>(textAsset.text);
+            _startQuantities = _resourceProvider.LoadJson<Dictionary<string, int>>(assetPath);
         }
     }
 }

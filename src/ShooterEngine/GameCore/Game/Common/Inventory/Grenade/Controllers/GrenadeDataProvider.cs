@@ -1,31 +1,14 @@
-using System;
+using Engine.Extensions.Unity.UnityResourceProviders.Controllers;
 using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
-using LitJson;
 using ShooterEngine.GameCore.Game.Common.Inventory.Grenade.Interfaces;
-using UnityEngine;
 
 namespace ShooterEngine.GameCore.Game.Common.Inventory.Grenade.Controllers
 {
-    /// <summary>Loads the grenade table. Nothing in the game reads an entry yet.</summary>
-    public class GrenadeDataProvider : IGrenadeDataProvider
+    /// <summary>Loads the grenade table.</summary>
+    public class GrenadeDataProvider : JsonTableProvider, IGrenadeDataProvider
     {
-        private readonly IUnityResourceProvider _resourceProvider;
-
-        public GrenadeDataProvider(IUnityResourceProvider resourceProvider)
+        public GrenadeDataProvider(IUnityResourceProvider resourceProvider) : base(resourceProvider)
         {
-            _resourceProvider = resourceProvider;
-        }
-
-        public JsonData Data { get; private set; }
-
-        public void LoadData(string assetPath)
-        {
-            TextAsset textAsset = _resourceProvider.LoadAsset<TextAsset>(assetPath);
-
-            if (textAsset == null)
-                throw new Exception($"Error. Json: {assetPath} - not found in resources.");
-
-            Data = JsonMapper.ToObject(textAsset.text);
         }
     }
 }
