@@ -7,14 +7,14 @@ using Engine.Extensions.Unity.UnityApi.Interfaces;
 using Engine.Extensions.Unity.UnityResourceProviders.Controllers;
 using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
 using General.Enums;
-using Infrastructures;
 using Infrastructures.MonoBehaviorStorages;
+using Infrastructures;
 using Shared.Controllers;
 using Shared.Interfaces;
 using ShooterEngine.GameCore.Shared;
 using Unity;
-using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine;
 using Xunit;
 using Zenject;
 
@@ -26,14 +26,7 @@ namespace Game.Tests
         public void LoginConnectsToBestRegionThenOpensLobby()
         {
             PlayerPrefs.DeleteAll();
-            var shared = new DiContainer();
-            new PhotonBootstrapper(shared).Bind();
-            shared.Bind<IUnityAPI>().FromInstance(new GameObject("UnityAPI").AddComponent<UnityAPI>());
-            shared.Bind<IUnityResourceProvider>().To<UnityResourceProvider>().AsSingle();
-            shared.Bind<IConfigsProvider<EConfigProperty>>().To<ConfigsProvider<EConfigProperty>>().AsSingle();
-            shared.Bind<ISceneNavigation<ESceneType>>().To<SceneNavigation<ESceneType>>().AsSingle();
-            shared.Bind<SharedData>().AsSingle();
-            shared.Bind<ISharedRestartGameDataController>().To<SharedRestartGameDataController>().AsSingle();
+            var shared = TestScene.Shared();
 
             var scene = new GameObject("LoginScene");
             var storage = scene.AddComponent<LoginMonoBehaviorStorage>();

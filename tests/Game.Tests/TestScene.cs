@@ -1,27 +1,39 @@
+using System.Reflection;
 using Engine.Extensions.AudioController.Controllers;
 using Engine.Extensions.AudioController.Interfaces;
 using Engine.Extensions.ConfigsProvider.Controllers;
 using Engine.Extensions.ConfigsProvider.Interfaces;
+using Engine.Extensions.SceneNavigation.Controllers;
+using Engine.Extensions.SceneNavigation.Interfaces;
+using Engine.Extensions.Unity.UnityApi.Controllers;
+using Engine.Extensions.Unity.UnityApi.Interfaces;
 using Engine.Extensions.Unity.UnityResourceProviders.Controllers;
 using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
 using Engine.Extensions.WindowController.Controllers;
 using Engine.Extensions.WindowController.Interfaces;
 using Engine.Extensions.WindowFSM.Interfaces;
-using GameCore.Game.Common.Inventory.Weapons.Components;
-using GameCore.Game.Common.Inventory.Weapons.Weapon.Views;
+using Engine.PluginWrappers.IAPs.Interfaces;
+using Engine.PluginWrappers.IAPs.UnityIAP;
 using Engine.PluginWrappers.Localization.Controllers;
 using Engine.PluginWrappers.Localization.Interfaces;
 using GameCore.Game.Common.InputController.Controllers;
+using GameCore.Game.Common.Inventory.Weapons.Components;
+using GameCore.Game.Common.Inventory.Weapons.Weapon.Views;
+using General.Enums;
 using Network.Interfaces;
 using Network.PhotonCloud;
-using ShooterEngine.GameCore.Game.Common.InputController.Interfaces;
-using ShooterEngine.General.AnalyticsEvents.Controllers;
-using ShooterEngine.General.AnalyticsEvents.Interfaces;
-using ShooterEngine.General.WindowFSM.Controllers;
+using Shared.Controllers;
+using Shared.Interfaces;
 using ShooterEngine.GameCore.Game.Common.GameRound.Controller;
 using ShooterEngine.GameCore.Game.Common.GameRound.Interfaces;
+using ShooterEngine.GameCore.Game.Common.InputController.Interfaces;
+using ShooterEngine.GameCore.Shared;
+using ShooterEngine.General.AnalyticsEvents.Controllers;
+using ShooterEngine.General.AnalyticsEvents.Interfaces;
 using ShooterEngine.General.Enums;
-using System.Reflection;
+using ShooterEngine.General.SkinsDataProvider.Controllers;
+using ShooterEngine.General.SkinsDataProvider.Interfaces;
+using ShooterEngine.General.WindowFSM.Controllers;
 using UnityEngine;
 using Xunit;
 using Zenject;
@@ -48,6 +60,26 @@ namespace Game.Tests
             container.Resolve<INetworkMatchmaking<EGameMode>>().JoinOrCreateRoom(mapKey, 10, EGameMode.Deathmatch, "", 0, ok => joined = ok);
             Assert.True(joined);
             return container;
+        }
+
+        /// <summary>The services every scene shares, bound as the game's start binds them: network, engine, settings, scene navigation, player data, plugins and analytics.</summary>
+        public static DiContainer Shared()
+        {
+            PhotonRoom.All.Clear();
+            PhotonRoom.Current = null;
+            var shared = new DiContainer();
+            new PhotonBootstrapper(shared).Bind();
+            shared.Bind<IUnityAPI>().FromInstance(new GameObject("UnityAPI").AddComponent<UnityAPI>());
+            shared.Bind<IUnityResourceProvider>().To<UnityResourceProvider>().AsSingle();
+            shared.Bind<IConfigsProvider<EConfigProperty>>().To<ConfigsProvider<EConfigProperty>>().AsSingle();
+            shared.Bind<ISceneNavigation<ESceneType>>().To<SceneNavigation<ESceneType>>().AsSingle();
+            shared.Bind<SharedData>().AsSingle();
+            shared.Bind<ISharedRestartGameDataController>().To<SharedRestartGameDataController>().AsSingle();
+            shared.Bind<ISKUDataProvider>().To<SKUDataProvider>().AsSingle();
+            shared.Bind<ISkinsDataProvider>().To<SkinsDataProvider>().AsSingle();
+            new PluginWrappers.PluginsBootstrapper(shared).Bind();
+            shared.Bind<IAnalyticsEvents>().To<AnalyticsEvents>().AsSingle();
+            return shared;
         }
 
         /// <summary>Adds analytics, translation, input and the window state machine, as the game scene binds them.</summary>
