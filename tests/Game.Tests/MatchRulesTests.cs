@@ -22,6 +22,7 @@ using ShooterEngine.GameCore.Game.Deathmatch.RankCalculator.Implementations;
 using ShooterEngine.GameCore.Game.Deathmatch.RewardCalculator.Implementations;
 using ShooterEngine.GameCore.Game.DangerCalculator.Implementations;
 using ShooterEngine.GameCore.Game.Survival.DeathArea.Controllers;
+using ShooterEngine.GameCore.Game.Survival.DeathArea.Views;
 using ShooterEngine.GameCore.Game.Survival.Landing.Airplane.Controllers;
 using ShooterEngine.GameCore.Game.Survival.RankCalculator.Implementations;
 using ShooterEngine.GameCore.Shared;
@@ -121,13 +122,16 @@ namespace Game.Tests
         {
             var storage = new CharactersStorage();
             var inside = new FakeCharacter(new Vector3(10, 0, 0), 100) { Id = 1 };
-            var edge = new FakeCharacter(new Vector3(0, 0, 90), 100) { Id = 2 };
+            var edge = new FakeCharacter(new Vector3(0, 0, 110), 100) { Id = 2 };
             storage.AddCharacter(inside);
             storage.AddCharacter(edge);
             var data = new DeathAreaDataProvider(new UnityResourceProvider());
             data.LoadData("Jsons/DeathArea");
             var mediator = Mediator();
             var area = new DeathAreaController(mediator, data, storage);
+            var view = new GameObject("DeathArea").AddComponent<DeathAreaView>();
+            view.transform.position = new Vector3(0, 0, 20);
+            area.Bind(view);
             area.Initialize(100f);
             area.Run();
 
@@ -139,6 +143,7 @@ namespace Game.Tests
             for (var i = 0; i < 300; i++)
                 MonoBehaviour.RunFrame(0.1f);
             Assert.Equal(75f, area.Radius, 1);
+            Assert.Equal(150f, view.transform.localScale.x, 1);
             Assert.InRange(edge.Model.Hp, 81, 83);
             Assert.Equal(100, inside.Model.Hp);
 

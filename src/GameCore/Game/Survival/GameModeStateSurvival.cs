@@ -16,6 +16,8 @@ using ShooterEngine.GameCore.Game.Common.RankCalculator.Interfaces;
 using ShooterEngine.GameCore.Game.Common.RewardCalculator.Interfaces;
 using ShooterEngine.GameCore.Game.DangerCalculator.Implementations;
 using ShooterEngine.GameCore.Game.DangerCalculator.Interfaces;
+using ShooterEngine.GameCore.Game.Survival.DeathArea.Enums;
+using ShooterEngine.GameCore.Game.Survival.DeathArea.Interfaces;
 using ShooterEngine.GameCore.Game.Survival.Landing.Airplane.Controllers.Factories;
 using ShooterEngine.GameCore.Game.Survival.Landing.Airplane.Interfaces.Factories;
 using ShooterEngine.GameCore.Game.Survival.Operations.Implementations;
@@ -38,14 +40,16 @@ namespace GameCore.Game.Survival
     {
         private readonly DiContainer _container;
         private readonly IView<EPlayerInfoLogicUnit> _playerInfoView;
+        private readonly IView<EDeathAreaLogicUnit> _deathAreaView;
         private LandingOperationsSurvival _landingOperations;
         private SurvivalResultsOperations _resultsOperations;
         private IPlayerInfoController _playerInfoController;
 
-        public GameModeStateSurvival(DiContainer container, IView<EPlayerInfoLogicUnit> playerInfoView)
+        public GameModeStateSurvival(DiContainer container, IView<EPlayerInfoLogicUnit> playerInfoView, IView<EDeathAreaLogicUnit> deathAreaView)
         {
             _container = container;
             _playerInfoView = playerInfoView;
+            _deathAreaView = deathAreaView;
         }
 
         public void Initialize(IPlayer localPlayer)
@@ -60,6 +64,7 @@ namespace GameCore.Game.Survival
 
             _playerInfoController = _container.Resolve<IPlayerInfoController>();
             _playerInfoController.Bind(_playerInfoView);
+            _container.Resolve<IDeathAreaController>().Bind(_deathAreaView);
 
             if (localPlayer.NetworkContainer.NetworkPlayerProperties.LocalPlayerIsMaster)
             {

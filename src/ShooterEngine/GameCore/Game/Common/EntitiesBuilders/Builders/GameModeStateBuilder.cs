@@ -37,7 +37,7 @@ namespace ShooterEngine.GameCore.Game.Common.EntitiesBuilders.Builders
                     polygon.Initialize(playerCharacter);
                     return polygon;
                 case EGameMode.Survival:
-                    var survival = new GameModeStateSurvival(_container, playerInfoView);
+                    var survival = new GameModeStateSurvival(_container, playerInfoView, deathAreaView);
                     survival.Initialize(playerCharacter);
                     return survival;
                 default:

@@ -1,16 +1,18 @@
 using System.Linq;
 using Engine.Extensions.Unity.UnityEventMediator.Interfaces;
+using Engine.LBV.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Enums;
+using ShooterEngine.GameCore.Game.Survival.DeathArea.Enums;
 using ShooterEngine.GameCore.Game.Survival.DeathArea.Interfaces;
 using UnityEngine;
 
 namespace ShooterEngine.GameCore.Game.Survival.DeathArea.Controllers
 {
     /// <summary>
-    /// The safe circle of a survival match, centred on the middle of the map. It shrinks stage by
-    /// stage as the death area table says, and once a second every living character outside it
-    /// loses the current stage's damage.
+    /// The safe circle of a survival match, centred where its view stands on the map. It shrinks
+    /// stage by stage as the death area table says, the view following its size, and once a second
+    /// every living character outside it loses the current stage's damage.
     /// </summary>
     public class DeathAreaController : IDeathAreaController
     {
@@ -33,8 +35,16 @@ namespace ShooterEngine.GameCore.Game.Survival.DeathArea.Controllers
             _charactersStorage = charactersStorage;
         }
 
+        private IBinder<EDeathAreaLogicUnit> _binder;
+
         public float Radius { get; private set; }
-        public Vector3 Center { get; } = Vector3.zero;
+        public Vector3 Center { get; private set; }
+
+        public void BinderInitialize(IBinder<EDeathAreaLogicUnit> binder)
+        {
+            _binder = binder;
+            _binder.AddListenerVector3(EDeathAreaLogicUnit.SetCenter, center => Center = center);
+        }
 
         public void Initialize(float startRadius)
         {
@@ -61,6 +71,7 @@ namespace ShooterEngine.GameCore.Game.Survival.DeathArea.Controllers
                 _stageTime += deltaTime;
                 var shrink = Mathf.Clamp01((_stageTime - (float)stage.Delay) / (float)stage.Duration);
                 Radius = _stageStartRadius * (1f - shrink * (1f - (float)stage.SizeScale));
+                _binder?.InvokeEvent(EDeathAreaLogicUnit.SetRadius, Radius);
                 if (shrink >= 1f)
                 {
                     _stageIndex++;

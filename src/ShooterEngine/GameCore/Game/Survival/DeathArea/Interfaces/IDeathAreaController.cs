@@ -1,6 +1,9 @@
+using Engine.LBV.Interfaces;
+using ShooterEngine.GameCore.Game.Survival.DeathArea.Enums;
+
 namespace ShooterEngine.GameCore.Game.Survival.DeathArea.Interfaces
 {
-    public interface IDeathAreaController
+    public interface IDeathAreaController : ILogic<EDeathAreaLogicUnit>
     {
         void Dispose();
         void Initialize(float startRadius);

@@ -1,0 +1,8 @@
+namespace ShooterEngine.GameCore.Game.Survival.DeathArea.Enums
+{
+    public enum EDeathAreaLogicUnit
+    {
+        SetCenter,
+        SetRadius
+    }
+}
