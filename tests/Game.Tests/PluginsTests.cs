@@ -1,5 +1,7 @@
 using Engine.Extensions.Unity.UnityApi.Controllers;
 using Engine.Extensions.Unity.UnityApi.Interfaces;
+using Engine.Extensions.Unity.UnityResourceProviders.Controllers;
+using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
 using Engine.PluginWrappers.Advertisings.Interfaces;
 using Engine.PluginWrappers.IAPs.Interfaces;
 using Engine.PluginWrappers.IAPs.UnityIAP;
@@ -21,6 +23,7 @@ namespace Game.Tests
             PlayerPrefs.DeleteAll();
             var container = new DiContainer();
             container.Bind<IUnityAPI>().FromInstance(new GameObject("UnityAPI").AddComponent<UnityAPI>());
+            container.Bind<IUnityResourceProvider>().To<UnityResourceProvider>().AsSingle();
             container.Bind<ISKUDataProvider>().To<SKUDataProvider>().AsSingle();
             container.Bind<SharedData>().AsSingle();
 

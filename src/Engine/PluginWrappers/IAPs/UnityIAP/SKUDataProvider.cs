@@ -1,15 +1,20 @@
-using System;
 using System.Collections.Generic;
+using Engine.Extensions.Unity.UnityResourceProviders.Extensions;
+using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
 using Engine.PluginWrappers.IAPs.Interfaces;
-using LitJson;
-using UnityEngine;
 
 namespace Engine.PluginWrappers.IAPs.UnityIAP
 {
     /// <summary>The store product ids (SKUs) the game sells, read from a JSON list.</summary>
     public class SKUDataProvider : ISKUDataProvider
     {
+        private readonly IUnityResourceProvider _resourceProvider;
         private List<string> _skus = new List<string>();
+
+        public SKUDataProvider(IUnityResourceProvider resourceProvider)
+        {
+            _resourceProvider = resourceProvider;
+        }
 
         public IEnumerable<string> GetAllSKU()
         {
@@ -18,12 +23,7 @@ namespace Engine.PluginWrappers.IAPs.UnityIAP
 
         public void LoadData(string assetPath)
         {
-            var textAsset = Resources.Load<TextAsset>(assetPath);
-
-            if (textAsset == null)
-                throw new Exception($"Error. Json: {assetPath} - not found in resources.");
-
-            _skus = JsonMapper.ToObject<List<string>>(textAsset.text);
+            _skus = _resourceProvider.LoadJson<List<string>>(assetPath);
         }
     }
 }
