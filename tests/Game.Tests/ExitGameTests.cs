@@ -1,4 +1,3 @@
-using Engine.Extensions.WindowFSM.Interfaces;
 using Engine.LBV.Controllers;
 using GameCore.Game.Common.InputController.Controllers;
 using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage;
@@ -13,7 +12,6 @@ using ShooterEngine.GameCore.Game.Common.HudController.Interfaces;
 using ShooterEngine.GameCore.Game.Common.InputController.Interfaces;
 using ShooterEngine.General.Enums;
 using ShooterEngine.General.MessageBox.Controllers;
-using ShooterEngine.General.MessageBox.Enums;
 using ShooterEngine.General.MessageBox.Interfaces;
 using Network.Interfaces;
 using Network.PhotonCloud;

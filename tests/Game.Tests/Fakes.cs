@@ -10,7 +10,6 @@ using ShooterEngine.GameCore.Game.Common.Inventory.Bullets.Interfaces;
 using Network.Interfaces;
 using ShooterEngine.GameCore.Game.Common.CameraControllerSwitcher.Enums;
 using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage.Interfaces;
-using ShooterEngine.GameCore.Game.Common.Characters.Containers.Builders.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Inventory.Structure.Interfaces;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using System;
-using Engine.Extensions.ConfigsProvider.Interfaces;
 using Engine.LBV.Controllers;
 using ShooterEngine.GameCore.Game.Common.HudController.Controllers;
 using ShooterEngine.GameCore.Game.Common.HudController.Enums;

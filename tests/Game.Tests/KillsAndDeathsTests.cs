@@ -1,4 +1,3 @@
-using ShooterEngine.GameCore.Game.Common.Characters.Avatars.Enums;
 using ShooterEngine.GameCore.Game.Common.Characters.CharacterEvents;
 using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage;
 using ShooterEngine.GameCore.Game.Common.Characters.Player.Controller;

@@ -1,22 +1,11 @@
-using Engine.Extensions.ConfigsProvider.Controllers;
-using Engine.Extensions.ConfigsProvider.Interfaces;
-using Engine.Extensions.SceneNavigation.Controllers;
-using Engine.Extensions.SceneNavigation.Interfaces;
-using Engine.Extensions.Unity.UnityApi.Controllers;
-using Engine.Extensions.Unity.UnityApi.Interfaces;
-using Engine.Extensions.Unity.UnityResourceProviders.Controllers;
-using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
 using General.Enums;
-using Infrastructures.MonoBehaviorStorages;
 using Infrastructures;
-using Shared.Controllers;
-using Shared.Interfaces;
+using Infrastructures.MonoBehaviorStorages;
 using ShooterEngine.GameCore.Shared;
 using Unity;
-using UnityEngine.SceneManagement;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
-using Zenject;
 
 namespace Game.Tests
 {

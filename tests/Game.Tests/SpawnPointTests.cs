@@ -1,6 +1,5 @@
 using System.Linq;
 using Engine.LBV.Controllers;
-using ShooterEngine.GameCore.Game.Common.Characters.Avatars.Enums;
 using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage;
 using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Enums;
 using ShooterEngine.GameCore.Game.Common.SpawnPoints.Controllers;

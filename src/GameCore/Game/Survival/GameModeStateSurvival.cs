@@ -25,7 +25,6 @@ using ShooterEngine.GameCore.Game.Survival.RankCalculator.Implementations;
 using ShooterEngine.GameCore.Game.Survival.RewardCalculator.Implementations;
 using ShooterEngine.GameCore.Game.Survival.SpawnPoints.Controllers;
 using ShooterEngine.GameCore.Game.Survival.SpawnPoints.Interfaces;
-using ShooterEngine.General.Enums;
 using Zenject;
 
 namespace GameCore.Game.Survival

@@ -1,6 +1,5 @@
 using Engine.Extensions.SceneNavigation.Interfaces;
 using General.Enums;
-using UnityEngine;
 using UnityEngine.SceneManagement;
 
 namespace Engine.Extensions.SceneNavigation.Controllers

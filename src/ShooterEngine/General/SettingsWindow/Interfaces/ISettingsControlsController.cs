@@ -1,6 +1,5 @@
 using ShooterEngine.General.SettingsWindow.Enums;
 using Engine.LBV.Interfaces;
-using ShooterEngine.GameCore.Lobby.Enums;
 
 namespace ShooterEngine.General.SettingsWindow.Interfaces
 {

@@ -1,4 +1,3 @@
-using UnityEngine;
 
 namespace Engine.Extensions.Unity.UnityResourceProviders.Interfaces
 {

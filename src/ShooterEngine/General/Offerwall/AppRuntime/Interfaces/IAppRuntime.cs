@@ -1,4 +1,3 @@
-using System;
 
 namespace ShooterEngine.General.Offerwall.AppRuntime.Interfaces
 {

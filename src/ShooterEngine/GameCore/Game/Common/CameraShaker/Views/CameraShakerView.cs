@@ -1,7 +1,6 @@
 using ShooterEngine.GameCore.Game.Common.CameraShaker.Enums;
 using Engine.LBV.Interfaces;
 using UnityEngine;
-using UnityEngine;
 
 namespace ShooterEngine.GameCore.Game.Common.CameraShaker.Views
 {

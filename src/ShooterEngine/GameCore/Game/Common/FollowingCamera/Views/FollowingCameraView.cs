@@ -1,7 +1,6 @@
 using ShooterEngine.GameCore.Game.Common.FollowingCamera.Enums;
 using Engine.LBV.Interfaces;
 using UnityEngine;
-using UnityEngine;
 
 namespace ShooterEngine.GameCore.Game.Common.FollowingCamera.Views
 {

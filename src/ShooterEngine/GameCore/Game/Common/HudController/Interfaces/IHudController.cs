@@ -1,5 +1,4 @@
 using Engine.LBV.Interfaces;
-using System;
 using UnityEngine;
 using ShooterEngine.GameCore.Game.Common.HudController.Enums;
 

@@ -1,7 +1,6 @@
 using System;
 using Engine.LBV.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage.Interfaces;
-using ShooterEngine.GameCore.Game.Common.SpawnPoints;
 using ShooterEngine.GameCore.Game.Common.SpawnPoints.Enums;
 using ShooterEngine.GameCore.Game.Common.SpawnPoints.Interfaces;
 

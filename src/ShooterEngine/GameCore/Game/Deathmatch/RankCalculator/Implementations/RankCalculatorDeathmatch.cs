@@ -1,5 +1,4 @@
 using System.Linq;
-using Network.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Interfaces;

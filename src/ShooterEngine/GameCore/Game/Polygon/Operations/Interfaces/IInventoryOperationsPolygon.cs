@@ -1,4 +1,3 @@
-using System;
 using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Polygon.Operations.Interfaces

@@ -1,4 +1,3 @@
-using System;
 
 namespace ShooterEngine.GameCore.Game.Survival.Operations.Implementations
 {

@@ -4,7 +4,6 @@ using Engine.Extensions.Unity.UnityResourceProviders.Extensions;
 using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Weapon.Data;
 using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Weapon.Interfaces;
-using UnityEngine;
 
 namespace GameCore.Game.Common.Inventory.Weapons.Weapon.Controllers
 {

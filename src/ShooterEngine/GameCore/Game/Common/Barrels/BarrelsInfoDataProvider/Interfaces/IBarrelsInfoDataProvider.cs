@@ -1,4 +1,3 @@
-using System;
 using ShooterEngine.GameCore.Game.Common.Barrels.BarrelsInfoDataProvider.Data;
 using ShooterEngine.GameCore.Game.Common.Barrels.Enums;
 

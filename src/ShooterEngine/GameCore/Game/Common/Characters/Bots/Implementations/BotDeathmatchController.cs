@@ -3,7 +3,6 @@ using System.Linq;
 using Engine.Extensions.Unity.UnityEventMediator.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage.Interfaces;
-using ShooterEngine.GameCore.Game.Common.Characters.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Enums;
 using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Weapon.Interfaces;
 using UnityEngine;

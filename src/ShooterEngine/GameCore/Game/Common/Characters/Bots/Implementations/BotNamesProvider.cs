@@ -3,7 +3,6 @@ using System.Linq;
 using Engine.Extensions.Unity.UnityResourceProviders.Extensions;
 using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces;
-using UnityEngine;
 
 namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Implementations
 {

@@ -1,7 +1,6 @@
 using ShooterEngine.GameCore.Game.Common.Inventory.Structure.Interfaces;
 using Network.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Avatars.Interfaces;
-using ShooterEngine.GameCore.Game.Common.Characters.Containers.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Interfaces;
 using System;
 using ShooterEngine.GameCore.Game.Common.CameraControllerSwitcher.Enums;

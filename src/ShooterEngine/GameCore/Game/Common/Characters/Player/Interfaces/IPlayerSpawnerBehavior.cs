@@ -1,4 +1,3 @@
-using System;
 
 namespace ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces
 {

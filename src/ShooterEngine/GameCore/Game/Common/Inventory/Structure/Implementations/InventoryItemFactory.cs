@@ -1,5 +1,4 @@
 using ShooterEngine.GameCore.Game.Common.Characters.Interfaces;
-using ShooterEngine.GameCore.Game.Common.Inventory.Ammo.Controllers;
 using ShooterEngine.GameCore.Game.Common.Inventory.Ammo.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Inventory.Structure.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Weapon.Interfaces;

@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 namespace ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces.Builders
