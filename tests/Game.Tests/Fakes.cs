@@ -41,13 +41,14 @@ namespace Game.Tests
         public void Press(T unit, object value = null) => Binder.InvokeEvent(unit, value);
     }
 
-    /// <summary>A character standing still at a point, with a real model.</summary>
+    /// <summary>A character standing still at a point, with a real model and a statistic container that counts kills.</summary>
     internal class FakeCharacter : ICharacter
     {
         public FakeCharacter(Vector3 position, int hp)
         {
             Position = position;
             Model = new CharacterModel("fake", hp, hp);
+            StatisticContainer.SetNetworkPlayerProperties(new Network.PhotonCloud.PhotonPlayerProperties());
         }
 
         public int Id { get; set; }
@@ -59,19 +60,19 @@ namespace Game.Tests
         public string Nickname => Model.Nickname;
         public Vector3 Position { get; }
         public ICharacterModel Model { get; }
+        public IStatisticContainer StatisticContainer { get; } = new StatisticContainer();
         public event Action OnDie;
         public void Die() => OnDie?.Invoke();
         public void Dispose() { }
     }
 
-    /// <summary>A player with only a real statistic container, which counts kills, for windows and rules that read the local player's results.</summary>
+    /// <summary>A player with only a real statistic container, for windows and rules that read the local player's results.</summary>
     internal class FakePlayer : FakeCharacter, IPlayer
     {
-        public FakePlayer() : base(Vector3.zero, 100) => StatisticContainer.SetNetworkPlayerProperties(new Network.PhotonCloud.PhotonPlayerProperties());
+        public FakePlayer() : base(Vector3.zero, 100) { }
 
         public IAvatarsContainer AvatarsContainer => null;
         public INetworkContainer NetworkContainer => null;
-        public IStatisticContainer StatisticContainer { get; } = new StatisticContainer();
         public IInventory Inventory => null;
         public event Action OnDispose { add { } remove { } }
         public IPlayer Build(ICharactersStorage charactersStorage) => this;

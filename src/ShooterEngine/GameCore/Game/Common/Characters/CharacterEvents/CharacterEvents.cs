@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.CharacterEvents.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Interfaces;
-using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.Characters.CharacterEvents
 {
@@ -41,7 +39,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.CharacterEvents
         {
             var killer = _charactersStorage.GetCharacterById(killerId);
             if (killer != null && killer != character)
-                ((killer as IPlayer)?.StatisticContainer ?? (killer as IBot)?.StatisticContainer)?.AddKill();
+                killer.StatisticContainer.AddKill();
 
             OnCharacterDie?.Invoke(character, killerId);
         }

@@ -1,4 +1,5 @@
 using System;
+using Network.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Avatars.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Avatars.Views;
 using ShooterEngine.GameCore.Game.Common.Characters.Containers.Interfaces;
@@ -18,6 +19,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Interfaces
         string Nickname { get; }
         Vector3 Position { get; }
         ICharacterModel Model { get; }
+        IStatisticContainer StatisticContainer { get; }
 
         event Action OnDie;
 

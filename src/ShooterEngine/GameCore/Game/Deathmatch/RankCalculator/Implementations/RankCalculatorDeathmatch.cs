@@ -1,8 +1,5 @@
 using System.Linq;
-using ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage.Interfaces;
-using ShooterEngine.GameCore.Game.Common.Characters.Interfaces;
-using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
 using ShooterEngine.GameCore.Game.Common.RankCalculator.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Deathmatch.RankCalculator.Implementations
@@ -19,14 +16,8 @@ namespace ShooterEngine.GameCore.Game.Deathmatch.RankCalculator.Implementations
 
         public int CalculateRank()
         {
-            var localKills = KillsOf(_charactersStorage.GetLocalCharacter());
-            return 1 + _charactersStorage.GetCharacters().Count(character => KillsOf(character) > localKills);
-        }
-
-        public static int KillsOf(ICharacter character)
-        {
-            var statistic = (character as IPlayer)?.StatisticContainer ?? (character as IBot)?.StatisticContainer;
-            return statistic?.Kills ?? 0;
+            var localKills = _charactersStorage.GetLocalCharacter().StatisticContainer.Kills;
+            return 1 + _charactersStorage.GetCharacters().Count(character => character.StatisticContainer.Kills > localKills);
         }
     }
 }

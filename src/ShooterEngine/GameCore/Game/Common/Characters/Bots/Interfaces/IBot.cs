@@ -1,4 +1,3 @@
-using Network.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Avatars.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Inventory.Structure.Interfaces;
@@ -9,7 +8,6 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces
     public interface IBot : ICharacter
     {
         IInventory Inventory { get; }
-        IStatisticContainer StatisticContainer { get; }
         IAvatarsContainer AvatarsContainer { get; }
 
         void SetView(GameObject view);

@@ -13,7 +13,6 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces
     {
         IAvatarsContainer AvatarsContainer { get; }
         INetworkContainer NetworkContainer { get; }
-        IStatisticContainer StatisticContainer { get; }
         IInventory Inventory { get; }
 
         event Action OnDispose;
