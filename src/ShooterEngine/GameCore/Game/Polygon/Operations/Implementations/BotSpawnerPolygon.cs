@@ -65,11 +65,7 @@ namespace ShooterEngine.GameCore.Game.Polygon.Operations.Implementations
         private void Configure(IBot bot, Func<SpawnPointInfo> spawnPoint)
         {
             _spawnPoints[bot] = spawnPoint;
-            bot.Model.OnDie += (hitType, weaponType, killerId, weaponId, assists) =>
-            {
-                bot.Die();
-                _respawnTimes[bot] = RespawnDelay;
-            };
+            bot.Model.OnDie += (hitType, weaponType, killerId, weaponId, assists) => _respawnTimes[bot] = RespawnDelay;
         }
 
         private void Spawn(IBot bot)

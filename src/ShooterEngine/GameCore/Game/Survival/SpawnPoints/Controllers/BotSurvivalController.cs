@@ -50,11 +50,7 @@ namespace ShooterEngine.GameCore.Game.Survival.SpawnPoints.Controllers
                 var landing = jumpPoint;
                 landing.Position = new Vector3(jumpPoint.Position.x + Random.Range(-LandingSpread, LandingSpread), 0f, jumpPoint.Position.z + Random.Range(-LandingSpread, LandingSpread));
                 bot.Spawn(landing);
-                bot.Model.OnDie += (hitType, weaponType, killerId, weaponId, assists) =>
-                {
-                    _timeToShoot.Remove(bot);
-                    bot.Die();
-                };
+                bot.Model.OnDie += (hitType, weaponType, killerId, weaponId, assists) => _timeToShoot.Remove(bot);
                 _timeToShoot[bot] = BotDeathmatchController.ShotInterval;
             }
 

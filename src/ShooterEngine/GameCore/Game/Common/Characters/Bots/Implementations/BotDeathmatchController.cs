@@ -11,7 +11,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Implementations
 {
     /// <summary>
     /// Plays the deathmatch bots. Once a second each living bot shoots the nearest living character
-    /// in range that is not invulnerable. A bot that dies lies down and comes back on a free spawn
+    /// in range that is not invulnerable. A bot that falls comes back on a free spawn
     /// point a few seconds later.
     /// </summary>
     public class BotDeathmatchController : IBotDeathmatchController
@@ -50,14 +50,14 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Implementations
                 if (!_timeToAct.TryGetValue(bot, out var timeToAct))
                 {
                     timeToAct = ShotInterval;
-                    bot.Model.OnDie += (hitType, weaponType, killerId, weaponId, assists) => OnBotDie(bot);
+                    bot.Model.OnDie += (hitType, weaponType, killerId, weaponId, assists) => _timeToAct[bot] = RespawnDelay;
                 }
 
                 timeToAct -= deltaTime;
                 if (timeToAct <= 0)
                 {
                     if (bot.Model.IsLive)
-                        Shoot(bot);
+                        ShootNearest(bot, _charactersStorage, _weaponDataProvider);
                     else
                         _botSpawner.SpawnBot(bot);
                     timeToAct = ShotInterval;
@@ -65,17 +65,6 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Implementations
 
                 _timeToAct[bot] = timeToAct;
             }
-        }
-
-        private void OnBotDie(IBot bot)
-        {
-            bot.Die();
-            _timeToAct[bot] = RespawnDelay;
-        }
-
-        private void Shoot(IBot bot)
-        {
-            ShootNearest(bot, _charactersStorage, _weaponDataProvider);
         }
 
         /// <summary>One shot of a bot: at the nearest living character in range that can be hurt, with the bot's current weapon.</summary>

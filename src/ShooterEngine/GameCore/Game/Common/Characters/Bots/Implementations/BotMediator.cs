@@ -5,7 +5,7 @@ using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Implementations
 {
-    /// <summary>Enters built bots into the match: the character storage and the per-frame updates of their avatars. Removing a bot undoes both and disposes it.</summary>
+    /// <summary>Enters built bots into the match: the character storage, the per-frame updates of their avatars, and their fall when their model dies. Removing a bot undoes the first two and disposes it.</summary>
     public class BotMediator : IBotMediator
     {
         private readonly ICharactersStorage _charactersStorage;
@@ -26,6 +26,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Implementations
             _charactersStorage.AddCharacter(bot);
             _unityEventMediator.Register(bot.AvatarsContainer.AvatarAnimationController);
             _unityEventMediator.Register(bot.AvatarsContainer.AvatarHittingController);
+            bot.Model.OnDie += (hitType, weaponType, killerId, weaponId, assists) => bot.Die();
         }
 
         public void RemoveBot(IBot bot)
