@@ -6,7 +6,6 @@ using GameCore.Game.Common.InputController.Controllers;
 using General.Enums;
 using Infrastructures;
 using Infrastructures.MonoBehaviorStorages;
-using Network.Interfaces;
 using ShooterEngine.GameCore.Game.Common.CameraControllerSwitcher.Enums;
 using ShooterEngine.GameCore.Game.Common.Characters.Avatars.Views;
 using ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces;
@@ -62,9 +61,7 @@ namespace Game.Tests
             foreach (var weaponName in new[] { "Fistattack", "M249", "SCARb", "MGLMK1S", "M82A1", "BenelliM4" })
                 TestScene.RegisterWeaponPrefab(weaponName);
             var shared = TestScene.Shared();
-            bool joined = false;
-            shared.Resolve<INetworkMatchmaking<EGameMode>>().JoinOrCreateRoom("Map1", 10, gameMode, "", 0, ok => joined = ok);
-            Assert.True(joined);
+            TestScene.JoinRoom(shared, "Map1", gameMode);
             SceneManager.LoadScene(ESceneType.Game.ToString());
             // The game scene holds one storage; an earlier match's is gone with its scene.
             for (var old = Object.FindObjectOfType<GameMonoBehaviorStorage>(); old != null; old = Object.FindObjectOfType<GameMonoBehaviorStorage>())

@@ -56,10 +56,16 @@ namespace Game.Tests
             container.Bind<IAudioController>().To<SimpleAudioController>().AsSingle();
             container.Bind<IGameRoundController>().To<GameRoundController>().AsSingle();
 
-            bool joined = false;
-            container.Resolve<INetworkMatchmaking<EGameMode>>().JoinOrCreateRoom(mapKey, 10, EGameMode.Deathmatch, "", 0, ok => joined = ok);
-            Assert.True(joined);
+            JoinRoom(container, mapKey, EGameMode.Deathmatch);
             return container;
+        }
+
+        /// <summary>Joins a room of ten for the mode on the map, as the lobby's mode select does.</summary>
+        public static void JoinRoom(DiContainer container, string mapKey, EGameMode gameMode)
+        {
+            bool joined = false;
+            container.Resolve<INetworkMatchmaking<EGameMode>>().JoinOrCreateRoom(mapKey, 10, gameMode, "", 0, ok => joined = ok);
+            Assert.True(joined);
         }
 
         /// <summary>The services every scene shares, bound as the game's start binds them: network, engine, settings, scene navigation, player data, plugins and analytics.</summary>
