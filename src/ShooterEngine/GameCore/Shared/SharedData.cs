@@ -12,7 +12,7 @@ namespace ShooterEngine.GameCore.Shared
         public float SoundVolume { get; internal set; } = PlayerPrefs.GetFloat(nameof(SoundVolume), 1f);
         public int PlayerDangerPublic { get; internal set; } = PlayerPrefs.GetInt(nameof(PlayerDangerPublic));
         public int PlayerDangerInternal { get; internal set; } = PlayerPrefs.GetInt(nameof(PlayerDangerInternal));
-        public string SkinName { get; internal set; } = PlayerPrefs.GetString(nameof(SkinName));
+        public string SkinName { get; internal set; } = PlayerPrefs.GetString(nameof(SkinName), "Soldier");
         public string PlayerNickname { get; internal set; } = PlayerPrefs.GetString(nameof(PlayerNickname));
         public string SystemLanguage { get; set; } = PlayerPrefs.GetString(nameof(SystemLanguage));
 
