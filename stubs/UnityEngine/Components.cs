@@ -3,6 +3,7 @@
 // (UnityEngine.SceneManagement): plain state holders with the members the game calls, nothing drawn or played.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -178,20 +179,37 @@ namespace UnityEngine.SceneManagement
 {
     public class AsyncOperation
     {
+        internal string SceneName;
         public bool isDone { get; internal set; }
         public float progress { get; internal set; }
         public bool allowSceneActivation { get; set; } = true;
     }
 
+    /// <summary>
+    /// As in the engine, a scene load completes at the end of the frame: the objects of the scene
+    /// that goes are destroyed, except those kept with DontDestroyOnLoad, and the host, told through
+    /// SceneLoaded, builds the new scene's objects.
+    /// </summary>
     public static class SceneManager
     {
+        static AsyncOperation _loading;
         public static string ActiveScene { get; private set; } = "";
         public static event Action<string> SceneLoaded;
-        public static void LoadScene(string sceneName) { ActiveScene = sceneName; SceneLoaded?.Invoke(sceneName); }
-        public static AsyncOperation LoadSceneAsync(string sceneName)
+        public static void LoadScene(string sceneName) => LoadSceneAsync(sceneName);
+        public static AsyncOperation LoadSceneAsync(string sceneName) => _loading = new AsyncOperation { SceneName = sceneName };
+
+        /// <summary>A load stopped with allowSceneActivation off never completes.</summary>
+        internal static void CompleteLoad()
         {
-            LoadScene(sceneName);
-            return new AsyncOperation { isDone = true, progress = 1f };
+            var loading = _loading;
+            _loading = null;
+            if (loading == null || !loading.allowSceneActivation) return;
+            foreach (var gameObject in GameObject.All.Where(g => g.transform.parent == null && !g.kept).ToList())
+                gameObject.DestroyTree();
+            ActiveScene = loading.SceneName;
+            loading.isDone = true;
+            loading.progress = 1f;
+            SceneLoaded?.Invoke(loading.SceneName);
         }
     }
 }

@@ -32,13 +32,21 @@ namespace UnityEngine
         public static void Destroy(Object obj, float delay)
         {
             if (obj == null) return;
+            if (obj is GameObject go) { go.DestroyTree(); return; }
             obj.destroyed = true;
-            if (obj is GameObject go) GameObject.All.Remove(go);
-            if (obj is Component c) c.gameObject.components.Remove(c);
+            if (obj is Component c) { c.gameObject.components.Remove(c); (c as MonoBehaviour)?.CallDestroy(); }
         }
-        public static void DontDestroyOnLoad(Object obj) { }
+        /// <summary>Keeps the object's root through scene loads.</summary>
+        public static void DontDestroyOnLoad(Object obj)
+        {
+            var t = (obj as GameObject)?.transform ?? (obj as Component)?.transform;
+            while (t?.parent != null) t = t.parent;
+            if (t != null) t.gameObject.kept = true;
+        }
         public static T FindObjectOfType<T>() where T : Object =>
             GameObject.All.ToList().SelectMany(g => g.components).OfType<T>().FirstOrDefault();
+        public static T[] FindObjectsOfType<T>() where T : Object =>
+            GameObject.All.Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<T>().ToArray();
 
         public static bool operator ==(Object a, Object b)
         {
@@ -55,6 +63,7 @@ namespace UnityEngine
     {
         internal static readonly List<GameObject> All = new List<GameObject>();
         internal readonly List<Component> components = new List<Component>();
+        internal bool kept;
         public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, new Type[0]) { }
         /// <summary>A RectTransform among the components replaces the plain transform, as for UI objects.</summary>
@@ -94,6 +103,27 @@ namespace UnityEngine
                 }
                 else behaviour.CallAwake();
             }
+        }
+
+        /// <summary>Destroys the object with its children; each behaviour that woke gets OnDestroy.</summary>
+        internal void DestroyTree()
+        {
+            foreach (var child in transform.children.ToList()) child.gameObject.DestroyTree();
+            transform.parent?.children.Remove(transform);
+            destroyed = true;
+            All.Remove(this);
+            foreach (var c in components)
+            {
+                c.destroyed = true;
+                (c as MonoBehaviour)?.CallDestroy();
+            }
+        }
+
+        /// <summary>A prefab is an asset, not a scene object: it leaves the scene, with its children.</summary>
+        internal void MakeAsset()
+        {
+            All.Remove(this);
+            foreach (Transform child in transform) child.gameObject.MakeAsset();
         }
 
         public T AddComponent<T>() where T : Component, new() => (T)AddComponent(typeof(T));
@@ -196,6 +226,11 @@ namespace UnityEngine
             if (enabled) CallMessage("OnEnable");
         }
 
+        internal void CallDestroy()
+        {
+            if (awoken) CallMessage("OnDestroy");
+        }
+
         /// <summary>Calls the engine message of that name whose parameters match the arguments, if the behaviour has one.</summary>
         internal void CallMessage(string message, params object[] args) =>
             GetType().GetMethod(message, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, args.Select(a => a.GetType()).ToArray(), null)?.Invoke(this, args);
@@ -218,7 +253,7 @@ namespace UnityEngine
 
         /// <summary>
         /// The host's frame loop: advances the clock, calls Update on every active, enabled behaviour,
-        /// then advances the coroutines.
+        /// advances the coroutines, then completes a scene load asked for during the frame.
         /// </summary>
         public static void RunFrame(float deltaTime)
         {
@@ -230,9 +265,10 @@ namespace UnityEngine
                 behaviour.started = true;
                 behaviour.CallMessage("Start");
             }
-            foreach (var behaviour in behaviours.Where(b => b.enabled))
+            foreach (var behaviour in behaviours.Where(b => b.enabled && !b.destroyed))
                 behaviour.CallMessage("Update");
             TickCoroutines();
+            SceneManagement.SceneManager.CompleteLoad();
         }
 
         /// <summary>The host pausing or resuming the app: calls OnApplicationPause on every active behaviour.</summary>
@@ -379,7 +415,11 @@ namespace UnityEngine
         static readonly Dictionary<string, Object> Assets = new Dictionary<string, Object>();
 
         /// <summary>Adds an asset that the engine would have imported from the project, such as a prefab built by the host.</summary>
-        public static void Register(string path, Object asset) => Assets[path] = asset;
+        public static void Register(string path, Object asset)
+        {
+            Assets[path] = asset;
+            (asset as GameObject)?.MakeAsset();
+        }
 
         public static T Load<T>(string path) where T : Object => (T)Load(path, typeof(T));
         public static Object Load(string path, Type type)

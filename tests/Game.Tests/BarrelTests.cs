@@ -19,6 +19,7 @@ using ShooterEngine.General.Pool;
 using UnityEngine;
 using Xunit;
 
+using static Example.Host;
 using static Game.Tests.TestScene;
 
 namespace Game.Tests

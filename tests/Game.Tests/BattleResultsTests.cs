@@ -1,3 +1,4 @@
+using Example;
 using System;
 using Engine.Extensions.CurrencyStorage.Controllers;
 using Engine.Extensions.CurrencyStorage.Interfaces;
@@ -28,6 +29,7 @@ using UnityEngine.UI;
 using Xunit;
 using Zenject;
 
+using static Example.Host;
 using static Game.Tests.TestScene;
 
 namespace Game.Tests
@@ -52,7 +54,7 @@ namespace Game.Tests
             container.Bind<IBattleResultsController>().To<BattleResultsController>().AsSingle();
             container.Bind<IWindowControllerBuilder>().To<WindowControllerBuilder>().AsSingle();
 
-            var view = TestScene.InScene<BattleResultsView>();
+            var view = Host.InScene<BattleResultsView>();
             // Hidden in the scene until the results open.
             foreach (var hidden in new[] { "_window", "_rewardWindow", "_dangerSection" })
                 Field<GameObject>(view, hidden).SetActive(false);

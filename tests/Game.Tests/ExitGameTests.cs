@@ -1,3 +1,4 @@
+using Example;
 using Engine.LBV.Controllers;
 using GameCore.Game.Common.InputController.Controllers;
 using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage;
@@ -22,6 +23,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
+using static Example.Host;
 using static Game.Tests.TestScene;
 
 namespace Game.Tests
@@ -39,7 +41,7 @@ namespace Game.Tests
             container.Bind<IGameSceneBuilder>().To<GameSceneBuilder>().AsSingle();
 
             var sceneView = new RecordingView<EGameSceneLogicUnit>();
-            var messageBoxView = TestScene.InScene<MessageBoxControllerView>();
+            var messageBoxView = Host.InScene<MessageBoxControllerView>();
             var hudView = new RecordingView<EHudControllerLogicUnit>(EHudControllerLogicUnit.DeactivateHudRoot);
             container.Resolve<IGameSceneLogic>().Bind(sceneView);
             container.Resolve<IMessageBox>().Bind(messageBoxView);
@@ -78,7 +80,7 @@ namespace Game.Tests
             container.Bind<IGameSceneLogic>().To<GameSceneLogic>().AsSingle();
             container.Bind<INetworkDisconnectBuilder>().To<GameNetworkRulesBuilder>().AsSingle();
             container.Bind<IDisconnectEventBuilder>().To<DisconnectEventBuilder>().AsSingle();
-            var messageBoxView = TestScene.InScene<MessageBoxControllerView>();
+            var messageBoxView = Host.InScene<MessageBoxControllerView>();
             container.Resolve<IMessageBox>().Bind(messageBoxView);
             int exits = 0;
             container.Resolve<IGameSceneLogic>().OnExit += () => exits++;

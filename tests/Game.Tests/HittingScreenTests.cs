@@ -5,6 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
+using static Example.Host;
 using static Game.Tests.TestScene;
 
 namespace Game.Tests

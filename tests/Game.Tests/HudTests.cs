@@ -1,3 +1,4 @@
+using Example;
 using System;
 using Engine.LBV.Controllers;
 using ShooterEngine.GameCore.Game.Common.HudController.Controllers;
@@ -7,6 +8,7 @@ using ShooterEngine.GameCore.Game.Common.HudController.Views;
 using UnityEngine;
 using Xunit;
 
+using static Example.Host;
 using static Game.Tests.TestScene;
 
 namespace Game.Tests
@@ -19,7 +21,7 @@ namespace Game.Tests
             var container = TestScene.Create();
             container.Bind<IHudController>().To<HudController>().AsSingle();
             container.Bind<IHudControllerBuilder>().To<HudControllerBuilder>().AsSingle();
-            var view = TestScene.InScene<HudControllerView>();
+            var view = Host.InScene<HudControllerView>();
             var hud = container.Resolve<IHudController>();
             hud.Bind(view);
             container.Resolve<IHudControllerBuilder>().Build(new FakePlayer());

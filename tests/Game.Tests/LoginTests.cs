@@ -1,8 +1,6 @@
+using Example;
 using General.Enums;
-using Infrastructures;
 using Infrastructures.MonoBehaviorStorages;
-using ShooterEngine.GameCore.Shared;
-using Unity;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -12,25 +10,19 @@ namespace Game.Tests
     public class LoginTests
     {
         [Fact]
-        public void LoginConnectsToBestRegionThenOpensLobby()
+        public void LoginSceneStartsTheGameWhichConnectsToTheBestRegionThenOpensLobby()
         {
             PlayerPrefs.DeleteAll();
-            var shared = TestScene.Shared();
-
-            var scene = new GameObject("LoginScene");
-            var storage = scene.AddComponent<LoginMonoBehaviorStorage>();
-            storage.FpsDisplay = new GameObject("FPS").AddComponent<FPSDisplay>();
+            SceneManager.SceneLoaded += Host.BuildScene;
             SceneManager.LoadScene(ESceneType.Login.ToString());
-
-            var login = new LoginInfrastructure(new SharedContainer(shared));
-            login.Initialization();
-            Assert.False(storage.FpsDisplay.gameObject.activeSelf);
+            MonoBehaviour.RunFrame(0.02f);
+            SceneManager.SceneLoaded -= Host.BuildScene;
             Assert.Equal("Login", SceneManager.ActiveScene);
+            Assert.False(Object.FindObjectOfType<LoginMonoBehaviorStorage>().FpsDisplay.gameObject.activeSelf);
 
             MonoBehaviour.RunFrame(0.02f);
             Assert.Equal("Lobby", SceneManager.ActiveScene);
-            login.Dispose();
-            Object.Destroy(scene);
+            Assert.Null(Object.FindObjectOfType<LoginMonoBehaviorStorage>());
         }
     }
 }

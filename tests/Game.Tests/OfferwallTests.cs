@@ -1,3 +1,4 @@
+using Example;
 using Engine.Extensions.CurrencyStorage.Controllers;
 using Engine.Extensions.CurrencyStorage.Interfaces;
 using Engine.Extensions.Unity.UnityResourceProviders.Controllers;
@@ -27,6 +28,7 @@ using Unity.Components.Animation;
 using Xunit;
 using Zenject;
 
+using static Example.Host;
 using static Game.Tests.TestScene;
 
 namespace Game.Tests
@@ -81,8 +83,8 @@ namespace Game.Tests
         [Fact]
         public void AcceptedOfferIsRecordedAndNotOfferedAgain()
         {
-            var infoView = TestScene.InScene<OfferwallInfoGameView>();
-            var windowView = TestScene.InScene<OfferwallWindowView>();
+            var infoView = Host.InScene<OfferwallInfoGameView>();
+            var windowView = Host.InScene<OfferwallWindowView>();
             var (offerwall, storage) = Build(2, 600, false, infoView, windowView);
             var offerButton = Field<Button>(infoView, "_offerwallRewardButton");
             offerButton.gameObject.SetActive(false);
@@ -128,7 +130,7 @@ namespace Game.Tests
         [Fact]
         public void LobbyButtonShowsItsLabelAndAnimatesUntilTheOfferIsTaken()
         {
-            var infoView = TestScene.InScene<OfferwallInfoLobbyView>();
+            var infoView = Host.InScene<OfferwallInfoLobbyView>();
             infoView.gameObject.SetActive(false);
             var window = new RecordingView<EOfferwallWindowLogicUnit>();
             var (offerwall, storage) = Build(2, 600, true, infoView, window);

@@ -58,7 +58,9 @@ namespace Game.Tests
             Assert.Equal(new KeyValuePair<EGameMode, bool>(EGameMode.Polygon, false), Assert.Single(view.Values));
 
             SceneManager.LoadScene(ESceneType.Lobby.ToString());
+            MonoBehaviour.RunFrame(0.1f);
             view.Press(ESelectModeLogicUnit.StartGamePress, EGameMode.Deathmatch);
+            MonoBehaviour.RunFrame(0.1f);
 
             Assert.Equal("Game", SceneManager.ActiveScene);
             Assert.Equal("Map1", PhotonRoom.Current.MapKey);

@@ -5,6 +5,7 @@ using UnityEngine.UI;
 using UnityStandardAssets.CrossPlatformInput;
 using Xunit;
 
+using static Example.Host;
 using static Game.Tests.TestScene;
 
 namespace Game.Tests

@@ -17,10 +17,13 @@ namespace Engine.Infrastructure
 
         protected IUnityEventMediator UnityEventMediator { get; }
 
+        public bool IsDisposed { get; private set; }
+
         public abstract void Initialization();
 
         public virtual void Dispose()
         {
+            IsDisposed = true;
             UnityEventMediator.Dispose();
         }
     }

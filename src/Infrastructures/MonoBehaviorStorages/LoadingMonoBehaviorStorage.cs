@@ -1,7 +1,9 @@
 /*
- * Exposes the loading scene's progress bar view, assigned in the inspector.
+ * Exposes the loading scene's progress bar view and message box, assigned in the inspector. The
+ * Restart scene, which loads the next match, holds it.
  */
 using Engine.Entities.SceneLoadProgressBar.Views;
+using ShooterEngine.General.MessageBox.Views;
 using UnityEngine;
 
 namespace Infrastructures.MonoBehaviorStorages
@@ -9,5 +11,6 @@ namespace Infrastructures.MonoBehaviorStorages
 	public class LoadingMonoBehaviorStorage : MonoBehaviour
 	{
 		public SceneLoadProgressBarView ProgressBarControllerView;
+		public MessageBoxControllerView MessageBoxControllerView;
 	}
 }

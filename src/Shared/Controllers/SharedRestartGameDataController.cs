@@ -10,6 +10,8 @@ namespace Shared.Controllers
 
         public bool HasData => _sharedRestartGameData != null;
 
+        public SharedRestartGameData Data => _sharedRestartGameData;
+
         public void SetData(SharedRestartGameData sharedRestartGameData)
         {
             _sharedRestartGameData = sharedRestartGameData;

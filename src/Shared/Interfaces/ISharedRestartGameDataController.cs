@@ -5,6 +5,7 @@ namespace Shared.Interfaces
     public interface ISharedRestartGameDataController
     {
         bool HasData { get; }
+        SharedRestartGameData Data { get; }
 
         void SetData(SharedRestartGameData sharedRestartGameData);
     }

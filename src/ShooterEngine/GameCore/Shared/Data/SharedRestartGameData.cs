@@ -12,5 +12,8 @@ namespace ShooterEngine.GameCore.Shared.Data
             this.mapKey = mapKey;
             this.currentGameMode = currentGameMode;
         }
+
+        public string MapKey => mapKey;
+        public EGameMode CurrentGameMode => currentGameMode;
     }
 }

@@ -1,0 +1,88 @@
+// The host example's frame loop: it starts the game at its Login scene and runs frames, taking the
+// player's input as typed lines.
+using System;
+using System.Globalization;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+namespace Example
+{
+    public static class Program
+    {
+        private const float FrameTime = 0.1f;
+
+        public static void Main(string[] args)
+        {
+            if (args.Contains("debug"))
+                Host.MakeDebugBuild();
+            SceneManager.SceneLoaded += sceneName => Console.WriteLine($"== scene {sceneName}");
+            Host.Start();
+            MonoBehaviour.RunFrame(FrameTime);
+
+            for (var line = Console.ReadLine(); line != null; line = Console.ReadLine())
+            {
+                var words = line.Trim().Split(' ', 2);
+                var argument = words.Length > 1 ? words[1].Trim() : "";
+                switch (words[0])
+                {
+                    case "wait":
+                        for (float time = 0; time < float.Parse(argument, CultureInfo.InvariantCulture); time += FrameTime)
+                            MonoBehaviour.RunFrame(FrameTime);
+                        break;
+                    case "click":
+                        Click(argument);
+                        break;
+                    case "screen":
+                        PrintScreen();
+                        break;
+                    case "quit":
+                        return;
+                    case "":
+                        break;
+                    default:
+                        Console.WriteLine("Type: wait SECONDS | click NAME | screen | quit");
+                        break;
+                }
+            }
+        }
+
+        /// <summary>Clicks the active button of that name, or else presses and releases the pointer target of that name.</summary>
+        private static void Click(string name)
+        {
+            var button = UnityEngine.Object.FindObjectsOfType<Button>().FirstOrDefault(b => b.name == name && b.isActiveAndEnabled);
+            if (button != null)
+            {
+                if (button.IsInteractable())
+                    button.onClick.Invoke();
+                else
+                    Console.WriteLine($"{name} is not interactable");
+                return;
+            }
+
+            var target = UnityEngine.Object.FindObjectsOfType<MonoBehaviour>().FirstOrDefault(b => b.name == name && b.isActiveAndEnabled && b is IEventSystemHandler);
+            if (target == null)
+            {
+                Console.WriteLine($"No active button or pointer target named {name}");
+                return;
+            }
+
+            var pointer = new PointerEventData { position = target.transform.position };
+            (target as IPointerDownHandler)?.OnPointerDown(pointer);
+            (target as IPointerClickHandler)?.OnPointerClick(pointer);
+            (target as IPointerUpHandler)?.OnPointerUp(pointer);
+        }
+
+        /// <summary>The active scene's shown texts and the names of its buttons that can be clicked.</summary>
+        private static void PrintScreen()
+        {
+            Console.WriteLine($"[{SceneManager.ActiveScene}]");
+            foreach (var text in UnityEngine.Object.FindObjectsOfType<Text>().Where(t => t.isActiveAndEnabled && t.text != ""))
+                Console.WriteLine($"  {text.name}: {text.text}");
+            var buttons = UnityEngine.Object.FindObjectsOfType<Button>().Where(b => b.isActiveAndEnabled && b.IsInteractable());
+            Console.WriteLine("  buttons: " + string.Join(" ", buttons.Select(b => b.name)));
+        }
+    }
+}
