@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Engine.Extensions.ConfigsProvider.Controllers;
 using Engine.Extensions.ConfigsProvider.Interfaces;
@@ -9,6 +10,7 @@ using Engine.LBV.Controllers;
 using Engine.PluginWrappers.Localization.Controllers;
 using Engine.PluginWrappers.Localization.Interfaces;
 using General.Enums;
+using Network.Interfaces;
 using Network.PhotonCloud;
 using ShooterEngine.GameCore.Lobby.EntitiesBuilders.Builders;
 using ShooterEngine.GameCore.Lobby.MapInfoDataProvider.Controllers;
@@ -35,6 +37,54 @@ namespace Game.Tests
         [Fact]
         public void StartingAModeJoinsARoomOnAnEnabledMapAndLoadsTheMatch()
         {
+            var (_, view, _) = SelectModeScene();
+            Assert.Equal(new KeyValuePair<EGameMode, bool>(EGameMode.Polygon, false), Assert.Single(view.Values));
+
+            SceneManager.LoadScene(ESceneType.Lobby.ToString());
+            view.Press(ESelectModeLogicUnit.StartGamePress, EGameMode.Deathmatch);
+
+            Assert.Equal("Game", SceneManager.ActiveScene);
+            Assert.Equal("Map1", PhotonRoom.Current.MapKey);
+            Assert.Equal(EGameMode.Deathmatch, PhotonRoom.Current.GameMode);
+            Assert.Equal(10, PhotonRoom.Current.MaxPlayers);
+        }
+
+        [Fact]
+        public void HighPingOfTheBestRegionGoesToANumberedRoomAndAnUnreachableCloudBackToLogin()
+        {
+            var (container, view, messageBoxView) = SelectModeScene();
+            var connector = container.Resolve<INetworkConnector>();
+            var regions = new[] { CloudRegionCode.asia, CloudRegionCode.ru, CloudRegionCode.eu };
+            try
+            {
+                Environment.SetEnvironmentVariable("PHOTON_STANDIN", "us=50,asia=900,ru=350");
+                connector.ConnectToBestServer(regions);
+                SceneManager.LoadScene(ESceneType.Lobby.ToString());
+                view.Press(ESelectModeLogicUnit.StartGamePress, EGameMode.Deathmatch);
+                MonoBehaviour.RunFrame(0.1f);
+                Assert.Equal(CloudRegionCode.ru, PhotonNetwork.CloudRegion);
+                Assert.Matches(@"^Room\d{4}$", connector.RoomName);
+                Assert.Equal("Game", SceneManager.ActiveScene);
+
+                connector.Disconnect();
+                Environment.SetEnvironmentVariable("PHOTON_STANDIN", "unreachable");
+                connector.ConnectToBestServer(regions);
+                Assert.False(connector.IsConnected);
+                SceneManager.LoadScene(ESceneType.Lobby.ToString());
+                view.Press(ESelectModeLogicUnit.StartGamePress, EGameMode.Deathmatch);
+                Assert.Equal(EMessageBoxLogicUnit.Show, Assert.Single(messageBoxView.Received));
+                messageBoxView.Press(EMessageBoxLogicUnit.CancelButtonPressed);
+                MonoBehaviour.RunFrame(0.1f);
+                Assert.Equal("Login", SceneManager.ActiveScene);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PHOTON_STANDIN", null);
+            }
+        }
+
+        private static (DiContainer, RecordingView<ESelectModeLogicUnit>, RecordingView<EMessageBoxLogicUnit>) SelectModeScene()
+        {
             PlayerPrefs.DeleteAll();
             PhotonRoom.Current = null;
             var container = new DiContainer();
@@ -52,18 +102,11 @@ namespace Game.Tests
 
             var view = new RecordingView<ESelectModeLogicUnit>(ESelectModeLogicUnit.SetGameModeVisible);
             ((SelectModeController)container.Resolve<ISelectModeController>()).Bind(view);
-            container.Resolve<IMessageBox>().Bind(new RecordingView<EMessageBoxLogicUnit>());
+            var messageBoxView = new RecordingView<EMessageBoxLogicUnit>(EMessageBoxLogicUnit.Show);
+            container.Resolve<IMessageBox>().Bind(messageBoxView);
             container.Resolve<IMapInfoDataProvider>().LoadData("Jsons/MapsInfo");
             container.Resolve<ISelectModeControllerBuilder>().Build();
-            Assert.Equal(new KeyValuePair<EGameMode, bool>(EGameMode.Polygon, false), Assert.Single(view.Values));
-
-            SceneManager.LoadScene(ESceneType.Lobby.ToString());
-            view.Press(ESelectModeLogicUnit.StartGamePress, EGameMode.Deathmatch);
-
-            Assert.Equal("Game", SceneManager.ActiveScene);
-            Assert.Equal("Map1", PhotonRoom.Current.MapKey);
-            Assert.Equal(EGameMode.Deathmatch, PhotonRoom.Current.GameMode);
-            Assert.Equal(10, PhotonRoom.Current.MaxPlayers);
+            return (container, view, messageBoxView);
         }
     }
 }

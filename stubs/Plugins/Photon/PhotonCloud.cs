@@ -1,6 +1,7 @@
 // Stand-in for the Photon Cloud networking service (Network.PhotonCloud): one local client and no
 // server. Rooms live in this process, so the local client is always the master of its room, the
-// room properties are a table in memory, and network time is the process clock.
+// room properties are a table in memory, and network time is the process clock. While the
+// PHOTON_STANDIN setting says the cloud is unreachable, connecting, creating and joining fail.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -29,12 +30,13 @@ namespace Network.PhotonCloud
     {
         public string RoomName => PhotonRoom.Current?.Name;
         public bool IsConnected { get; private set; }
-        public CloudRegionCode Region { get; private set; } = CloudRegionCode.none;
+        public CloudRegionCode Region => PhotonNetwork.CloudRegion;
 
-        /// <summary>Every region is this process, so each answers with the same ping and the first one is taken.</summary>
+        /// <summary>Takes the answering region with the lowest ping, the first on a tie; none answers while the cloud is unreachable.</summary>
         public void ConnectToBestServer(CloudRegionCode[] cloudRegionCodes)
         {
-            Region = cloudRegionCodes.Length > 0 ? cloudRegionCodes[0] : CloudRegionCode.none;
+            PhotonNetwork.CloudRegion = cloudRegionCodes.Where(r => PhotonNetwork.RegionPing(r) != null)
+                .OrderBy(r => PhotonNetwork.RegionPing(r)).DefaultIfEmpty(CloudRegionCode.none).First();
             IsConnected = Region != CloudRegionCode.none;
         }
 
@@ -54,6 +56,15 @@ namespace Network.PhotonCloud
         public void SetDisconnectByPingEnable(bool enable) => DisconnectByPing = enable;
         public void SetDisconnectCallback(Action disconnect) => DisconnectCallback = disconnect;
         public void Dispose() => DisconnectCallback = null;
+
+        /// <summary>A client in a room whose pings stop being answered (the cloud turned unreachable) loses the room, and the callback is told.</summary>
+        void Update()
+        {
+            if (!DisconnectByPing || PhotonRoom.Current == null || !PhotonNetwork.Unreachable)
+                return;
+            GetComponent<PhotonConnector>().Disconnect();
+            DisconnectCallback?.Invoke();
+        }
     }
 
     public class PhotonRoomsProvider : MonoBehaviour, INetworkRoomsProvider { }
@@ -141,9 +152,15 @@ namespace Network.PhotonCloud
 
     public class PhotonRoomCreator<T> : MonoBehaviour, INetworkRoomCreator<T>, IDisposable
     {
-        /// <summary>Creates the room, or joins it when a room of that name exists and has a free place.</summary>
+        /// <summary>Creates the room, or joins it when a room of that name exists and has a free place; fails while the cloud is unreachable.</summary>
         public void CreateJoinRoom(string roomName, string mapKey, int maxPlayersCountInRoom, T gameMode, int playerDangerInternal, Action<bool> callback)
         {
+            if (PhotonNetwork.Unreachable)
+            {
+                callback(false);
+                return;
+            }
+
             var room = PhotonRoom.All.FirstOrDefault(r => r.Name == roomName);
             if (room == null)
             {
@@ -167,11 +184,11 @@ namespace Network.PhotonCloud
 
     public class PhotonRoomJoiner<T> : MonoBehaviour, INetworkRoomJoiner<T>, IDisposable
     {
-        /// <summary>Joins an open room of the mode and map; false when there is none.</summary>
+        /// <summary>Joins an open room of the mode and map; false when there is none or the cloud is unreachable.</summary>
         public bool JoinRandomRoom(string mapKey, T gameMode)
         {
             var room = PhotonRoom.All.FirstOrDefault(r => r.MapKey == mapKey && Equals(r.GameMode, gameMode) && r.PlayersCount < r.MaxPlayers);
-            if (room == null)
+            if (room == null || PhotonNetwork.Unreachable)
                 return false;
             room.PlayersCount++;
             PhotonRoom.Current = room;

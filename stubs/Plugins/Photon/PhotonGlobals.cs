@@ -1,7 +1,10 @@
 // Stand-in for the Photon Unity Networking globals (no namespace in the real plug-in): the
 // region codes, the network clock and ping of the one local client, the photon and transform sync
-// views, and the extension methods the game calls.
+// views, and the extension methods the game calls. Each region's ping and whether the cloud can be
+// reached come from the PHOTON_STANDIN environment variable, read anew on each use.
+using System;
 using System.Diagnostics;
+using System.Linq;
 using UnityEngine;
 
 public enum CloudRegionCode { eu, us, asia, jp, au, usw, sa, cae, kr, @in, ru, rue, none }
@@ -11,7 +14,25 @@ public static class PhotonNetwork
 	/// <summary>Seconds on the machine's monotonic clock, which, like the server clock, is well past zero when a client joins.</summary>
 	public static double time => Stopwatch.GetTimestamp() / (double)Stopwatch.Frequency;
 
-	public static int GetPing() => 0;
+	/// <summary>The region the client connected to.</summary>
+	public static CloudRegionCode CloudRegion = CloudRegionCode.none;
+
+	/// <summary>PHOTON_STANDIN, e.g. "eu=40,ru=250" or "unreachable"; unset, every region answers 0.</summary>
+	static string[] Setting => (Environment.GetEnvironmentVariable("PHOTON_STANDIN") ?? "")
+		.Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+
+	public static bool Unreachable => Setting.Contains("unreachable");
+
+	/// <summary>A region's ping, or null when it does not answer: once the setting names regions, only those answer.</summary>
+	public static int? RegionPing(CloudRegionCode region)
+	{
+		if (Unreachable)
+			return null;
+		var pings = Setting.Where(s => s.Contains('=')).Select(s => s.Split('=')).ToDictionary(p => p[0], p => int.Parse(p[1]));
+		return pings.Count == 0 ? 0 : pings.TryGetValue(region.ToString(), out var ping) ? ping : (int?)null;
+	}
+
+	public static int GetPing() => RegionPing(CloudRegion) ?? 0;
 }
 
 /// <summary>A networked object's view; this one client numbers its views from 1001 up, as Photon does for the first player.</summary>
