@@ -24,29 +24,45 @@ namespace Example
 
             for (var line = Console.ReadLine(); line != null; line = Console.ReadLine())
             {
-                var words = line.Trim().Split(' ', 2);
-                var argument = words.Length > 1 ? words[1].Trim() : "";
-                switch (words[0])
+                try
                 {
-                    case "wait":
-                        for (float time = 0; time < float.Parse(argument, CultureInfo.InvariantCulture); time += FrameTime)
-                            MonoBehaviour.RunFrame(FrameTime);
-                        break;
-                    case "click":
-                        Click(argument);
-                        break;
-                    case "screen":
-                        PrintScreen();
-                        break;
-                    case "quit":
+                    if (!Run(line.Trim()))
                         return;
-                    case "":
-                        break;
-                    default:
-                        Console.WriteLine("Type: wait SECONDS | click NAME | screen | quit");
-                        break;
+                }
+                catch (Exception e)
+                {
+                    // As the engine does, an exception is logged and the game goes on.
+                    Console.Error.WriteLine(e.InnerException ?? e);
                 }
             }
+        }
+
+        /// <summary>Runs one typed line; false once the player quits.</summary>
+        private static bool Run(string line)
+        {
+            var words = line.Split(' ', 2);
+            var argument = words.Length > 1 ? words[1].Trim() : "";
+            switch (words[0])
+            {
+                case "wait":
+                    for (float time = 0; time < float.Parse(argument, CultureInfo.InvariantCulture); time += FrameTime)
+                        MonoBehaviour.RunFrame(FrameTime);
+                    break;
+                case "click":
+                    Click(argument);
+                    break;
+                case "screen":
+                    PrintScreen();
+                    break;
+                case "quit":
+                    return false;
+                case "":
+                    break;
+                default:
+                    Console.WriteLine("Type: wait SECONDS | click NAME | screen | quit");
+                    break;
+            }
+            return true;
         }
 
         /// <summary>Clicks the active button of that name, or else presses and releases the pointer target of that name.</summary>

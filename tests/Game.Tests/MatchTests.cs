@@ -7,6 +7,8 @@ using GameCore.Game.Common.InputController.Controllers;
 using General.Enums;
 using Infrastructures;
 using Infrastructures.MonoBehaviorStorages;
+using Network.PhotonCloud;
+using Shared.Interfaces;
 using ShooterEngine.GameCore.Game.Common.CameraControllerSwitcher.Enums;
 using ShooterEngine.GameCore.Game.Common.Characters.Avatars.Views;
 using ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces;
@@ -141,7 +143,7 @@ namespace Game.Tests
         }
     
         [Fact]
-        public void SurvivalFliesJumpsLandsAndEndsWithTheLastOneStanding()
+        public void SurvivalFliesJumpsLandsEndsWithTheLastOneStandingAndRestarts()
         {
             var (game, storage, shared, characters) = StartMatch(EGameMode.Survival);
             var container = Host.Field<Zenject.DiContainer>(game, "_container");
@@ -176,9 +178,16 @@ namespace Game.Tests
             Assert.Equal("TOP #1", Host.Field<Text>(storage.BattleResultsView, "_topRankText").text);
             Assert.Equal((player.StatisticContainer.Kills * 10 + 100).ToString(), Host.Field<Text>(storage.BattleResultsView, "_rewardText").text);
 
-            Host.Field<Button>(storage.BattleResultsView, "_closeButton").onClick.Invoke();
+            // Playing again goes through the Restart scene into a new survival match on the same map.
+            Host.Field<Button>(storage.BattleResultsView, "_okButton").onClick.Invoke();
             RunSeconds(1f);
-            Assert.Equal("Lobby", SceneManager.ActiveScene);
+            Assert.Equal("Restart", SceneManager.ActiveScene);
+            Host.InScene<LoadingMonoBehaviorStorage>();
+            new RestartInfrastructure(new SharedContainer(shared)).Initialization();
+            MonoBehaviour.RunFrame(0.1f);
+            Assert.Equal("Game", SceneManager.ActiveScene);
+            Assert.Equal(("Map1", (object)EGameMode.Survival), (PhotonRoom.Current.MapKey, PhotonRoom.Current.GameMode));
+            Assert.False(shared.Resolve<ISharedRestartGameDataController>().HasData);
         }
     }
 }
