@@ -16,6 +16,10 @@ using ShooterEngine.GameCore.Game.Common.BattleResults.Controllers;
 using ShooterEngine.GameCore.Game.Common.BattleResults.Interfaces;
 using ShooterEngine.GameCore.Game.Common.EntitiesBuilders.Builders;
 using ShooterEngine.GameCore.Game.Common.GameRound.Interfaces;
+using ShooterEngine.GameCore.Game.Common.HudController.Controllers;
+using ShooterEngine.GameCore.Game.Common.HudController.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Inventory.InventoryWindow.Controllers;
+using ShooterEngine.GameCore.Game.Common.Inventory.InventoryWindow.Interfaces;
 using ShooterEngine.GameCore.Shared;
 using ShooterEngine.General.DailyTasks.General.Controllers;
 using ShooterEngine.General.DailyTasks.General.Interfaces;
@@ -50,6 +54,8 @@ namespace Game.Tests
             container.Bind<IDailyTasksProgressStorage>().To<DailyTasksProgressStorage>().AsSingle();
             new ABTestsCompositionRoot().Compose(container);
             container.Bind<IBattleResultsController>().To<BattleResultsController>().AsSingle();
+            container.Bind<IHudController>().To<HudController>().AsSingle();
+            container.Bind<IInventoryWindow>().To<InventoryWindowController>().AsSingle();
             container.Bind<IWindowControllerBuilder>().To<WindowControllerBuilder>().AsSingle();
 
             var view = TestScene.InScene<BattleResultsView>();

@@ -77,11 +77,19 @@ namespace Network.PhotonCloud
         public void Dispose() { }
     }
 
-    /// <summary>Only the local player exists, so no other player ever disconnects.</summary>
+    /// <summary>Only the local player exists, so no other player ever disconnects, and an event raised for the room reaches this client alone, at once, as the peer sends it.</summary>
     public class PhotonEventSystem : MonoBehaviour, INetworkEventSystem
     {
         public event Action<int> OnPlayerDisconnected;
-        public void Dispose() => OnPlayerDisconnected = null;
+        public event Action<byte, object> OnEvent;
+
+        public void RaiseEvent(byte eventCode, object content) => OnEvent?.Invoke(eventCode, ExitGames.Client.Photon.PhotonPeer.Transfer(content));
+
+        public void Dispose()
+        {
+            OnPlayerDisconnected = null;
+            OnEvent = null;
+        }
     }
 
     /// <summary>The current room's properties; an enum key stands for its name.</summary>

@@ -1,4 +1,5 @@
 using Engine.Extensions.ConfigsProvider.Interfaces;
+using Engine.Extensions.WindowFSM.Interfaces;
 using Engine.LBV.Controllers;
 using Engine.LBV.Interfaces;
 using GameCore.Game.Common.InputController.Controllers;
@@ -9,9 +10,12 @@ using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Player.PlayerInfo;
 using ShooterEngine.GameCore.Game.Common.Characters.Player.PlayerInfo.Enums;
 using ShooterEngine.GameCore.Game.Common.Characters.Player.PlayerInfo.Interfaces;
+using ShooterEngine.GameCore.Game.Common.DropItems.Interfaces;
+using ShooterEngine.GameCore.Game.Common.HudController.Interfaces;
 using ShooterEngine.GameCore.Game.Common.InputController.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Interfaces;
-using ShooterEngine.GameCore.Game.Common.Inventory.InventoryWindow.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Inventory.AidKits.Enums;
+using ShooterEngine.GameCore.Game.Common.Inventory.AidKits.Interfaces;
 using ShooterEngine.GameCore.Game.Common.RankCalculator.Interfaces;
 using ShooterEngine.GameCore.Game.Common.RewardCalculator.Interfaces;
 using ShooterEngine.GameCore.Game.DangerCalculator.Implementations;
@@ -32,23 +36,28 @@ namespace GameCore.Game.Survival
     /// <summary>
     /// Runs one survival match. The master client fills the match with bots that wait for the
     /// flight. The landing operations take the player from the landing area through the flight
-    /// and the jump to the ground, and the results operations end the match when the player falls
-    /// or is the last one standing.
+    /// and the jump to the ground, where the inventory operations take drop items and use aid
+    /// kits, and the results operations end the match when the player falls or is the last one
+    /// standing.
     /// </summary>
     public class GameModeStateSurvival : IGameModeState
     {
         private readonly DiContainer _container;
         private readonly IView<EPlayerInfoLogicUnit> _playerInfoView;
         private readonly IView<EDeathAreaLogicUnit> _deathAreaView;
+        private readonly IView<EAidKitsLogicUnit> _aidKitsView;
+        private IPlayer _localPlayer;
+        private IDropItemMediator _dropItemMediator;
         private LandingOperationsSurvival _landingOperations;
         private SurvivalResultsOperations _resultsOperations;
         private IPlayerInfoController _playerInfoController;
 
-        public GameModeStateSurvival(DiContainer container, IView<EPlayerInfoLogicUnit> playerInfoView, IView<EDeathAreaLogicUnit> deathAreaView)
+        public GameModeStateSurvival(DiContainer container, IView<EPlayerInfoLogicUnit> playerInfoView, IView<EDeathAreaLogicUnit> deathAreaView, IView<EAidKitsLogicUnit> aidKitsView)
         {
             _container = container;
             _playerInfoView = playerInfoView;
             _deathAreaView = deathAreaView;
+            _aidKitsView = aidKitsView;
         }
 
         public void Initialize(IPlayer localPlayer)
@@ -74,8 +83,14 @@ namespace GameCore.Game.Survival
                     botManager.CreateSpawnDetmatchBot(false);
             }
 
+            _localPlayer = localPlayer;
+            _dropItemMediator = _container.Resolve<IDropItemMediator>();
+            var inventoryOperations = new InventoryOperationsSurvival(_dropItemMediator, _container.Resolve<IWindowFSM<EGameWindowType>>(),
+                _container.Resolve<IHudController>(), _container.Resolve<IAidKitsDataProvider>(), localPlayer);
+            inventoryOperations.Bind(_aidKitsView);
+
             _landingOperations = new LandingOperationsSurvival(_container);
-            _landingOperations.Initialize(localPlayer, new InventoryOperationsSurvival(_container.Resolve<IInventoryWindow>(), localPlayer));
+            _landingOperations.Initialize(localPlayer, inventoryOperations);
 
             _resultsOperations = new SurvivalResultsOperations(_container);
             _resultsOperations.Initialize(localPlayer);
@@ -86,6 +101,7 @@ namespace GameCore.Game.Survival
         public void CustomUpdate(float deltaTime)
         {
             _landingOperations.CustomUpdate(deltaTime);
+            _dropItemMediator.UpdateActionButton(_localPlayer);
             _playerInfoController.CustomUpdate(deltaTime);
         }
 

@@ -3,6 +3,7 @@ namespace Engine.Extensions.WindowFSM.Interfaces
     public enum EGameWindowType
     {
         NothingWindow,
-        BattleResultsWindow
+        BattleResultsWindow,
+        InventoryWindow
     }
 }

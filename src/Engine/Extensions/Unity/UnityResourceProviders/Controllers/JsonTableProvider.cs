@@ -1,10 +1,11 @@
+using System.Linq;
 using Engine.Extensions.Unity.UnityResourceProviders.Extensions;
 using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
 using LitJson;
 
 namespace Engine.Extensions.Unity.UnityResourceProviders.Controllers
 {
-    /// <summary>Loads one JSON table whose entries nothing in the game reads yet.</summary>
+    /// <summary>Loads one JSON table of named entries.</summary>
     public abstract class JsonTableProvider
     {
         private readonly IUnityResourceProvider _resourceProvider;
@@ -19,6 +20,12 @@ namespace Engine.Extensions.Unity.UnityResourceProviders.Controllers
         public void LoadData(string assetPath)
         {
             Data = _resourceProvider.LoadJson<JsonData>(assetPath);
+        }
+
+        public string GetRandomKey()
+        {
+            var keys = Data.Keys.ToArray();
+            return keys[UnityEngine.Random.Range(0, keys.Length)];
         }
     }
 }

@@ -18,6 +18,7 @@ namespace GameCore.Game.Common.InputController.Controllers
 		public void BinderInitialize(IBinder<EInputLogicUnit> binder)
 		{
 			_binder = binder;
+			_binder.AddListenerObject(EInputLogicUnit.ButtonPressed, button => PressButton((EInputEvents)button));
 		}
 
 		public void SetInputLockState(bool state)

@@ -2,5 +2,6 @@ namespace ShooterEngine.GameCore.Game.Common.DropItems.Interfaces
 {
 	public interface IDropItemSpawner
 	{
+		void SpawnDropItems();
 	}
 }

@@ -37,7 +37,7 @@ namespace ShooterEngine.GameCore.Game.Common.EntitiesBuilders.Builders
                     polygon.Initialize(playerCharacter);
                     return polygon;
                 case EGameMode.Survival:
-                    var survival = new GameModeStateSurvival(_container, playerInfoView, deathAreaView);
+                    var survival = new GameModeStateSurvival(_container, playerInfoView, deathAreaView, aidKitsView);
                     survival.Initialize(playerCharacter);
                     return survival;
                 default:

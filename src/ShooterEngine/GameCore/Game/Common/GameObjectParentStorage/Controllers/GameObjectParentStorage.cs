@@ -14,5 +14,7 @@ namespace ShooterEngine.GameCore.Game.Common.GameObjectParentStorage.Controllers
             if (!_parents.ContainsKey(name))
                 _parents[name] = new GameObject(name);
         }
+
+        public GameObject GetGameObject(string name) => _parents[name];
     }
 }

@@ -2,5 +2,6 @@ namespace ShooterEngine.GameCore.Game.Common.InputController.Enums
 {
 	public enum EInputLogicUnit
 	{
+		ButtonPressed
 	}
 }

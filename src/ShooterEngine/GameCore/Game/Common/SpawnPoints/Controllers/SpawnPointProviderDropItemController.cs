@@ -4,14 +4,16 @@ using ShooterEngine.GameCore.Game.Common.SpawnPoints.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.SpawnPoints.Controllers
 {
-    /// <summary>The drop-item spawn points' logic; it is linked to its view, and nothing asks it for points yet.</summary>
+    /// <summary>The places on the map where drop items lie, as its view hands them over.</summary>
     public class SpawnPointProviderDropItemController : ISpawnPointProviderDropItem
     {
-        private IBinder<ESpawnPointProviderDropItemLogicUnit> _binder;
+        private SpawnPointInfo[] _spawnPoints = new SpawnPointInfo[0];
 
         public void BinderInitialize(IBinder<ESpawnPointProviderDropItemLogicUnit> binder)
         {
-            _binder = binder;
+            binder.AddListenerObject(ESpawnPointProviderDropItemLogicUnit.SetSpawnPoints, points => _spawnPoints = (SpawnPointInfo[])points);
         }
+
+        public SpawnPointInfo[] GetAllSpawnPoints() => _spawnPoints;
     }
 }

@@ -2,5 +2,6 @@ namespace ShooterEngine.GameCore.Game.Common.SpawnPoints.Enums
 {
 	public enum ESpawnPointProviderDropItemLogicUnit
 	{
+		SetSpawnPoints
 	}
 }

@@ -4,5 +4,6 @@ namespace ShooterEngine.GameCore.Game.Common.SpawnPoints.Interfaces
 {
 	public interface ISpawnPointProviderDropItem : ILogic<ESpawnPointProviderDropItemLogicUnit>
 	{
+		SpawnPointInfo[] GetAllSpawnPoints();
 	}
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Engine.Extensions.Unity.UnityResourceProviders.Extensions;
 using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Inventory.Ammo.Interfaces;
@@ -20,6 +21,12 @@ namespace ShooterEngine.GameCore.Game.Common.Inventory.Ammo.Controllers
         public int GetStartQuantity(string bulletName)
         {
             return _startQuantities.TryGetValue(bulletName, out var quantity) ? quantity : 0;
+        }
+
+        public string GetRandomBulletName()
+        {
+            var bulletNames = _startQuantities.Keys.ToArray();
+            return bulletNames[UnityEngine.Random.Range(0, bulletNames.Length)];
         }
 
         public void LoadData(string assetPath)

@@ -2,6 +2,7 @@ namespace ShooterEngine.GameCore.Game.Common.Inventory.Ammo.Interfaces
 {
     public interface IAmmo
     {
+        string BulletName { get; }
         IAmmoData Data { get; }
     }
 }

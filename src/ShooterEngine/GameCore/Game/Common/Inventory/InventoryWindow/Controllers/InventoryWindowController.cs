@@ -1,3 +1,6 @@
+using System.Linq;
+using Engine.Extensions.WindowController.Interfaces;
+using Engine.Extensions.WindowFSM.Interfaces;
 using Engine.LBV.Interfaces;
 using ShooterEngine.GameCore.Game.Common.HudController.Enums;
 using ShooterEngine.GameCore.Game.Common.HudController.Interfaces;
@@ -8,17 +11,19 @@ using ShooterEngine.GameCore.Game.Common.Inventory.Structure.Interfaces;
 namespace ShooterEngine.GameCore.Game.Common.Inventory.InventoryWindow.Controllers
 {
     /// <summary>
-    /// Holds the local player's inventory for the inventory window and switches the HUD button
-    /// that opens it. The window view has no logic units yet, so its contents are not drawn.
+    /// The inventory window of the local player: when opened it lists what the inventory holds,
+    /// a line an item, and its close button leaves it. It also switches the HUD button that opens it.
     /// </summary>
-    public class InventoryWindowController : IInventoryWindow
+    public class InventoryWindowController : IInventoryWindow, IWindow
     {
         private readonly IHudController _hudController;
+        private readonly IWindowFSM<EGameWindowType> _windowFsm;
         private IBinder<EInventoryWindowLogicUnit> _binder;
 
-        public InventoryWindowController(IHudController hudController)
+        public InventoryWindowController(IHudController hudController, IWindowFSM<EGameWindowType> windowFsm)
         {
             _hudController = hudController;
+            _windowFsm = windowFsm;
         }
 
         public IInventory Inventory { get; private set; }
@@ -26,6 +31,7 @@ namespace ShooterEngine.GameCore.Game.Common.Inventory.InventoryWindow.Controlle
         public void BinderInitialize(IBinder<EInventoryWindowLogicUnit> binder)
         {
             _binder = binder;
+            _binder.AddListenerObject(EInventoryWindowLogicUnit.CloseButtonPressed, o => _windowFsm.Advance(EGameWindowType.NothingWindow));
         }
 
         public void Dispose()
@@ -42,6 +48,22 @@ namespace ShooterEngine.GameCore.Game.Common.Inventory.InventoryWindow.Controlle
         public void SetInventoryButtonState(bool state)
         {
             _hudController.SetElementState(EHudControllerElement.InventoryButton, state);
+        }
+
+        public void Show()
+        {
+            var items = Inventory.Weapons.GetContainsItems().Select(weapon => weapon.ToString())
+                .Concat(Inventory.Ammos.GetContainsItems().Select(ammo => $"{ammo.BulletName} {ammo.Data.Quantity}"))
+                .Concat(Inventory.Armors.GetContainsItems())
+                .Concat(Inventory.Grenades.GetContainsItems())
+                .Concat(Inventory.AidKits.GetContainsItems());
+            _binder.InvokeEvent(EInventoryWindowLogicUnit.SetItems, string.Join("\n", items));
+            _binder.InvokeEvent(EInventoryWindowLogicUnit.Show);
+        }
+
+        public void Close()
+        {
+            _binder.InvokeEvent(EInventoryWindowLogicUnit.Hide);
         }
     }
 }

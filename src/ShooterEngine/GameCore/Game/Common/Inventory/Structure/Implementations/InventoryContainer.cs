@@ -17,6 +17,11 @@ namespace ShooterEngine.GameCore.Game.Common.Inventory.Structure.Implementations
             _items.Add(item);
         }
 
+        public void Remove(T item)
+        {
+            _items.Remove(item);
+        }
+
         public void Clear()
         {
             _items.Clear();

@@ -6,5 +6,6 @@ namespace ShooterEngine.GameCore.Game.Common.Inventory.Structure.Interfaces
     {
         IEnumerable<T> GetContainsItems();
         void Push(T item);
+        void Remove(T item);
     }
 }

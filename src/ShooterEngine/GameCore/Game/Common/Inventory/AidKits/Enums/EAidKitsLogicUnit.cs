@@ -1,0 +1,7 @@
+namespace ShooterEngine.GameCore.Game.Common.Inventory.AidKits.Enums
+{
+    public enum EAidKitsLogicUnit
+    {
+        SetCount
+    }
+}
