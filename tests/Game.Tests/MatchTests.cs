@@ -268,6 +268,9 @@ namespace Game.Tests
             TestScene.Field<Button>(input, "_aidKitButton").onClick.Invoke();
             Assert.Equal(aidKit == "Small" ? 20 + 25 : 20 + 75, player.Model.Hp);
             Assert.Equal("0", TestScene.Field<Text>(storage.AidKitsView, "_countText").text);
+
+            TestScene.Field<Zenject.DiContainer>(game, "_container").Resolve<IGameSceneLogic>().ExitGame();
+            RunSeconds(1f);
         }
     }
 }
