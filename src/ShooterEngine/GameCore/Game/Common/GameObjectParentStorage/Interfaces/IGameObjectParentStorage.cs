@@ -1,7 +1,10 @@
+using UnityEngine;
+
 namespace ShooterEngine.GameCore.Game.Common.GameObjectParentStorage.Interfaces
 {
     public interface IGameObjectParentStorage
     {
         void CreateGameObject(string name);
+        GameObject GetGameObject(string name);
     }
 }
