@@ -61,7 +61,7 @@ namespace Example
             start.SetActive(true);
         }
 
-        /// <summary>The map's places: player spawn points far apart, the shooting range, the landing area and the airplane's way over it.</summary>
+        /// <summary>The map's places: player spawn points far apart, the shooting range, the landing area, the airplane's way over the map and drop items.</summary>
         public static void LayOutMap(GameMonoBehaviorStorage scene)
         {
             scene.SpawnPointProviderPlayerView.SpawnPoints = Enumerable.Range(0, 30).Select(i => Point(i * 100, 0)).ToArray();
@@ -77,6 +77,8 @@ namespace Example
             scene.SpawnPointProviderAirplaneView.SpawnPoints = new[] { Point(0, -500), Point(0, 500) };
             foreach (var point in scene.SpawnPointProviderAirplaneView.SpawnPoints)
                 point.position += Vector3.up * 200;
+            // A drop item by each place where the player comes down from the airplane, whichever way it flies.
+            scene.SpawnPointProviderDropItemView.SpawnPoints = new[] { Point(1, -150), Point(1, 150) };
             scene.MapPointNorthEast = Point(1500, 1500);
             scene.MapPointSouthWest = Point(-1500, -1500);
         }

@@ -193,20 +193,12 @@ namespace Game.Tests
         [Fact]
         public void SurvivalPlayerTakesADropItemAndHealsWithItsAidKit()
         {
-            var (game, storage, shared, characters) = StartMatch(EGameMode.Survival, scene =>
-            {
-                scene.SpawnPointProviderLandingAreaView.SpawnPoints = new[] { Point(2000, 0), Point(2100, 0) };
-                scene.SpawnPointProviderAirplaneView.SpawnPoints = new[] { Point(0, -500), Point(0, 500) };
-                foreach (var point in scene.SpawnPointProviderAirplaneView.SpawnPoints)
-                    point.position += Vector3.up * 200;
-                // A drop item by each place where the player comes down, whichever way the airplane flies.
-                scene.SpawnPointProviderDropItemView.SpawnPoints = new[] { Point(1, -150), Point(1, 150) };
-            });
+            var (game, storage, shared, characters) = StartMatch(EGameMode.Survival);
             var player = (Player)characters.GetLocalCharacter();
             var input = storage.InputControllerView;
-            var actionButton = TestScene.Field<CanvasGroup>(storage.HudControllerView, "_actionButton");
+            var actionButton = Host.Field<CanvasGroup>(storage.HudControllerView, "_actionButton");
             RunSeconds(67f);
-            TestScene.Field<Button>(input, "_airdropButton").onClick.Invoke();
+            Host.Field<Button>(input, "_airdropButton").onClick.Invoke();
             // The farthest bot stays, out of reach; the others fall, so that nobody shoots the player.
             var landing = new Vector3(0, 0, player.Position.z);
             foreach (var bot in characters.GetCharacters().OfType<IBot>().OrderBy(bot => Vector3.Distance(bot.Position, landing)).SkipLast(1).ToList())
@@ -215,26 +207,26 @@ namespace Game.Tests
             Assert.Equal(1f, actionButton.alpha);
 
             // The action button takes all the drop item holds and opens the inventory, where it is listed.
-            TestScene.Field<Button>(input, "_actionButton").onClick.Invoke();
+            Host.Field<Button>(input, "_actionButton").onClick.Invoke();
             var aidKit = player.Inventory.AidKits.GetContainsItems().Single();
             Assert.Single(player.Inventory.Ammos.GetContainsItems());
             Assert.Single(player.Inventory.Armors.GetContainsItems());
             Assert.Single(player.Inventory.Grenades.GetContainsItems());
-            Assert.True(TestScene.Field<GameObject>(storage.InventoryWindowView, "_window").activeSelf);
-            Assert.EndsWith(aidKit, TestScene.Field<Text>(storage.InventoryWindowView, "_itemsText").text);
-            Assert.Equal("1", TestScene.Field<Text>(storage.AidKitsView, "_countText").text);
-            Assert.Equal(1f, TestScene.Field<CanvasGroup>(storage.HudControllerView, "_aidKitButton").alpha);
-            TestScene.Field<Button>(storage.InventoryWindowView, "_closeButton").onClick.Invoke();
+            Assert.True(Host.Field<GameObject>(storage.InventoryWindowView, "_window").activeSelf);
+            Assert.EndsWith(aidKit, Host.Field<Text>(storage.InventoryWindowView, "_itemsText").text);
+            Assert.Equal("1", Host.Field<Text>(storage.AidKitsView, "_countText").text);
+            Assert.Equal(1f, Host.Field<CanvasGroup>(storage.HudControllerView, "_aidKitButton").alpha);
+            Host.Field<Button>(storage.InventoryWindowView, "_closeButton").onClick.Invoke();
             MonoBehaviour.RunFrame(0.1f);
             Assert.Equal(0f, actionButton.alpha);
 
             // Hurt, the player heals by the aid kit as its table says, and has none left.
             player.Model.TakeDamage(80, EHitType.Normal, EWeaponType.Melee, 1, player.Id);
-            TestScene.Field<Button>(input, "_aidKitButton").onClick.Invoke();
+            Host.Field<Button>(input, "_aidKitButton").onClick.Invoke();
             Assert.Equal(aidKit == "Small" ? 20 + 25 : 20 + 75, player.Model.Hp);
-            Assert.Equal("0", TestScene.Field<Text>(storage.AidKitsView, "_countText").text);
+            Assert.Equal("0", Host.Field<Text>(storage.AidKitsView, "_countText").text);
 
-            TestScene.Field<Zenject.DiContainer>(game, "_container").Resolve<IGameSceneLogic>().ExitGame();
+            Host.Field<Zenject.DiContainer>(game, "_container").Resolve<IGameSceneLogic>().ExitGame();
             RunSeconds(1f);
         }
     }
