@@ -16,7 +16,10 @@ using ShooterEngine.GameCore.Game.Common.HudController.Controllers;
 using ShooterEngine.GameCore.Game.Common.HudController.Enums;
 using ShooterEngine.GameCore.Game.Common.Inventory.Structure.Implementations;
 using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Enums;
+using ShooterEngine.GameCore.Game.Common.FollowingCamera.Controllers;
+using ShooterEngine.GameCore.Game.Common.FollowingCamera.Views;
 using ShooterEngine.GameCore.Game.Common.KillCamera.Controller;
+using ShooterEngine.GameCore.Game.Common.KillCamera.View;
 using ShooterEngine.GameCore.Game.Common.UiLayoutDataProvider.Implementations;
 using ShooterEngine.GameCore.Game.Deathmatch.RankCalculator.Implementations;
 using ShooterEngine.GameCore.Game.Deathmatch.RewardCalculator.Implementations;
@@ -29,6 +32,7 @@ using ShooterEngine.GameCore.Shared;
 using Engine.Extensions.ConfigsProvider.Interfaces;
 using Engine.Extensions.ConfigsProvider.Controllers;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests
@@ -155,7 +159,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void KillCameraLooksAtTheKillerAndHandsBackOnceAfterItsTime()
+        public void KillCameraFollowsAndNamesTheKillerAndHandsBackOnceAfterItsTime()
         {
             var storage = new CharactersStorage();
             var player = LocalPlayer();
@@ -163,19 +167,27 @@ namespace Game.Tests
             storage.AddCharacter(player);
             storage.AddCharacter(killer);
             var mediator = Mediator();
-            var killCamera = new KillCameraController(mediator, storage);
+            var followingCamera = new FollowingCameraController();
+            followingCamera.Bind(Camera.main.gameObject.AddComponent<FollowingCameraView>());
+            var killCamera = new KillCameraController(mediator, storage, followingCamera);
+            var view = TestScene.InScene<KillCameraView>();
+            killCamera.Bind(view);
             killCamera.Initialize(player);
             int finished = 0, replaced = 0;
 
             killCamera.OnDie(killer.Id, "M249", true, () => replaced++);
             killCamera.OnDie(killer.Id, "M249", true, () => finished++);
             Assert.Equal(Quaternion.LookRotation(Vector3.forward), Camera.main.transform.rotation);
+            Assert.Equal("fake", TestScene.Field<Text>(view, "_killerNameText").text);
+            Assert.Equal("M249", TestScene.Field<Text>(view, "_weaponNameText").text);
             MonoBehaviour.RunFrame(KillCameraController.Duration - 0.5f);
             Assert.Equal(0, finished);
+            Assert.True(TestScene.Field<GameObject>(view, "_panel").activeSelf);
             MonoBehaviour.RunFrame(1f);
             MonoBehaviour.RunFrame(KillCameraController.Duration);
             Assert.Equal(1, finished);
             Assert.Equal(0, replaced);
+            Assert.False(TestScene.Field<GameObject>(view, "_panel").activeSelf);
             mediator.Dispose();
         }
 

@@ -9,6 +9,7 @@ using Infrastructures.MonoBehaviorStorages;
 using ShooterEngine.GameCore.Game.Common.CameraControllerSwitcher.Enums;
 using ShooterEngine.GameCore.Game.Common.Characters.Avatars.Views;
 using ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Characters.Decals;
 using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Player.Controller;
 using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
@@ -92,7 +93,12 @@ namespace Game.Tests
         {
             // Spawn points far apart, so that each character starts out of every other's reach.
             var (game, storage, shared, characters) = StartMatch(EGameMode.Deathmatch, scene =>
-                scene.SpawnPointProviderPlayerView.SpawnPoints = Enumerable.Range(0, 12).Select(i => Point(i * 100, 0)).ToArray());
+            {
+                scene.SpawnPointProviderPlayerView.SpawnPoints = Enumerable.Range(0, 12).Select(i => Point(i * 100, 0)).ToArray();
+                scene.MapPointNorthEast.position = new Vector3(1200, 0, 100);
+                scene.MapPointSouthWest.position = new Vector3(-100, 0, -100);
+            });
+            string Shown(Component view, string text) => TestScene.Field<Text>(view, text).text;
 
             var player = (IPlayer)characters.GetLocalCharacter();
             var bots = characters.GetCharacters().OfType<IBot>().ToList();
@@ -106,14 +112,22 @@ namespace Game.Tests
             RunSeconds(1f);
             Assert.Contains(storage.SpawnPointProviderPlayerView.SpawnPoints, point => point.position == player.Position);
             Assert.Equal(100, player.Model.Hp);
+            Assert.Equal(new Vector2((player.Position.x + 100) / 1300, 0.5f), TestScene.Field<RectTransform>(storage.RadarView, "_playerPoint").anchorMin);
 
-            // A bot kills the player: the kill camera holds, then the player is back at full health.
+            // A bot kills the player from ahead on the right, out of the others' reach: the kill camera
+            // names the killer, the feed and the table show the kill, and the indicator points at it.
             var killer = bots[0];
+            killer.Model.SetPosition(player.Position + new Vector3(60, 0, 60), true);
             player.Model.TakeDamage(1000, EHitType.Normal, EWeaponType.Melee, 1, killer.Id);
             Assert.Equal(1, killer.StatisticContainer.Kills);
             MonoBehaviour.RunFrame(0.1f);
             Assert.Equal("0", TestScene.Field<Text>(storage.PlayerInfoView, "_hpText").text);
+            Assert.Equal(killer.Nickname, Shown(storage.KillCameraView, "_killerNameText"));
+            Assert.Equal((killer.Nickname, player.Nickname), (Shown(storage.GameEventsInfoView, "_killerText"), Shown(storage.GameEventsInfoView, "_victimText")));
+            Assert.Equal((killer.Nickname, "1"), (Shown(storage.PlayersTableControllerView, "_nicknameText"), Shown(storage.PlayersTableControllerView, "_killsText")));
+            Assert.Equal(360f - 45f, TestScene.Field<RectTransform>(storage.DamageIndicatorView, "_arrow").localEulerAngles.z, 1);
             RunSeconds(KillCameraController.Duration + 0.5f);
+            Assert.False(TestScene.Field<GameObject>(storage.KillCameraView, "_panel").activeSelf);
             Assert.Equal(100, player.Model.Hp);
             Assert.Equal("100", TestScene.Field<Text>(storage.PlayerInfoView, "_hpText").text);
 
@@ -156,6 +170,9 @@ namespace Game.Tests
             Assert.Equal(Vector3.zero, player.Position);
             Assert.Equal(ECameraControllerType.FirstPerson, ((Player)player).CameraControllerType);
             Assert.Equal(ETransformPointKeys.CameraParent.ToString(), Camera.main.transform.parent.name);
+            // The range's decals show each bot's hp, without its name, over its head.
+            var decal = TestScene.Field<Text>(storage.DecalControllerView, "_decalText");
+            Assert.Equal(("100", new Vector3(-5, DecalController.HeightOverCharacter, 100)), (decal.text, decal.transform.position));
 
             // A fallen stand bot stands up again on its own point, and the player's kill is counted.
             var standBot = bots[1];

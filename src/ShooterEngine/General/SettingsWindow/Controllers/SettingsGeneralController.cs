@@ -9,7 +9,7 @@ using ShooterEngine.General.SettingsWindow.Interfaces;
 
 namespace ShooterEngine.General.SettingsWindow.Controllers
 {
-    /// <summary>The general settings window: knows its own window state and the one to go back to.</summary>
+    /// <summary>The general settings window: knows its own window state and the one to go back to, and puts the saved music and sound volumes into effect.</summary>
     public class SettingsGeneralController<T> : ISettingsGeneralController<T>
     {
         private readonly IWindowFSM<T> _windowFsm;
@@ -44,6 +44,8 @@ namespace ShooterEngine.General.SettingsWindow.Controllers
 
         public void Initialize()
         {
+            _audioController.SetMusicVolume(_sharedData.MusicVolume);
+            _audioController.SetSoundsVolume(_sharedData.SoundVolume);
         }
     }
 }

@@ -9,7 +9,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.CharacterEvents
     /// <summary>Watches every character of the match: each time one dies, the killer is credited with a kill and the death is told to the listeners.</summary>
     public class CharacterEvents : ICharacterEvents
     {
-        public event Action<ICharacter, int> OnCharacterDie;
+        public event Action<ICharacter, int, int> OnCharacterDie;
 
         private readonly ICharactersStorage _charactersStorage;
         private readonly List<ICharacter> _watched = new List<ICharacter>();
@@ -32,16 +32,16 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.CharacterEvents
                 return;
 
             _watched.Add(character);
-            character.Model.OnDie += (hitType, weaponType, killerId, weaponId, assists) => CharacterDied(character, killerId);
+            character.Model.OnDie += (hitType, weaponType, killerId, weaponId, assists) => CharacterDied(character, killerId, weaponId);
         }
 
-        private void CharacterDied(ICharacter character, int killerId)
+        private void CharacterDied(ICharacter character, int killerId, int weaponId)
         {
             var killer = _charactersStorage.GetCharacterById(killerId);
             if (killer != null && killer != character)
                 killer.StatisticContainer.AddKill();
 
-            OnCharacterDie?.Invoke(character, killerId);
+            OnCharacterDie?.Invoke(character, killerId, weaponId);
         }
 
         public void Dispose()

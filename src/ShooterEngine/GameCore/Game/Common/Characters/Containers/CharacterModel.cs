@@ -24,6 +24,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Containers
         public int MaxHp { get; }
         public bool IsLive => Hp > 0;
         public string Nickname { get; }
+        public int LastDamageOwnerId { get; private set; }
         public Vector3 Position { get; private set; }
         public Vector2 MoveDirection { get; private set; }
         public float MoveSpeedFactor { get; private set; } = 1f;
@@ -42,6 +43,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Containers
                 return;
 
             Hp = Mathf.Max(0, Hp - damage);
+            LastDamageOwnerId = damageOwnerId;
             _damageOwners.Add(damageOwnerId);
             if (IsLive)
                 return;

@@ -11,6 +11,8 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Interfaces
         int MaxHp { get; }
         bool IsLive { get; }
         string Nickname { get; }
+        /// <summary>The id of whoever dealt the latest damage.</summary>
+        int LastDamageOwnerId { get; }
         Vector3 Position { get; }
         float MoveSpeedFactor { get; }
         Vector2 MoveDirection { get; }

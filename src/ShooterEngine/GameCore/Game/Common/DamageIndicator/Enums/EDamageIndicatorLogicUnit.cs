@@ -2,5 +2,7 @@ namespace ShooterEngine.GameCore.Game.Common.DamageIndicator.Enums
 {
 	public enum EDamageIndicatorLogicUnit
 	{
+		Show,
+		Hide
 	}
 }

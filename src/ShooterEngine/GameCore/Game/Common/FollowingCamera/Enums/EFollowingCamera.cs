@@ -2,5 +2,6 @@ namespace ShooterEngine.GameCore.Game.Common.FollowingCamera.Enums
 {
 	public enum EFollowingCamera
 	{
+		LookAt
 	}
 }

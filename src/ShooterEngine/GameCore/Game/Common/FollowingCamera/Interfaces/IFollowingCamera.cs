@@ -1,3 +1,4 @@
+using ShooterEngine.GameCore.Game.Common.Characters.Interfaces;
 using ShooterEngine.GameCore.Game.Common.FollowingCamera.Enums;
 using Engine.Extensions.Unity.Interfaces;
 using Engine.LBV.Interfaces;
@@ -5,5 +6,6 @@ namespace ShooterEngine.GameCore.Game.Common.FollowingCamera.Interfaces
 {
 	public interface IFollowingCamera : ILogic<EFollowingCamera>, IUpdatable
 	{
+		void Follow(ICharacter target);
 	}
 }

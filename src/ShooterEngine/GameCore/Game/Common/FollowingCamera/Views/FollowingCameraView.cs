@@ -4,6 +4,7 @@ using UnityEngine;
 
 namespace ShooterEngine.GameCore.Game.Common.FollowingCamera.Views
 {
+	/// <summary>Sits on the main camera and turns it towards the point it is given.</summary>
 	public class FollowingCameraView : MonoBehaviour, IView<EFollowingCamera>
 	{
         private IBinder<EFollowingCamera> _binder;
@@ -11,6 +12,7 @@ namespace ShooterEngine.GameCore.Game.Common.FollowingCamera.Views
         public void BinderInitialize(IBinder<EFollowingCamera> binder)
         {
             _binder = binder;
+            _binder.AddListenerVector3(EFollowingCamera.LookAt, position => transform.LookAt(position));
         }
 
 	}

@@ -2,5 +2,6 @@ namespace ShooterEngine.GameCore.Game.Common.GameEventsInfo.Enums
 {
 	public enum EGameEventsInfoLogicUnit
 	{
+		SetEvents
 	}
 }

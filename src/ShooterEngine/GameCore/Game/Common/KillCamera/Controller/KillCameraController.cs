@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using Engine.Extensions.Unity.UnityEventMediator.Interfaces;
 using Engine.LBV.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
+using ShooterEngine.GameCore.Game.Common.FollowingCamera.Interfaces;
 using ShooterEngine.GameCore.Game.Common.KillCamera.Enum;
 using ShooterEngine.GameCore.Game.Common.KillCamera.Interface;
 using UnityEngine;
@@ -11,7 +13,8 @@ namespace ShooterEngine.GameCore.Game.Common.KillCamera.Controller
 {
     /// <summary>
     /// After the local player dies, turns the main camera from the player towards the killer and
-    /// holds it there for a few seconds, then hands control back through the finish callback.
+    /// keeps it on them for a few seconds, with the killer's name and weapon on the screen, then
+    /// hands control back through the finish callback.
     /// </summary>
     public class KillCameraController : IKillCameraController
     {
@@ -19,15 +22,17 @@ namespace ShooterEngine.GameCore.Game.Common.KillCamera.Controller
 
         private readonly IUnityEventMediator _unityEventMediator;
         private readonly ICharactersStorage _charactersStorage;
+        private readonly IFollowingCamera _followingCamera;
         private IBinder<EKillCameraLogicUnit> _binder;
         private IPlayer _localPlayer;
         private Action _onFinish;
         private float _timeLeft;
 
-        public KillCameraController(IUnityEventMediator unityEventMediator, ICharactersStorage charactersStorage)
+        public KillCameraController(IUnityEventMediator unityEventMediator, ICharactersStorage charactersStorage, IFollowingCamera followingCamera)
         {
             _unityEventMediator = unityEventMediator;
             _charactersStorage = charactersStorage;
+            _followingCamera = followingCamera;
         }
 
         public string KillerWeaponName { get; private set; }
@@ -48,10 +53,11 @@ namespace ShooterEngine.GameCore.Game.Common.KillCamera.Controller
             KillerWeaponName = weaponName;
             WaitsForRespawn = waitsForRespawn;
             var killer = _charactersStorage.GetCharacterById(damageOwnerId);
-            var camera = Camera.main.transform;
-            camera.position = _localPlayer.Position;
-            if (killer != null && killer != _localPlayer)
-                camera.LookAt(killer.Position);
+            if (killer == _localPlayer)
+                killer = null;
+            Camera.main.transform.position = _localPlayer.Position;
+            _followingCamera.Follow(killer);
+            _binder.InvokeEvent(EKillCameraLogicUnit.Show, new KeyValuePair<string, string>(killer?.Nickname ?? "", weaponName));
 
             if (_onFinish == null)
                 _unityEventMediator.OnUpdate += Tick;
@@ -66,6 +72,8 @@ namespace ShooterEngine.GameCore.Game.Common.KillCamera.Controller
                 return;
 
             _unityEventMediator.OnUpdate -= Tick;
+            _followingCamera.Follow(null);
+            _binder.InvokeEvent(EKillCameraLogicUnit.Hide);
             var onFinish = _onFinish;
             _onFinish = null;
             onFinish?.Invoke();

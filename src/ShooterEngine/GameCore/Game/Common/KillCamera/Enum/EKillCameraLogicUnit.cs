@@ -2,5 +2,7 @@ namespace ShooterEngine.GameCore.Game.Common.KillCamera.Enum
 {
 	public enum EKillCameraLogicUnit
 	{
+		Show,
+		Hide
 	}
 }

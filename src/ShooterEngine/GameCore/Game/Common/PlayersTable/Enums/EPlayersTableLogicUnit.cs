@@ -2,5 +2,6 @@ namespace ShooterEngine.GameCore.Game.Common.PlayersTable.Enums
 {
 	public enum EPlayersTableLogicUnit
 	{
+		SetRows
 	}
 }

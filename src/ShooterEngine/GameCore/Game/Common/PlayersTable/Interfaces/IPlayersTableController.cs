@@ -5,5 +5,6 @@ namespace ShooterEngine.GameCore.Game.Common.PlayersTable.Interfaces
     public interface IPlayersTableController : ILogic<EPlayersTableLogicUnit>
     {
         void Dispose();
+        void Initialize();
     }
 }

@@ -4,14 +4,22 @@ using ShooterEngine.GameCore.Game.Common.TabMenu.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.TabMenu.Controllers
 {
-    /// <summary>Holds the binder to its scene view; the view's logic units are still empty, so nothing is sent yet.</summary>
+    /// <summary>The tab menu that holds the players table: its tab button opens it, and a second press closes it.</summary>
     public class TabMenuController : ITabMenuController
     {
         private IBinder<ETabMenuLogicUnit> _binder;
+        private bool _opened;
 
         public void BinderInitialize(IBinder<ETabMenuLogicUnit> binder)
         {
             _binder = binder;
+            _binder.AddListenerObject(ETabMenuLogicUnit.TabButtonPressed, someObject => SetOpened(!_opened));
+        }
+
+        public void SetOpened(bool opened)
+        {
+            _opened = opened;
+            _binder.InvokeEvent(ETabMenuLogicUnit.SetOpened, opened);
         }
     }
 }

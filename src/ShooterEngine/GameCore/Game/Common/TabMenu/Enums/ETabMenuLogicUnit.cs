@@ -2,5 +2,7 @@ namespace ShooterEngine.GameCore.Game.Common.TabMenu.Enums
 {
 	public enum ETabMenuLogicUnit
 	{
+		TabButtonPressed,
+		SetOpened
 	}
 }

@@ -4,5 +4,6 @@ namespace ShooterEngine.GameCore.Game.Common.TabMenu.Interfaces
 {
 	public interface ITabMenuController : ILogic<ETabMenuLogicUnit>
 	{
+		void SetOpened(bool opened);
 	}
 }

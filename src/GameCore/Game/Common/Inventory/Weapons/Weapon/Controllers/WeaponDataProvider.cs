@@ -18,6 +18,11 @@ namespace GameCore.Game.Common.Inventory.Weapons.Weapon.Controllers
             _resourceProvider = resourceProvider;
         }
 
+        public IEnumerable<WeaponData> GetAllWeaponData()
+        {
+            return _weapons;
+        }
+
         public string GetRandomWeaponKey()
         {
             var firearms = _weapons.Where(weapon => !string.IsNullOrEmpty(weapon.BulletName)).ToList();

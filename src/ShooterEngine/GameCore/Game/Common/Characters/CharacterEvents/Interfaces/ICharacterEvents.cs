@@ -5,8 +5,8 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.CharacterEvents.Interfac
 {
     public interface ICharacterEvents
     {
-        /// <summary>A character of the match died: the victim and the id of whoever killed it.</summary>
-        event Action<ICharacter, int> OnCharacterDie;
+        /// <summary>A character of the match died: the victim, the id of whoever killed it and the id of the weapon.</summary>
+        event Action<ICharacter, int, int> OnCharacterDie;
 
         void Dispose();
         void Initialize();

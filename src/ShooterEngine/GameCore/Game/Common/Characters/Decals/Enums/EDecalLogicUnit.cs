@@ -2,5 +2,6 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Decals.Enums
 {
 	public enum EDecalLogicUnit
 	{
+		SetDecals
 	}
 }

@@ -25,7 +25,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Player.Controller
             _characterEvents.OnCharacterDie += OnCharacterDie;
         }
 
-        private void OnCharacterDie(ICharacter character, int killerId)
+        private void OnCharacterDie(ICharacter character, int killerId, int weaponId)
         {
             if (_player == null)
                 return;

@@ -6,7 +6,7 @@ using UnityEngine;
 
 namespace ShooterEngine.GameCore.Game.Common.Map.Radar.Controller
 {
-    /// <summary>Holds the binder to the radar view and whether the radar is shown; the view has no logic units yet, so the player's point on the map is worked out but not drawn.</summary>
+    /// <summary>Once shown, marks on the radar the local player's point on the map, frame by frame.</summary>
     public class RadarController : IRadar
     {
         private IBinder<ERadarLogicUnit> _binder;
@@ -32,8 +32,11 @@ namespace ShooterEngine.GameCore.Game.Common.Map.Radar.Controller
 
         public void CustomUpdate(float deltaTime)
         {
-            if (_player != null)
-                PlayerMapPoint = MapBuilder.ToMapPoint(_player.Position, _mapNorthEast, _mapWestSouth);
+            if (_player == null || !Shown)
+                return;
+
+            PlayerMapPoint = MapBuilder.ToMapPoint(_player.Position, _mapNorthEast, _mapWestSouth);
+            _binder.InvokeEvent(ERadarLogicUnit.SetPlayerPoint, PlayerMapPoint);
         }
 
         public void Dispose()
@@ -44,6 +47,7 @@ namespace ShooterEngine.GameCore.Game.Common.Map.Radar.Controller
         public void Show()
         {
             Shown = true;
+            _binder.InvokeEvent(ERadarLogicUnit.Show);
         }
     }
 }

@@ -2,5 +2,7 @@ namespace ShooterEngine.GameCore.Game.Common.Map.Radar.Enums
 {
 	public enum ERadarLogicUnit
 	{
+		Show,
+		SetPlayerPoint
 	}
 }
