@@ -31,7 +31,7 @@ namespace Game.Tests
     public class MatchTests
     {
         /// <summary>A soldier skin as the project ships it: an animated, solid body with its camera and weapon points.</summary>
-        private static void RegisterSkinPrefab(string skinName)
+        internal static void RegisterSkinPrefab(string skinName)
         {
             var prefab = new GameObject(skinName);
             prefab.AddComponent<Rigidbody>();

@@ -1,3 +1,4 @@
+using Engine.Extensions.WindowController.Controllers;
 using Engine.Extensions.WindowFSM.Interfaces;
 using Engine.LBV.Interfaces;
 using ShooterEngine.GameCore.Login.Interfaces;
@@ -9,22 +10,20 @@ using ShooterEngine.General.SettingsWindow.Interfaces;
 
 namespace ShooterEngine.General.SettingsWindow.Controllers
 {
-    /// <summary>The general settings window: knows its own window state and the one to go back to.</summary>
-    public class SettingsGeneralController<T> : ISettingsGeneralController<T>
+    /// <summary>The general settings window: knows its own window state and the one its back button leads to.</summary>
+    public class SettingsGeneralController<T> : FsmWindowController<T>, ISettingsGeneralController<T>
     {
-        private readonly IWindowFSM<T> _windowFsm;
         private readonly INicknameValidator _nicknameValidator;
         private readonly SharedData _sharedData;
         private readonly IAudioController _audioController;
         private readonly IAnalyticsEvents _analyticsEvents;
         private IBinder<ESettingsGeneralLogicUnit> _binder;
         private T _ownState;
-        private T _backState;
 
         public SettingsGeneralController(IWindowFSM<T> windowFsm, INicknameValidator nicknameValidator,
             SharedData sharedData, IAudioController audioController, IAnalyticsEvents analyticsEvents)
+            : base(windowFsm, default)
         {
-            _windowFsm = windowFsm;
             _nicknameValidator = nicknameValidator;
             _sharedData = sharedData;
             _audioController = audioController;
@@ -39,7 +38,7 @@ namespace ShooterEngine.General.SettingsWindow.Controllers
         public void SetFsmStates(T ownState, T backState)
         {
             _ownState = ownState;
-            _backState = backState;
+            BackState = backState;
         }
 
         public void Initialize()

@@ -2,5 +2,6 @@ namespace ShooterEngine.General.SettingsWindow.Enums
 {
 	public enum ESettingsControlsLogicUnit
 	{
+		MainMenuPress
 	}
 }

@@ -1,6 +1,10 @@
+using Engine.Extensions.WindowController.Enums;
+using Engine.Extensions.WindowController.Interfaces;
+using Engine.LBV.Interfaces;
+
 namespace ShooterEngine.General.SettingsWindow.Interfaces
 {
-	public interface ISettingsServerController
+	public interface ISettingsServerController : ILogic<EWindowLogicUnit>, IWindow
 	{
 	}
 }

@@ -1,10 +1,11 @@
 using ShooterEngine.General.SettingsWindow.Enums;
 using Engine.LBV.Interfaces;
+using Engine.Extensions.WindowController.Views;
 using UnityEngine;
 
 namespace ShooterEngine.General.SettingsWindow.Views
 {
-    public class SettingsGeneralView : MonoBehaviour, IView<ESettingsGeneralLogicUnit>
+    public class SettingsGeneralView : WindowView, IView<ESettingsGeneralLogicUnit>
     {
         private IBinder<ESettingsGeneralLogicUnit> _binder;
 

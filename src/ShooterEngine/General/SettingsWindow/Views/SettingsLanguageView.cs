@@ -1,8 +1,8 @@
-using UnityEngine;
+using Engine.Extensions.WindowController.Views;
 
 namespace ShooterEngine.General.SettingsWindow.Views
 {
-    public class SettingsLanguageView : MonoBehaviour
+    public class SettingsLanguageView : WindowView
     {
     }
 }

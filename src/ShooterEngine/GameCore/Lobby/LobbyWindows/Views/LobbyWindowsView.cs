@@ -1,8 +1,8 @@
-using UnityEngine;
+using Engine.Extensions.WindowController.Views;
 
 namespace ShooterEngine.GameCore.Lobby.LobbyWindows.Views
 {
-    public class LobbyWindowsView : MonoBehaviour
+    public class LobbyWindowsView : WindowView
     {
     }
 }

@@ -1,6 +1,10 @@
+using Engine.Extensions.WindowController.Enums;
+using Engine.Extensions.WindowController.Interfaces;
+using Engine.LBV.Interfaces;
+
 namespace ShooterEngine.GameCore.Lobby.MainMenu.Interfaces
 {
-	public interface IMainMenu
+	public interface IMainMenu : ILogic<EWindowLogicUnit>, IWindow
 	{
 	}
 }

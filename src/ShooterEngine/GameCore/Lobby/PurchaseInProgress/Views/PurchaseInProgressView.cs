@@ -1,8 +1,8 @@
-using UnityEngine;
+using Engine.Extensions.WindowController.Views;
 
 namespace ShooterEngine.GameCore.Lobby.PurchaseInProgress.Views
 {
-    public class PurchaseInProgressView : MonoBehaviour
+    public class PurchaseInProgressView : WindowView
     {
     }
 }

@@ -1,6 +1,10 @@
+using Engine.Extensions.WindowController.Enums;
+using Engine.Extensions.WindowController.Interfaces;
+using Engine.LBV.Interfaces;
+
 namespace ShooterEngine.GameCore.Lobby.RoomCreator.Interfaces
 {
-	public interface IRoomCreatorController
+	public interface IRoomCreatorController : ILogic<EWindowLogicUnit>, IWindow
 	{
 	}
 }

@@ -1,8 +1,8 @@
-using UnityEngine;
+using Engine.Extensions.WindowController.Views;
 
 namespace ShooterEngine.GameCore.Lobby.RoomCreator.Views
 {
-    public class RoomCreatorControllerView : MonoBehaviour
+    public class RoomCreatorControllerView : WindowView
     {
     }
 }

@@ -2,5 +2,6 @@ namespace ShooterEngine.GameCore.Lobby.Leagues.LeagueDataProvider.Interfaces
 {
     public interface ILeagueDataProvider
     {
+        void LoadData(string leaguesJsonPath);
     }
 }

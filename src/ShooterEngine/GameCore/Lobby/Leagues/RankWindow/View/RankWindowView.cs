@@ -1,8 +1,8 @@
-using UnityEngine;
+using Engine.Extensions.WindowController.Views;
 
 namespace ShooterEngine.GameCore.Lobby.Leagues.RankWindow.View
 {
-    public class RankWindowView : MonoBehaviour
+    public class RankWindowView : WindowView
     {
     }
 }

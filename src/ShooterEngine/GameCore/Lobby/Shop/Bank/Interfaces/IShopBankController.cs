@@ -1,6 +1,10 @@
+using Engine.Extensions.WindowController.Enums;
+using Engine.Extensions.WindowController.Interfaces;
+using Engine.LBV.Interfaces;
+
 namespace ShooterEngine.GameCore.Lobby.Shop.Bank.Interfaces
 {
-	public interface IShopBankController
+	public interface IShopBankController : ILogic<EWindowLogicUnit>, IWindow
 	{
 	}
 }

@@ -1,8 +1,8 @@
-using UnityEngine;
+using Engine.Extensions.WindowController.Views;
 
 namespace ShooterEngine.GameCore.Lobby.Shop.Bank.Views
 {
-    public class ShopBankView : MonoBehaviour
+    public class ShopBankView : WindowView
     {
     }
 }

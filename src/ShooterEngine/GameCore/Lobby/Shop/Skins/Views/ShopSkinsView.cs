@@ -1,8 +1,8 @@
-using UnityEngine;
+using Engine.Extensions.WindowController.Views;
 
 namespace ShooterEngine.GameCore.Lobby.Shop.Skins.Views
 {
-    public class ShopSkinsView : MonoBehaviour
+    public class ShopSkinsView : WindowView
     {
     }
 }

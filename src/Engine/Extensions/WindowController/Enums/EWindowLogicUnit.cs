@@ -1,0 +1,10 @@
+namespace Engine.Extensions.WindowController.Enums
+{
+	public enum EWindowLogicUnit
+	{
+		Show,
+		Close,
+		BackPress,
+		OpenPress
+	}
+}
