@@ -11,17 +11,17 @@ using ShooterEngine.General.SettingsWindow.Interfaces;
 
 namespace ShooterEngine.GameCore.Lobby.LobbyWindows.Controllers
 {
-	/// <summary>
-	/// A lobby window, one instance for each window it serves: shown when its window opens, back
-	/// leads to the main menu, and the main menu's buttons open the windows they name.
-	/// </summary>
-	public class LobbyWindowController : FsmWindowController<ELobbyWindowType>, IMainMenu, IRoomCreatorController,
-		ISettingsLanguageController, ISettingsServerController, IShopBankController, IShopSkinsController,
-		IPurchaseInProgressController, IRankWindowController
-	{
-		public LobbyWindowController(IWindowFSM<ELobbyWindowType> windowFsm)
-			: base(windowFsm, ELobbyWindowType.MainMenu)
-		{
-		}
-	}
+    /// <summary>
+    /// A lobby window, one instance for each window it serves: shown when its window opens, back
+    /// leads to the main menu, and the main menu's buttons open the windows they name.
+    /// </summary>
+    public class LobbyWindowController : FsmWindowController<ELobbyWindowType>, IMainMenu, IRoomCreatorController,
+        ISettingsLanguageController, ISettingsServerController, IShopBankController, IShopSkinsController,
+        IPurchaseInProgressController, IRankWindowController
+    {
+        public LobbyWindowController(IWindowFSM<ELobbyWindowType> windowFsm)
+            : base(windowFsm, ELobbyWindowType.MainMenu)
+        {
+        }
+    }
 }

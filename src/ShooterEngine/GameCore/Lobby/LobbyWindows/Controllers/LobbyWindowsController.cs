@@ -4,17 +4,17 @@ using ShooterEngine.GameCore.Lobby.LobbyWindows.Interfaces;
 
 namespace ShooterEngine.GameCore.Lobby.LobbyWindows.Controllers
 {
-	/// <summary>The lobby's windows as a whole: selecting one opens it through the window state machine.</summary>
-	public class LobbyWindowsController : LobbyWindowController, ILobbyWindowsController
-	{
-		public LobbyWindowsController(IWindowFSM<ELobbyWindowType> windowFsm)
-			: base(windowFsm)
-		{
-		}
+    /// <summary>The lobby's windows as a whole: selecting one opens it through the window state machine.</summary>
+    public class LobbyWindowsController : LobbyWindowController, ILobbyWindowsController
+    {
+        public LobbyWindowsController(IWindowFSM<ELobbyWindowType> windowFsm)
+            : base(windowFsm)
+        {
+        }
 
-		public void SelectWindow(ELobbyWindowType windowType)
-		{
-			WindowFsm.Advance(windowType);
-		}
-	}
+        public void SelectWindow(ELobbyWindowType windowType)
+        {
+            WindowFsm.Advance(windowType);
+        }
+    }
 }
