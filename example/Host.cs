@@ -175,6 +175,12 @@ namespace Example
         /// <summary>Sets a view's serialized private field, as the editor would.</summary>
         public static void SetField(object target, string name, object value) => FieldOf(target, name).SetValue(target, value);
 
-        private static FieldInfo FieldOf(object target, string name) => target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+        private static FieldInfo FieldOf(object target, string name)
+        {
+            var type = target.GetType();
+            while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) == null)
+                type = type.BaseType;
+            return type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+        }
     }
 }

@@ -66,6 +66,7 @@ namespace Infrastructures
 			_infrastructure = SceneType switch
 			{
 				ESceneType.Login => new LoginInfrastructure(sharedContainer),
+				ESceneType.Lobby => new LobbyInfrastructure(sharedContainer),
 				ESceneType.Restart => new RestartInfrastructure(sharedContainer),
 				_ => new GameInfrastructure(sharedContainer)
 			};
