@@ -21,7 +21,7 @@ namespace Game.Tests
         {
             PlayerPrefs.DeleteAll();
             var shared = TestScene.Shared();
-            Host.RegisterPrefabs();
+            RegisterPrefabs();
             SceneManager.LoadScene(ESceneType.Lobby.ToString());
             MonoBehaviour.RunFrame(0f);
             var storage = InScene<LobbyMonoBehaviourStorage>();
