@@ -1,5 +1,6 @@
 // The host example's part of Unity: it builds each scene when the game loads it, as the editor
 // would have saved it, and registers blank placeholder prefabs for what the game loads by name.
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Engine.Extensions.Unity.UnityResourceProviders.Controllers;
@@ -12,6 +13,7 @@ using Infrastructures;
 using Infrastructures.MonoBehaviorStorages;
 using LitJson;
 using ShooterEngine.GameCore.Game.Common.Characters.Avatars.Views;
+using ShooterEngine.GameCore.Game.Common.HudController.Views;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -105,7 +107,11 @@ namespace Example
         private static void Wire(Component component)
         {
             var parent = component.transform;
+            var types = new List<System.Type>();
             for (var type = component.GetType(); type != typeof(MonoBehaviour); type = type.BaseType)
+                types.Insert(0, type);
+            // As the editor lists them: a base class's fields first.
+            foreach (var type in types)
                 foreach (var field in type.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
                 {
                     if (field.FieldType == typeof(GameObject))
@@ -113,7 +119,11 @@ namespace Example
                         var window = Child(parent, field.Name);
                         field.SetValue(component, window);
                         if (parent == component.transform && parent.childCount == 1)
+                        {
                             parent = window.transform;
+                            // Saved closed, as windows are, but the HUD, which is on screen from the start.
+                            window.SetActive(component is HudControllerView);
+                        }
                     }
                     else if (typeof(Component).IsAssignableFrom(field.FieldType) && !field.FieldType.IsAbstract)
                     {

@@ -1,6 +1,7 @@
 // The host example's frame loop: it starts the game at its Login scene and runs frames, taking the
 // player's input as typed lines.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using UnityEngine;
@@ -12,7 +13,7 @@ namespace Example
 {
     public static class Program
     {
-        private const float FrameTime = 0.1f;
+        private const float FrameTime = 1f / 30;
 
         public static void Main(string[] args)
         {
@@ -65,10 +66,10 @@ namespace Example
             return true;
         }
 
-        /// <summary>Clicks the active button of that name, or else presses and releases the pointer target of that name.</summary>
+        /// <summary>Clicks the active button of that name, the one drawn on top, or else presses and releases the pointer target of that name.</summary>
         private static void Click(string name)
         {
-            var button = UnityEngine.Object.FindObjectsOfType<Button>().FirstOrDefault(b => b.name == name && b.isActiveAndEnabled);
+            var button = OnScreen<Button>().LastOrDefault(b => b.name == name);
             if (button != null)
             {
                 if (button.IsInteractable())
@@ -78,7 +79,7 @@ namespace Example
                 return;
             }
 
-            var target = UnityEngine.Object.FindObjectsOfType<MonoBehaviour>().FirstOrDefault(b => b.name == name && b.isActiveAndEnabled && b is IEventSystemHandler);
+            var target = OnScreen<MonoBehaviour>().LastOrDefault(b => b.name == name && b is IEventSystemHandler);
             if (target == null)
             {
                 Console.WriteLine($"No active button or pointer target named {name}");
@@ -91,13 +92,21 @@ namespace Example
             (target as IPointerUpHandler)?.OnPointerUp(pointer);
         }
 
+        /// <summary>The active, enabled components of a kind in drawing order: the scene's hierarchy, depth first, so that what comes later is drawn on top.</summary>
+        private static IEnumerable<T> OnScreen<T>() where T : Behaviour =>
+            UnityEngine.Object.FindObjectsOfType<Transform>().Where(t => t.parent == null).SelectMany(Hierarchy)
+                .SelectMany(t => t.GetComponents<T>()).Where(c => c.isActiveAndEnabled);
+
+        private static IEnumerable<Transform> Hierarchy(Transform transform) =>
+            new[] { transform }.Concat(transform.Cast<Transform>().SelectMany(Hierarchy));
+
         /// <summary>The active scene's shown texts and the names of its buttons that can be clicked.</summary>
         private static void PrintScreen()
         {
             Console.WriteLine($"[{SceneManager.ActiveScene}]");
-            foreach (var text in UnityEngine.Object.FindObjectsOfType<Text>().Where(t => t.isActiveAndEnabled && t.text != ""))
+            foreach (var text in OnScreen<Text>().Where(t => t.text != ""))
                 Console.WriteLine($"  {text.name}: {text.text}");
-            var buttons = UnityEngine.Object.FindObjectsOfType<Button>().Where(b => b.isActiveAndEnabled && b.IsInteractable());
+            var buttons = OnScreen<Button>().Where(b => b.IsInteractable());
             Console.WriteLine("  buttons: " + string.Join(" ", buttons.Select(b => b.name)));
         }
     }

@@ -1,4 +1,4 @@
-using System;
+using System.IO;
 using System.Collections.Generic;
 using Engine.Extensions.ConfigsProvider.Controllers;
 using Engine.Extensions.ConfigsProvider.Interfaces;
@@ -61,7 +61,7 @@ namespace Game.Tests
             var regions = new[] { CloudRegionCode.asia, CloudRegionCode.ru, CloudRegionCode.eu };
             try
             {
-                Environment.SetEnvironmentVariable("PHOTON_STANDIN", "us=50,asia=900,ru=350");
+                File.WriteAllText(PhotonNetwork.SettingPath, "us=50,asia=900,ru=350");
                 connector.ConnectToBestServer(regions);
                 SceneManager.LoadScene(ESceneType.Lobby.ToString());
                 view.Press(ESelectModeLogicUnit.StartGamePress, EGameMode.Deathmatch);
@@ -71,7 +71,7 @@ namespace Game.Tests
                 Assert.Equal("Game", SceneManager.ActiveScene);
 
                 connector.Disconnect();
-                Environment.SetEnvironmentVariable("PHOTON_STANDIN", "unreachable");
+                File.WriteAllText(PhotonNetwork.SettingPath, "unreachable");
                 connector.ConnectToBestServer(regions);
                 Assert.False(connector.IsConnected);
                 SceneManager.LoadScene(ESceneType.Lobby.ToString());
@@ -83,7 +83,7 @@ namespace Game.Tests
             }
             finally
             {
-                Environment.SetEnvironmentVariable("PHOTON_STANDIN", null);
+                File.Delete(PhotonNetwork.SettingPath);
             }
         }
 

@@ -1,7 +1,8 @@
 // Stand-in for the Photon Unity Networking globals (no namespace in the real plug-in): the
 // region codes, the network clock and ping of the one local client, the photon and transform sync
 // views, and the extension methods the game calls. Each region's ping and whether the cloud can be
-// reached come from the PHOTON_STANDIN environment variable, read anew on each use.
+// reached come from the settings file PhotonStandIn.txt beside the assembly, read anew on each use,
+// so that it can be changed while the game runs.
 using System;
 using System.Diagnostics;
 using System.Linq;
@@ -17,8 +18,11 @@ public static class PhotonNetwork
 	/// <summary>The region the client connected to.</summary>
 	public static CloudRegionCode CloudRegion = CloudRegionCode.none;
 
-	/// <summary>PHOTON_STANDIN, e.g. "eu=40,ru=250" or "unreachable"; unset, every region answers 0.</summary>
-	static string[] Setting => (Environment.GetEnvironmentVariable("PHOTON_STANDIN") ?? "")
+	/// <summary>The settings file's path.</summary>
+	public static readonly string SettingPath = System.IO.Path.Combine(AppContext.BaseDirectory, "PhotonStandIn.txt");
+
+	/// <summary>The settings file, e.g. "eu=40,ru=250" or "unreachable"; with none, every region answers 0.</summary>
+	static string[] Setting => (System.IO.File.Exists(SettingPath) ? System.IO.File.ReadAllText(SettingPath) : "")
 		.Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
 
 	public static bool Unreachable => Setting.Contains("unreachable");
