@@ -63,10 +63,10 @@ namespace Example
             start.SetActive(true);
         }
 
-        /// <summary>The map's places: player spawn points far apart, the shooting range, the landing area, the airplane's way over the map and drop items.</summary>
+        /// <summary>The map's places: player spawn points within shot of their neighbours, the shooting range, the landing area, the airplane's way over the map and drop items.</summary>
         public static void LayOutMap(GameMonoBehaviorStorage scene)
         {
-            scene.SpawnPointProviderPlayerView.SpawnPoints = Enumerable.Range(0, 30).Select(i => Point(i * 100, 0)).ToArray();
+            scene.SpawnPointProviderPlayerView.SpawnPoints = Enumerable.Range(0, 30).Select(i => Point(i * 40, 0)).ToArray();
             var range = scene.SpawnPointProviderPolygonView;
             range.PlayerPoint = Point(0, 0);
             range.StandPoints = new[] { Point(-5, 100), Point(5, 100) };

@@ -41,7 +41,7 @@ namespace Game.Tests
         }
 
         /// <summary>Starts the game scene as the game does after the lobby joined a room of the given mode on Map1, with the host's map places.</summary>
-        private static (GameInfrastructure, GameMonoBehaviorStorage, Zenject.DiContainer, ICharactersStorage) StartMatch(EGameMode gameMode)
+        private static (GameInfrastructure, GameMonoBehaviorStorage, Zenject.DiContainer, ICharactersStorage) StartMatch(EGameMode gameMode, Action<GameMonoBehaviorStorage> layOutMap = null)
         {
             PlayerPrefs.DeleteAll();
             Host.RegisterPrefabs();
@@ -51,6 +51,7 @@ namespace Game.Tests
             MonoBehaviour.RunFrame(0f);
             var storage = Host.InScene<GameMonoBehaviorStorage>();
             Host.LayOutMap(storage);
+            layOutMap?.Invoke(storage);
 
             var errors = new StringWriter();
             var stderr = Console.Error;
@@ -67,7 +68,11 @@ namespace Game.Tests
         public void DeathmatchRunsFromSetupThroughDeathAndRespawnToResultsAndBackToLobby()
         {
             // Spawn points far apart, so that each character starts out of every other's reach.
-            var (game, storage, shared, characters) = StartMatch(EGameMode.Deathmatch);
+            var (game, storage, shared, characters) = StartMatch(EGameMode.Deathmatch, scene =>
+            {
+                foreach (var point in scene.SpawnPointProviderPlayerView.SpawnPoints)
+                    point.position *= 2.5f;
+            });
             string Shown(Component view, string text) => Host.Field<Text>(view, text).text;
 
             var player = (IPlayer)characters.GetLocalCharacter();
