@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Engine.Extensions.ConfigsProvider.Interfaces;
 using Engine.Extensions.SceneNavigation.Interfaces;
 using Engine.Extensions.Unity.UnityApi.Interfaces;
@@ -9,6 +8,7 @@ using General.Enums;
 using Infrastructures.MonoBehaviorStorages;
 using Network.Interfaces;
 using Shared.Interfaces;
+using ShooterEngine.GameCore.Lobby.EntitiesBuilders.Builders;
 using ShooterEngine.GameCore.Lobby.Matchmaking.Controllers;
 using ShooterEngine.GameCore.Shared;
 using ShooterEngine.General.Enums;
@@ -41,18 +41,12 @@ namespace Infrastructures
 			var messageBox = new MessageBoxController();
 			messageBox.Bind<EMessageBoxLogicUnit>(storage.MessageBoxControllerView);
 
-			var maxPlayersCountConfigs = new Dictionary<EGameMode, EConfigProperty>
-			{
-				{EGameMode.Deathmatch, EConfigProperty.MaxCharactersCountInDeathmatch},
-				{EGameMode.Survival, EConfigProperty.MaxCharactersCountInSurvival},
-				{EGameMode.Polygon, EConfigProperty.MaxCharactersCountInPolygon}
-			};
 			var restartDataController = _container.Resolve<ISharedRestartGameDataController>();
 			var restartData = restartDataController.Data;
 			restartDataController.SetData(null);
 
 			var gameMode = restartData.CurrentGameMode;
-			var maxPlayersCountInRoom = _container.Resolve<IConfigsProvider<EConfigProperty>>().GetIntegerValue(maxPlayersCountConfigs[gameMode]);
+			var maxPlayersCountInRoom = _container.Resolve<IConfigsProvider<EConfigProperty>>().GetIntegerValue(SelectModeControllerBuilder.maxPlayersCountConfigsDictionary[gameMode]);
 			var sceneNavigation = _container.Resolve<ISceneNavigation<ESceneType>>();
 			var translator = _container.Resolve<ITranslator>();
 

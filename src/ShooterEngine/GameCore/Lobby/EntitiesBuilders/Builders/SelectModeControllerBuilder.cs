@@ -37,17 +37,18 @@ namespace ShooterEngine.GameCore.Lobby.EntitiesBuilders.Builders
             _container = container;
         }
 
+        // Maps each mode to the config key that holds its room size. A mode missing from this
+        // table makes the lookup inside the callback throw KeyNotFoundException. The Restart step
+        // sizes its room by the same table.
+        internal static readonly Dictionary<EGameMode, EConfigProperty> maxPlayersCountConfigsDictionary = new Dictionary<EGameMode, EConfigProperty>
+        {
+            {EGameMode.Deathmatch, EConfigProperty.MaxCharactersCountInDeathmatch},
+            {EGameMode.Survival, EConfigProperty.MaxCharactersCountInSurvival},
+            {EGameMode.Polygon, EConfigProperty.MaxCharactersCountInPolygon}
+        };
+
         public void Build()
         {
-            // Maps each mode to the config key that holds its room size. A mode missing from this
-            // table makes the lookup inside the callback throw KeyNotFoundException.
-            var maxPlayersCountConfigsDictionary = new Dictionary<EGameMode, EConfigProperty>
-            {
-                {EGameMode.Deathmatch, EConfigProperty.MaxCharactersCountInDeathmatch},
-                {EGameMode.Survival, EConfigProperty.MaxCharactersCountInSurvival},
-                {EGameMode.Polygon, EConfigProperty.MaxCharactersCountInPolygon}
-            };
-
             // These services are resolved once here and captured by the callback. The translator,
             // ping provider, SharedData and matchmaking services are instead resolved each time a
             // game is started.
