@@ -3,7 +3,7 @@ using ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Polygon.SpawnPoints.Controllers
 {
-    /// <summary>Way bots that share one group of ways: the bot at each index walks the way at the same index, from its first point to its second.</summary>
+    /// <summary>Way bots that share one group of ways: the bot at each index walks the way at the same index, from its first point to its second and back.</summary>
     public class BotsPolygonWayPointsGroup
     {
         public BotsPolygonWayPointsGroup(IList<KeyValuePair<SpawnPointInfo, SpawnPointInfo>> pointsPair, List<IBot> bots)
