@@ -63,7 +63,7 @@ namespace Example
             start.SetActive(true);
         }
 
-        /// <summary>The map's places: player spawn points within shot of their neighbours, the shooting range, the landing area, the airplane's way over the map and drop items.</summary>
+        /// <summary>The map's places: player spawn points within shot of their neighbours, the shooting range, the landing area, the airplane's way over the map, drop items and the camera's walk.</summary>
         public static void LayOutMap(GameMonoBehaviorStorage scene)
         {
             scene.SpawnPointProviderPlayerView.SpawnPoints = Enumerable.Range(0, 30).Select(i => Point(i * 40, 0)).ToArray();
@@ -81,6 +81,10 @@ namespace Example
                 point.position += Vector3.up * 200;
             // A drop item by each place where the player comes down from the airplane, whichever way it flies.
             scene.SpawnPointProviderDropItemView.SpawnPoints = new[] { Point(1, -150), Point(1, 150) };
+            // The camera's walk over the first spawn points before the player appears.
+            scene.SpawnPointProviderWalkingCameraView.SpawnPoints = new[] { Point(-20, -20), Point(20, -20), Point(20, 20) };
+            foreach (var point in scene.SpawnPointProviderWalkingCameraView.SpawnPoints)
+                point.position += Vector3.up * 10;
             scene.MapPointNorthEast = Point(1500, 1500);
             scene.MapPointSouthWest = Point(-1500, -1500);
         }

@@ -100,10 +100,11 @@ namespace Example
         private static IEnumerable<Transform> Hierarchy(Transform transform) =>
             new[] { transform }.Concat(transform.Cast<Transform>().SelectMany(Hierarchy));
 
-        /// <summary>The active scene's shown texts (with their place, if they stand in the world, as labels over heads do) and the names of its buttons that can be clicked.</summary>
+        /// <summary>The active scene's camera position, shown texts (with their place, if they stand in the world, as labels over heads do) and the names of its buttons that can be clicked.</summary>
         private static void PrintScreen()
         {
             Console.WriteLine($"[{SceneManager.ActiveScene}]");
+            Console.WriteLine($"  camera: {Camera.main.transform.position}");
             foreach (var text in OnScreen<Text>().Where(t => t.text != ""))
                 Console.WriteLine($"  {text.name}: {text.text}" + (text.transform.position == Vector3.zero ? "" : $" at {text.transform.position}"));
             var buttons = OnScreen<Button>().Where(b => b.IsInteractable());

@@ -82,8 +82,8 @@ namespace Game.Tests
             Assert.Single(player.Inventory.Ammos.GetContainsItems());
             Assert.Equal("100", Host.Field<Text>(storage.PlayerInfoView, "_hpText").text);
 
-            // The fade ends with the player on a spawn point, and nobody is close enough to shoot.
-            RunSeconds(1f);
+            // After the camera's walk, the fade ends with the player on a spawn point, and nobody is close enough to shoot.
+            RunSeconds(3f);
             Assert.Contains(storage.SpawnPointProviderPlayerView.SpawnPoints, point => point.position == player.Position);
             Assert.Equal(100, player.Model.Hp);
             Assert.Equal(new Vector2((player.Position.x + 1500) / 3000, 0.5f), Host.Field<RectTransform>(storage.RadarView, "_playerPoint").anchorMin);
@@ -168,10 +168,10 @@ namespace Game.Tests
             var bots = characters.GetCharacters().OfType<IBot>().ToList();
             Assert.Equal(29, bots.Count);
 
-            // The landing area: the player waits there until the flight.
-            RunSeconds(1f);
+            // The landing area: after the camera's walk, the player waits there until the flight.
+            RunSeconds(3f);
             Assert.Contains(player.Position.x, new[] { 2000f, 2100f });
-            RunSeconds(61f);
+            RunSeconds(59f);
             Assert.Equal(ECameraControllerType.AirplaneCamera, player.CameraControllerType);
 
             // Over the jump area, a fifth of the way from either end, the bots drop; all but one are shot before the player jumps.

@@ -1,17 +1,20 @@
+using System.Collections.Generic;
 using Engine.LBV.Interfaces;
 using ShooterEngine.GameCore.Game.Common.WalkingCamera.Enums;
 using ShooterEngine.GameCore.Game.Common.WalkingCamera.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.WalkingCamera.Controllers
 {
-    /// <summary>The walking camera's spawn points' logic; it is linked to its view, and nothing asks it for points yet.</summary>
+    /// <summary>Holds the points the camera walks along, as its view hands them over; a map may have none.</summary>
     public class SpawnPointProviderWalkingCameraController : ISpawnPointProviderWalkingCamera
     {
-        private IBinder<ESpawnPointProviderWalkingCameraLogicUnit> _binder;
+        private SpawnPointInfo[] _spawnPoints = new SpawnPointInfo[0];
 
         public void BinderInitialize(IBinder<ESpawnPointProviderWalkingCameraLogicUnit> binder)
         {
-            _binder = binder;
+            binder.AddListenerObject(ESpawnPointProviderWalkingCameraLogicUnit.SetSpawnPoints, points => _spawnPoints = (SpawnPointInfo[])points);
         }
+
+        public IList<SpawnPointInfo> GetAllSpawnPoints() => _spawnPoints;
     }
 }

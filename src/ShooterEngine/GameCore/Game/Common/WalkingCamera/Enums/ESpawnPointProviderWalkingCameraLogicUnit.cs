@@ -2,5 +2,6 @@ namespace ShooterEngine.GameCore.Game.Common.WalkingCamera.Enums
 {
 	public enum ESpawnPointProviderWalkingCameraLogicUnit
 	{
+		SetSpawnPoints
 	}
 }

@@ -2,5 +2,9 @@ namespace ShooterEngine.GameCore.Game.Common.WalkingCamera.Enums
 {
 	public enum EWalkingCameraLogicUnit
 	{
+		Begin,
+		SetPosition,
+		LookAt,
+		End
 	}
 }
