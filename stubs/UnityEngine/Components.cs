@@ -122,6 +122,13 @@ namespace UnityEngine.Events
         public void RemoveAllListeners() => _listeners.Clear();
         public void Invoke() { foreach (var l in _listeners.ToArray()) l(); }
     }
+
+    public class UnityEvent<T0>
+    {
+        readonly List<Action<T0>> _listeners = new List<Action<T0>>();
+        public void AddListener(Action<T0> call) => _listeners.Add(call);
+        public void Invoke(T0 arg) { foreach (var l in _listeners.ToArray()) l(arg); }
+    }
 }
 
 namespace UnityEngine.UI
@@ -152,6 +159,20 @@ namespace UnityEngine.UI
         public Events.UnityEvent onClick { get; } = new Events.UnityEvent();
 
         public bool IsInteractable() => interactable && enabled;
+    }
+
+    public class InputField : Selectable
+    {
+        public string text { get; set; } = "";
+        public Events.UnityEvent<string> onEndEdit { get; } = new Events.UnityEvent<string>();
+    }
+
+    /// <summary>A slider from 0 to 1, as Unity's defaults are.</summary>
+    public class Slider : Selectable
+    {
+        float _value;
+        public float value { get => _value; set => _value = Mathf.Clamp01(value); }
+        public Events.UnityEvent<float> onValueChanged { get; } = new Events.UnityEvent<float>();
     }
 }
 

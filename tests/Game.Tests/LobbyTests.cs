@@ -16,8 +16,8 @@ namespace Game.Tests
 {
     public class LobbyTests
     {
-        [Fact]
-        public void MainMenuOpensModeSelectWhichStartsADeathmatch()
+        /// <summary>Loads the lobby scene with the host's prefabs and views, and sets it up as the game does.</summary>
+        private static (LobbyInfrastructure, LobbyMonoBehaviourStorage, Zenject.DiContainer) StartLobby()
         {
             PlayerPrefs.DeleteAll();
             var shared = TestScene.Shared();
@@ -28,6 +28,13 @@ namespace Game.Tests
 
             var lobby = new LobbyInfrastructure(new SharedContainer(shared));
             lobby.Initialization();
+            return (lobby, storage, shared);
+        }
+
+        [Fact]
+        public void MainMenuOpensModeSelectWhichStartsADeathmatch()
+        {
+            var (lobby, storage, shared) = StartLobby();
             var selectMode = storage.SelectModeView;
             Assert.True(Field<GameObject>(storage.MainMenuView, "_window").activeSelf);
             Assert.False(Window(selectMode).activeSelf);
@@ -45,6 +52,19 @@ namespace Game.Tests
             MonoBehaviour.RunFrame(0.1f);
             Assert.Equal("Game", SceneManager.ActiveScene);
             Assert.Equal(EGameMode.Deathmatch, PhotonRoom.Current.GameMode);
+            lobby.Dispose();
+        }
+
+        [Fact]
+        public void GeneralSettingsSaveANicknameAndRefuseAnEmptyOne()
+        {
+            var (lobby, storage, shared) = StartLobby();
+            var nickname = Field<InputField>(storage.SettingsGeneralView, "_nicknameInputField");
+
+            nickname.onEndEdit.Invoke("Maverick");
+            nickname.onEndEdit.Invoke("");
+            Assert.Equal(("Maverick", "Maverick"), (shared.Resolve<SharedData>().PlayerNickname, nickname.text));
+            Assert.Equal("The nickname is empty", Field<Text>(storage.SettingsGeneralView, "_nicknameMessageText").text);
             lobby.Dispose();
         }
 
