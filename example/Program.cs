@@ -52,6 +52,14 @@ namespace Example
                 case "click":
                     Click(argument);
                     break;
+                case "type":
+                    var typed = argument.Split(' ', 2);
+                    TypeInto(typed[0], typed.Length > 1 ? typed[1] : "");
+                    break;
+                case "slide":
+                    var slid = argument.Split(' ', 2);
+                    Slide(slid[0], float.Parse(slid[1], CultureInfo.InvariantCulture));
+                    break;
                 case "screen":
                     PrintScreen();
                     break;
@@ -60,7 +68,7 @@ namespace Example
                 case "":
                     break;
                 default:
-                    Console.WriteLine("Type: wait SECONDS | click NAME | screen | quit");
+                    Console.WriteLine("Type: wait SECONDS | click NAME | type NAME TEXT | slide NAME VALUE | screen | quit");
                     break;
             }
             return true;
@@ -92,6 +100,32 @@ namespace Example
             (target as IPointerUpHandler)?.OnPointerUp(pointer);
         }
 
+        /// <summary>Puts the text into the active input field of that name and ends the edit, as a player does.</summary>
+        private static void TypeInto(string name, string text)
+        {
+            var field = OnScreen<InputField>().LastOrDefault(f => f.name == name);
+            if (field == null)
+            {
+                Console.WriteLine($"No active input field named {name}");
+                return;
+            }
+            field.text = text;
+            field.onEndEdit.Invoke(field.text);
+        }
+
+        /// <summary>Moves the active slider of that name to the value.</summary>
+        private static void Slide(string name, float value)
+        {
+            var slider = OnScreen<Slider>().LastOrDefault(s => s.name == name);
+            if (slider == null)
+            {
+                Console.WriteLine($"No active slider named {name}");
+                return;
+            }
+            slider.value = value;
+            slider.onValueChanged.Invoke(slider.value);
+        }
+
         /// <summary>The active, enabled components of a kind in drawing order: the scene's hierarchy, depth first, so that what comes later is drawn on top.</summary>
         private static IEnumerable<T> OnScreen<T>() where T : Behaviour =>
             UnityEngine.Object.FindObjectsOfType<Transform>().Where(t => t.parent == null).SelectMany(Hierarchy)
@@ -100,12 +134,16 @@ namespace Example
         private static IEnumerable<Transform> Hierarchy(Transform transform) =>
             new[] { transform }.Concat(transform.Cast<Transform>().SelectMany(Hierarchy));
 
-        /// <summary>The active scene's shown texts and the names of its buttons that can be clicked.</summary>
+        /// <summary>The active scene's shown texts, input fields and sliders, and the names of its buttons that can be clicked.</summary>
         private static void PrintScreen()
         {
             Console.WriteLine($"[{SceneManager.ActiveScene}]");
             foreach (var text in OnScreen<Text>().Where(t => t.text != ""))
                 Console.WriteLine($"  {text.name}: {text.text}");
+            foreach (var field in OnScreen<InputField>())
+                Console.WriteLine($"  {field.name}: [{field.text}]");
+            foreach (var slider in OnScreen<Slider>())
+                Console.WriteLine($"  {slider.name}: {slider.value.ToString(CultureInfo.InvariantCulture)}");
             var buttons = OnScreen<Button>().Where(b => b.IsInteractable());
             Console.WriteLine("  buttons: " + string.Join(" ", buttons.Select(b => b.name)));
         }
