@@ -6,6 +6,7 @@ using Engine.Extensions.Unity.UnityResourceProviders.Interfaces;
 using Engine.Extensions.WindowController.Interfaces;
 using Engine.Extensions.WindowFSM.Interfaces;
 using Engine.LBV.Controllers;
+using Engine.PluginWrappers.Advertisings.Enums;
 using Engine.PluginWrappers.Advertisings.Interfaces;
 using Engine.PluginWrappers.Advertisings.UnityAdsSDK;
 using Engine.PluginWrappers.ShowVideo.Controllers;
@@ -110,6 +111,24 @@ namespace Game.Tests
 
             container.Resolve<IWindowFSM<EGameWindowType>>().Advance(EGameWindowType.NothingWindow);
             Assert.False(Field<GameObject>(view, "_window").activeSelf);
+        }
+
+        [Fact]
+        public void RewardedAdOpensTheDoubleRewardAndTakingItCreditsTheExtraHalf()
+        {
+            var (container, view) = Build();
+            container.Resolve<IAds>().Initialize(new GameObject("_Plugins"), null, EAdsType.Video);
+            var results = container.Resolve<IBattleResultsController>();
+            results.Initialize(new FakePlayer());
+            results.SetRank(3);
+            results.SetReward(50);
+            container.Resolve<IWindowFSM<EGameWindowType>>().Advance(EGameWindowType.BattleResultsWindow);
+
+            Press(view, "_rewardButton");
+            Assert.Equal("100", Text(view, "_doubleRewardText"));
+            Press(view, "_takeDoubleRewardButton");
+            Assert.Equal("100", Text(view, "_rewardText"));
+            Assert.Equal(50, PlayerPrefs.GetInt("CurrencyStorage.Soft"));
         }
 
         [Fact]

@@ -18,7 +18,7 @@ namespace Game.Tests
     public class PluginsTests
     {
         [Fact]
-        public void PluginsBindWithNoAdReadyAndSurvivePauseAndQuit()
+        public void PluginsBindWithTheAdReadyAndSurvivePauseAndQuit()
         {
             PlayerPrefs.DeleteAll();
             var container = new DiContainer();
@@ -31,7 +31,7 @@ namespace Game.Tests
             plugins.Bind();
 
             Assert.NotEmpty(container.Resolve<ISKUDataProvider>().GetAllSKU());
-            Assert.False(container.Resolve<IAds>().IsReadyRewarded);
+            Assert.True(container.Resolve<IAds>().IsReadyRewarded);
             Assert.False(container.Resolve<IShowVideo>().IsReady);
             Assert.Equal("TOP", container.Resolve<ITranslator>().Get("TOP"));
             Assert.NotNull(container.Resolve<IIAPController>());

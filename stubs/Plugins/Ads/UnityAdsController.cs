@@ -1,5 +1,6 @@
-// Stand-in for the Unity Ads SDK wrapper. There is no ad network here, so no rewarded video is
-// ever ready, and a show request reports Failed at once.
+// Stand-in for the Unity Ads SDK wrapper. There is no ad network here: once initialized, a
+// rewarded video is always ready, and showing one reports Finished at once, as if watched to the
+// end. Before Initialize nothing is ready, and a show request reports Failed.
 using System;
 using Engine.Extensions.Unity.UnityApi.Interfaces;
 using Engine.PluginWrappers.Advertisings.Enums;
@@ -17,15 +18,16 @@ namespace Engine.PluginWrappers.Advertisings.UnityAdsSDK
             _gameId = gameId;
         }
 
-        public bool IsReadyRewarded => false;
+        public bool IsReadyRewarded { get; private set; }
 
         public void Initialize(GameObject gameObject, IUnityAPI unityAPI, EAdsType adsType)
         {
+            IsReadyRewarded = true;
         }
 
         public void ShowRewarded(Action<EShowResult> callback)
         {
-            callback(EShowResult.Failed);
+            callback(IsReadyRewarded ? EShowResult.Finished : EShowResult.Failed);
         }
 
         public void Dispose()
