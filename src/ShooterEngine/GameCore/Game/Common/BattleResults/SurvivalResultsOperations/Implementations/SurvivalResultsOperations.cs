@@ -208,10 +208,14 @@ namespace ShooterEngine.GameCore.Game.Common.BattleResults.SurvivalResultsOperat
 
         /// <summary>
         /// Computes the results first, then clears other windows, the message box and the HUD, and
-        /// runs a fast fade whose completion shows the table.
+        /// runs a fast fade whose completion shows the table. A fallen local player has already
+        /// taken its own path to the table, and a fall after this one takes none.
         /// </summary>
         private void ShowResultsTableWithFade()
         {
+            if (!_localPlayer.Model.IsLive) return;
+            _localPlayer.Model.OnDie -= LocalPlayerOnOnDie;
+
             CalculateAndSetRank();
             CalculateAndSetReward();
             CalculateAndSetDanger();
