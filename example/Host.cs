@@ -13,7 +13,11 @@ using Infrastructures;
 using Infrastructures.MonoBehaviorStorages;
 using LitJson;
 using ShooterEngine.GameCore.Game.Common.Characters.Avatars.Views;
+using ShooterEngine.GameCore.Game.Common.Barrels.Views;
 using ShooterEngine.GameCore.Game.Common.HudController.Views;
+using ShooterEngine.GameCore.Game.Common.InputController.Views;
+using ShooterEngine.GameCore.Game.Common.Inventory.Bullets;
+using ShooterEngine.General.Offerwall.Common.Views;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -29,11 +33,15 @@ namespace Example
             SceneManager.LoadScene(ESceneType.Login.ToString());
         }
 
-        /// <summary>The skins, and a weapon for each key in the weapons table.</summary>
+        /// <summary>The skins, a weapon for each key in the weapons table, the bullet, the barrel and the hit effects.</summary>
         public static void RegisterPrefabs()
         {
             RegisterSkinPrefab("Soldier");
             RegisterSkinPrefab("TrainingSoldier");
+            RegisterBulletPrefab();
+            RegisterBarrelPrefab();
+            foreach (var effect in new[] { "BloodFX", "GroundFX" })
+                Register(new GameObject(effect), typeof(ParticleSystem));
             foreach (JsonData weapon in new UnityResourceProvider().LoadJson<JsonData>("Jsons/Weapons"))
                 RegisterWeaponPrefab((string)weapon["Key"]);
         }
@@ -53,7 +61,7 @@ namespace Example
             switch (sceneType)
             {
                 case ESceneType.Login: InScene<LoginMonoBehaviorStorage>(); break;
-                case ESceneType.Lobby: InScene<LobbyMonoBehaviourStorage>(); break;
+                case ESceneType.Lobby: LayOutLobby(InScene<LobbyMonoBehaviourStorage>()); break;
                 case ESceneType.Restart: InScene<LoadingMonoBehaviorStorage>(); break;
                 default: LayOutMap(InScene<GameMonoBehaviorStorage>()); break;
             }
@@ -63,10 +71,34 @@ namespace Example
             start.SetActive(true);
         }
 
-        /// <summary>The map's places: player spawn points within shot of their neighbours, the shooting range, the landing area, the airplane's way over the map, drop items and the camera's walk.</summary>
+        /// <summary>The lobby avatar's screen areas: a drag or a tap turns or jumps the avatar on the left two thirds, a press on the rest fires.</summary>
+        public static void LayOutLobby(LobbyMonoBehaviourStorage scene)
+        {
+            var rotationArea = Field<RectTransform>(scene.LobbyAvatarInputView, "_areaForRotationAndJump");
+            rotationArea.sizeDelta = new Vector2(Screen.width * 2 / 3, Screen.height);
+            var shotArea = Field<RectTransform>(scene.LobbyAvatarInputView, "_areaForShot");
+            shotArea.position = new Vector3(rotationArea.sizeDelta.x, 0, 0);
+            shotArea.sizeDelta = new Vector2(Screen.width - rotationArea.sizeDelta.x, Screen.height);
+        }
+
+        /// <summary>
+        /// The match scene's layout: each game control in the HUD's group of its name, so that the HUD
+        /// shows and hides it, the results' double-reward window with its parts, and the map's places: player spawn points within shot of their
+        /// neighbours with a barrel ahead of the first ten, the shooting range, the landing area, the
+        /// airplane's way over the map, drop items and the camera's walk.
+        /// </summary>
         public static void LayOutMap(GameMonoBehaviorStorage scene)
         {
-            scene.SpawnPointProviderPlayerView.SpawnPoints = Enumerable.Range(0, 30).Select(i => Point(i * 40, 0)).ToArray();
+            foreach (var control in typeof(InputControllerView).GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+                if (typeof(HudControllerView).GetField(control.Name, BindingFlags.Instance | BindingFlags.NonPublic)?.FieldType == typeof(CanvasGroup))
+                    Field<Component>(scene.InputControllerView, control.Name).transform.SetParent(Field<CanvasGroup>(scene.HudControllerView, control.Name).transform, false);
+            scene.WeaponSelectorParent.SetParent(Field<CanvasGroup>(scene.HudControllerView, "_weaponSelector").transform, false);
+            // The results' double-reward window holds its offer and the button that takes it.
+            foreach (var part in new[] { "_doubleRewardText", "_takeDoubleRewardButton" })
+                Field<Component>(scene.BattleResultsView, part).transform.SetParent(Field<GameObject>(scene.BattleResultsView, "_rewardWindow").transform, false);
+
+            scene.SpawnPointProviderPlayerView.SpawnPoints = Enumerable.Range(0, 12).Select(i => Point(i * 40, 0)).ToArray();
+            scene.SpawnPointProviderBarrelsView.SpawnPoints = Enumerable.Range(0, 10).Select(i => Point(i * 40, 3)).ToArray();
             var range = scene.SpawnPointProviderPolygonView;
             range.PlayerPoint = Point(0, 0);
             range.StandPoints = new[] { Point(-5, 100), Point(5, 100) };
@@ -96,7 +128,7 @@ namespace Example
             return point;
         }
 
-        /// <summary>Puts a view in a scene the way the editor would: every serialized object field gets its own scene object, wired the same way.</summary>
+        /// <summary>Puts a view in a scene the way the editor would: every serialized object field (public or marked SerializeField) gets its own scene object, wired the same way.</summary>
         public static T InScene<T>() where T : MonoBehaviour, new()
         {
             var holder = new GameObject(typeof(T).Name);
@@ -116,7 +148,7 @@ namespace Example
                 types.Insert(0, type);
             // As the editor lists them: a base class's fields first.
             foreach (var type in types)
-                foreach (var field in type.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
+                foreach (var field in type.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly).Where(f => f.IsPublic || f.IsDefined(typeof(SerializeField))))
                 {
                     if (field.FieldType == typeof(GameObject))
                     {
@@ -128,18 +160,37 @@ namespace Example
                             // Saved closed, as windows are, but the HUD, which is on screen from the start.
                             window.SetActive(component is HudControllerView);
                         }
+                        // A window within the view, such as the results' reward window, is saved closed too.
+                        else if (field.Name.EndsWith("Window"))
+                            window.SetActive(false);
+                    }
+                    else if (field.FieldType.IsArray && typeof(Component).IsAssignableFrom(field.FieldType.GetElementType()))
+                    {
+                        // A list of parts holds one.
+                        var list = System.Array.CreateInstance(field.FieldType.GetElementType(), 1);
+                        list.SetValue(Part(parent, field.Name, field.FieldType.GetElementType(), component), 0);
+                        field.SetValue(component, list);
                     }
                     else if (typeof(Component).IsAssignableFrom(field.FieldType) && !field.FieldType.IsAbstract)
-                    {
-                        var holder = Child(parent, field.Name);
-                        holder.SetActive(false);
-                        var part = holder.AddComponent(field.FieldType);
-                        if (part is MonoBehaviour && field.FieldType.Assembly == component.GetType().Assembly)
-                            Wire(part);
-                        holder.SetActive(true);
-                        field.SetValue(component, part);
-                    }
+                        field.SetValue(component, Part(parent, field.Name, field.FieldType, component));
                 }
+        }
+
+        /// <summary>
+        /// A scene object named after its field with the part on it, its own parts wired in turn. A view
+        /// that shows and hides itself, such as the lobby's offer button, is saved hidden.
+        /// </summary>
+        private static Component Part(Transform parent, string name, System.Type type, Component owner)
+        {
+            var holder = Child(parent, name);
+            if (type.IsInstanceOfType(holder.transform))
+                return holder.transform;
+            holder.SetActive(false);
+            var part = holder.AddComponent(type);
+            if (part is MonoBehaviour && type.Assembly == owner.GetType().Assembly)
+                Wire(part);
+            holder.SetActive(!(part is OfferwallInfoLobbyView));
+            return part;
         }
 
         /// <summary>A UI object named after its field.</summary>
@@ -155,7 +206,7 @@ namespace Example
         {
             var prefab = new GameObject(skinName);
             prefab.AddComponent<Rigidbody>();
-            prefab.AddComponent<Collider>();
+            prefab.AddComponent<SphereCollider>();
             prefab.AddComponent<Animator>();
             prefab.AddComponent<SkinnedMeshRenderer>();
             prefab.AddComponent<AvatarTransformPoints>();
@@ -163,6 +214,35 @@ namespace Example
                 new GameObject(key.ToString()).transform.SetParent(prefab.transform);
             prefab.SetActive(false);
             Resources.Register(skinName, prefab);
+        }
+
+        /// <summary>A small flying body tagged "Bullet".</summary>
+        private static void RegisterBulletPrefab()
+        {
+            var prefab = Register(new GameObject("Bullet") { tag = "Bullet" }, typeof(Rigidbody), typeof(Bullet));
+            prefab.GetComponent<Rigidbody>().useGravity = false;
+            prefab.AddComponent<SphereCollider>().radius = 0.05f;
+        }
+
+        /// <summary>A solid barrel: the barrel's model and its explosion.</summary>
+        private static void RegisterBarrelPrefab()
+        {
+            var prefab = Register(new GameObject("Barrel"), typeof(SphereCollider));
+            var model = new GameObject("Model");
+            model.transform.SetParent(prefab.transform);
+            var view = prefab.AddComponent<BarrelView>();
+            SetField(view, "_barrelObject", model);
+            SetField(view, "_explosionEffect", prefab.AddComponent<ParticleSystem>());
+        }
+
+        /// <summary>A prefab with these parts, registered under its name; the parts added later wake when the game spawns it.</summary>
+        private static GameObject Register(GameObject prefab, params System.Type[] parts)
+        {
+            foreach (var part in parts)
+                prefab.AddComponent(part);
+            prefab.SetActive(false);
+            Resources.Register(prefab.name, prefab);
+            return prefab;
         }
 
         /// <summary>A local weapon: the model with its hands and muzzle, and an animated child.</summary>

@@ -9,6 +9,7 @@
  */
 using System;
 using Engine.Extensions.AudioController.Controllers;
+using Engine.Extensions.ConfigsProvider.Interfaces;
 using Engine.Extensions.AudioController.Interfaces;
 using Engine.Extensions.CurrencyStorage.Controllers;
 using Engine.Extensions.CurrencyStorage.Interfaces;
@@ -603,6 +604,8 @@ namespace Infrastructures
 				// data above has loaded.
 				var spawnPointProviderContainer = _container.Resolve<ISpawnPointProvidersContainer>();
 				spawnPointProviderContainer.Initialize();
+
+				_container.Resolve<IBarrelsSpawner>().CreateAndSpawnBarrels(_container.Resolve<IConfigsProvider<EConfigProperty>>().GetIntegerValue(EConfigProperty.BarrelsCount));
 
 				
 				var playerBuilder = _container.Resolve<IPlayerBuilder>();

@@ -68,7 +68,8 @@ namespace UnityEngine
         readonly Dictionary<HumanBodyBones, Transform> _bones = new Dictionary<HumanBodyBones, Transform>();
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
         public string CurrentState { get; private set; }
-        public void SetTrigger(string name) => _parameters[name] = true;
+        /// <summary>A trigger plays the state of its name.</summary>
+        public void SetTrigger(string name) { _parameters[name] = true; CurrentState = name; }
         public void ResetTrigger(string name) => _parameters[name] = false;
         public void SetBool(string name, bool value) => _parameters[name] = value;
         public bool GetBool(string name) => _parameters.TryGetValue(name, out var v) && v is bool b && b;

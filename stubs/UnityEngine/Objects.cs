@@ -1,6 +1,8 @@
 // Stand-in for the Unity engine's object model (Object, GameObject, Component, Transform, MonoBehaviour)
 // and its runtime services (Time, Random, Debug, PlayerPrefs, Resources, Input, Physics, Application).
 // Only the members the game calls; objects live in memory, resources load from a Resources folder on disk.
+// Physics is the plainest the game needs: sphere colliders, bodies moved by their velocity each frame
+// with OnCollisionEnter on both sides where colliders meet, and Physics.Raycast to the nearest collider.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -164,6 +166,7 @@ namespace UnityEngine
             copies[transform] = copy.transform;
             copy.activeSelf = activeSelf;
             copy.layer = layer;
+            copy.tag = tag;
             copy.transform.localPosition = transform.localPosition;
             copy.transform.localRotation = transform.localRotation;
             copy.transform.localScale = transform.localScale;
@@ -261,6 +264,7 @@ namespace UnityEngine
         {
             Time.deltaTime = deltaTime;
             Time.time += deltaTime;
+            Physics.Simulate(deltaTime);
             var behaviours = ActiveBehaviours();
             foreach (var behaviour in behaviours.Where(b => b.enabled && !b.started))
             {
@@ -379,6 +383,10 @@ namespace UnityEngine
         public static int Range(int min, int max) => max <= min ? min : Rng.Next(min, max);
         public static float Range(float min, float max) => min + (float)Rng.NextDouble() * (max - min);
         public static float value => (float)Rng.NextDouble();
+        public static Vector3 insideUnitSphere
+        {
+            get { Vector3 v; do v = new Vector3(Range(-1f, 1f), Range(-1f, 1f), Range(-1f, 1f)); while (v.sqrMagnitude > 1f); return v; }
+        }
     }
 
     public static class Debug
@@ -481,6 +489,9 @@ namespace UnityEngine
 
     public class Collider : Component { public bool enabled { get; set; } = true; }
 
+    /// <summary>Every collider of the stand-in's physics is a sphere about its object's position; a plain Collider has this default radius.</summary>
+    public class SphereCollider : Collider { public float radius { get; set; } = 0.5f; }
+
     public class Collision
     {
         public GameObject gameObject { get; set; }
@@ -488,15 +499,78 @@ namespace UnityEngine
         public Transform transform => gameObject?.transform;
     }
 
+    /// <summary>
+    /// The plainest physics the game needs: colliders are spheres (SphereCollider's radius, else 0.5);
+    /// a non-kinematic body moves by its velocity each frame, and where its collider meets one that
+    /// is not moving on the way, it stops there and OnCollisionEnter is called on both objects; a ray
+    /// returns the nearest collider it enters. No gravity, forces or resting contacts.
+    /// </summary>
     public static class Physics
     {
-        /// <summary>The stand-in has no physics scene, so no ray hits anything.</summary>
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance)
+        static float Radius(Collider c) => (c as SphereCollider)?.radius ?? 0.5f;
+
+        static IEnumerable<Collider> Colliders() =>
+            GameObject.All.Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<Collider>()).Where(c => c.enabled).ToList();
+
+        /// <summary>How far along the ray it enters the sphere; none where the ray starts inside it or passes by.</summary>
+        static float? Enter(Vector3 origin, Vector3 direction, Vector3 center, float radius)
+        {
+            var toCenter = center - origin;
+            if (toCenter.sqrMagnitude <= radius * radius) return null;
+            float along = Vector3.Dot(toCenter, direction), across = toCenter.sqrMagnitude - along * along;
+            if (along < 0 || across > radius * radius) return null;
+            return along - Mathf.Sqrt(radius * radius - across);
+        }
+
+        static bool Nearest(Vector3 origin, Vector3 direction, float maxDistance, float extraRadius, System.Func<Collider, bool> counts, out RaycastHit hit)
         {
             hit = default;
-            return false;
+            direction = direction.normalized;
+            float best = maxDistance;
+            foreach (var c in Colliders().Where(counts))
+            {
+                var distance = Enter(origin, direction, c.transform.position, Radius(c) + extraRadius);
+                if (distance <= best)
+                {
+                    best = distance.Value;
+                    hit = new RaycastHit { point = origin + direction * best, collider = c };
+                }
+            }
+            return hit.collider != null;
         }
-        public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance, int layerMask) => Raycast(ray.origin, ray.direction, out hit, maxDistance);
+
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance) =>
+            Nearest(origin, direction, maxDistance, 0f, c => true, out hit);
+        public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance, int layerMask) =>
+            Nearest(ray.origin, ray.direction, maxDistance, 0f, c => (layerMask & (1 << c.gameObject.layer)) != 0, out hit);
+
+        /// <summary>One frame of motion; the host's frame loop runs it before the behaviours' Update, as the engine does.</summary>
+        public static void Simulate(float deltaTime)
+        {
+            bool Moving(Rigidbody body) => body != null && !body.isKinematic && body.velocity != Vector3.zero;
+            foreach (var body in GameObject.All.Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<Rigidbody>()).Where(Moving).ToList())
+            {
+                var own = body.GetComponent<Collider>();
+                var start = body.transform.position;
+                var step = body.velocity * deltaTime;
+                if (own == null || !own.enabled
+                    || !Nearest(start, step, step.magnitude, Radius(own), c => !Moving(c.GetComponent<Rigidbody>()), out var hit))
+                {
+                    body.transform.position = start + step;
+                    continue;
+                }
+                body.transform.position = hit.point;
+                Collide(body.gameObject, hit.collider);
+                Collide(hit.collider.gameObject, own);
+            }
+        }
+
+        static void Collide(GameObject target, Collider other)
+        {
+            var collision = new Collision { gameObject = other.gameObject, collider = other };
+            foreach (var behaviour in target.GetComponents<MonoBehaviour>().ToList())
+                behaviour.CallMessage("OnCollisionEnter", collision);
+        }
     }
 
     public static class LayerMask

@@ -57,6 +57,7 @@ namespace Game.Tests
         public bool IsBot => false;
         public IAvatarHittingController AvatarHittingController => null;
         public IWeaponsContainer WeaponsContainer { get; set; }
+        public IInventory Inventory { get; set; }
         public string Nickname => Model.Nickname;
         public Vector3 Position { get; }
         public ICharacterModel Model { get; }
@@ -73,13 +74,18 @@ namespace Game.Tests
 
         public IAvatarsContainer AvatarsContainer => null;
         public INetworkContainer NetworkContainer => null;
-        public IInventory Inventory => null;
+        public ECameraControllerType CameraControllerType => ECameraControllerType.FirstPerson;
         public event Action OnDispose { add { } remove { } }
         public IPlayer Build(ICharactersStorage charactersStorage) => this;
         public void SetAvatarTransformPoints(AvatarTransformPoints avatarTransformPoints) { }
         public void SetCameraControllerType(ECameraControllerType cameraControllerType) { }
         public void Spawn() { }
         public void StartInvulnerability() { }
+    }
+
+    internal class FakeBulletFactory : IBulletFactory
+    {
+        public IBullet CreateBullet(ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Weapon.Data.WeaponData weaponData, int ownerId, Vector3 dispersion) => new FakeBullet { Damage = weaponData.Damage };
     }
 
     internal class FakeBullet : IBullet

@@ -24,7 +24,10 @@ using ShooterEngine.GameCore.Game.Common.KillCamera.Controller;
 using ShooterEngine.GameCore.Game.Polygon.Operations.Implementations;
 using ShooterEngine.GameCore.Shared;
 using ShooterEngine.General.Enums;
+using Engine.Extensions.WindowFSM.Interfaces;
+using ShooterEngine.GameCore.Game.Common.InputController.Views;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
@@ -117,6 +120,46 @@ namespace Game.Tests
             RunSeconds(1f);
             Assert.Equal("Lobby", SceneManager.ActiveScene);
             Assert.Equal(1, shared.Resolve<SharedData>().GamesCount);
+        }
+
+        [Fact]
+        public void PlayersHeldShotThroughTheHudKillsTheBotItTurnedToAndALockedInputFiresNoMore()
+        {
+            var (game, storage, shared, characters) = StartMatch(EGameMode.Deathmatch, scene =>
+            {
+                foreach (var point in scene.SpawnPointProviderPlayerView.SpawnPoints)
+                    point.position *= 2.5f;
+            });
+            RunSeconds(3f);
+            var player = (IPlayer)characters.GetLocalCharacter();
+            var weapon = player.WeaponsContainer.CurrentWeapon;
+
+            // Away from the others and the barrels, an unarmed bot stands to the player's right.
+            var bot = characters.GetCharacters().OfType<IBot>().First();
+            player.Model.SetPosition(new Vector3(0, 0, -500), true);
+            bot.Model.SetPosition(new Vector3(10, 0, -500), true);
+            bot.AvatarsContainer.AvatarController.SetRotation(Vector3.zero);
+            bot.WeaponsContainer.SetCurrentWeapon(null);
+
+            // A drag turns the player to it, and the held shot button fires until it falls.
+            var input = storage.InputControllerView;
+            Host.Field<TouchArea>(input, "_lookArea").OnDrag(new PointerEventData { delta = new Vector2(90f / GameInputBuilder.TurnSpeed, 0) });
+            var shotButton = Host.Field<TouchArea>(input, "_shotButton");
+            shotButton.OnPointerDown(new PointerEventData());
+            RunSeconds(4f);
+            Assert.False(bot.Model.IsLive);
+            Assert.Equal("1", Host.Field<Text>(storage.PlayerInfoView, "_killsText").text);
+            Assert.True(weapon.Magazine < weapon.Data.Magazine);
+
+            // While a window is open, the held button fires no more.
+            var magazine = weapon.Magazine;
+            Host.Field<Zenject.DiContainer>(game, "_container").Resolve<IWindowFSM<EGameWindowType>>().Advance(EGameWindowType.InventoryWindow);
+            RunSeconds(1f);
+            Assert.Equal(magazine, weapon.Magazine);
+            shotButton.OnPointerUp(new PointerEventData());
+
+            Host.Field<Zenject.DiContainer>(game, "_container").Resolve<IGameSceneLogic>().ExitGame();
+            RunSeconds(1f);
         }
 
         [Fact]

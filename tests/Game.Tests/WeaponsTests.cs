@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using Engine.Extensions.Unity.UnityResourceProviders.Controllers;
 using GameCore.Game.Common.CameraControllerSwitcher.Controllers;
 using GameCore.Game.Common.Characters.Enums;
 using GameCore.Game.Common.Inventory.Weapons.Components;
@@ -8,6 +10,8 @@ using GameCore.Game.Common.Inventory.Weapons.WeaponSelector.Controllers;
 using ShooterEngine.GameCore.Game.Common.CameraControllerSwitcher.Enums;
 using ShooterEngine.GameCore.Game.Common.Characters.Avatars.Views;
 using ShooterEngine.GameCore.Game.Common.Characters.Containers;
+using ShooterEngine.GameCore.Game.Common.Inventory.Ammo.Controllers;
+using ShooterEngine.GameCore.Game.Common.Inventory.Structure.Implementations;
 using ShooterEngine.General.Pool;
 using UnityEngine;
 using Xunit;
@@ -29,13 +33,52 @@ namespace Game.Tests
             return player;
         }
 
+        private static WeaponFactory Factory()
+        {
+            var weapons = new WeaponDataProvider(new UnityResourceProvider());
+            weapons.LoadData("Jsons/Weapons");
+            return new WeaponFactory(new PoolWrapper(), weapons, new FakeBulletFactory());
+        }
+
+        [Fact]
+        public void MagazineEmptiesAtTheCooldownAndReloadsFromTheOwnersStockOfItsBullet()
+        {
+            RegisterWeaponPrefab("SCARb");
+            var player = Player();
+            player.Inventory = new Inventory();
+            player.Inventory.Ammos.Push(new Ammo("Ammo762", 25));
+            player.Inventory.Ammos.Push(new Ammo("Ammo556", 100));
+            var weapon = Factory().CreateWeapon("SCARb", player);
+            var magazine = weapon.Data.Magazine;
+
+            Assert.True(weapon.Shot(0f));
+            Assert.False(weapon.Shot(0f));
+            for (var shots = 1; shots < magazine; shots++)
+            {
+                MonoBehaviour.RunFrame(weapon.Data.Cooldown);
+                Assert.True(weapon.Shot(0f));
+            }
+            MonoBehaviour.RunFrame(weapon.Data.Cooldown);
+            Assert.False(weapon.Shot(0f));
+
+            weapon.Reload();
+            Assert.Equal((magazine, 25 - magazine), (weapon.Magazine, weapon.Stock));
+            // A full magazine takes nothing more, and other bullets are left alone.
+            MonoBehaviour.RunFrame(weapon.Data.Cooldown);
+            Assert.True(weapon.Shot(0f));
+            weapon.Reload();
+            weapon.Reload();
+            Assert.Equal((magazine, 25 - magazine - 1), (weapon.Magazine, weapon.Stock));
+            Assert.Equal(100, player.Inventory.Ammos.GetContainsItems().Last().Data.Quantity);
+        }
+
         [Fact]
         public void DefaultWeaponFollowsCameraModeAndSelection()
         {
             RegisterWeaponPrefab("Fistattack");
             RegisterWeaponPrefab("M249");
             var player = Player();
-            var factory = new WeaponFactory(new PoolWrapper());
+            var factory = Factory();
             var fists = factory.CreateWeapon("Fistattack", player);
             player.WeaponsContainer.SetDefaultWeapon(fists);
 

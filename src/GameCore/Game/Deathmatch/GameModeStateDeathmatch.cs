@@ -229,6 +229,7 @@ namespace GameCore.Game.Deathmatch
 
             _container.Resolve<IWalkingCameraBuilder>()
                 .Build(_localPlayer, spawnPoint, null);
+            _container.Resolve<IInputBuilder>().BuildLocalPlayerInput(_localPlayer);
             // The death handler is attached only after the player has been built, and it is
             // detached in Dispose.
             _localPlayer.Model.OnDie += PlayerModelOnDie;

@@ -13,6 +13,7 @@ namespace Engine.Extensions.ConfigsProvider.Interfaces
         RoomRoundDurationDeathmatch,
         RoomTimeToCloseDeatmatch,
         RoomRoundDurationSurvival,
-        MaxPingForOnlinePlay
+        MaxPingForOnlinePlay,
+        BarrelsCount
     }
 }

@@ -13,6 +13,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Containers
 		public ICharacter Owner { get; private set; }
 		public IWeapon CurrentWeapon { get; private set; }
 		public IWeapon DefaultWeapon { get; private set; }
+		public bool IsAiming { get; private set; }
 
 		public void SetOwner(ICharacter owner)
 		{
@@ -32,8 +33,12 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Containers
 			OnChangeCurrentWeapon?.Invoke(weapon?.ToString());
 		}
 
+		/// <summary>Tells the listeners only of a change, so stopping an aim that never started changes nothing.</summary>
 		public void SetAimState(bool state)
 		{
+			if (state == IsAiming)
+				return;
+			IsAiming = state;
 			OnChangeAimState?.Invoke(state);
 		}
 

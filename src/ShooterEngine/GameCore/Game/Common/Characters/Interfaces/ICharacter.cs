@@ -3,6 +3,7 @@ using Network.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Avatars.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Avatars.Views;
 using ShooterEngine.GameCore.Game.Common.Characters.Containers.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Inventory.Structure.Interfaces;
 using UnityEngine;
 
 namespace ShooterEngine.GameCore.Game.Common.Characters.Interfaces
@@ -16,6 +17,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Interfaces
         bool IsBot { get; }
         IAvatarHittingController AvatarHittingController { get; }
         IWeaponsContainer WeaponsContainer { get; }
+        IInventory Inventory { get; }
         string Nickname { get; }
         Vector3 Position { get; }
         ICharacterModel Model { get; }

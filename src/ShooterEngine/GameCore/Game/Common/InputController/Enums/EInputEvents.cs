@@ -4,6 +4,11 @@ namespace ShooterEngine.GameCore.Game.Common.InputController.Enums
 	{
         AirdropButton,
         ActionButton,
-        AidKitButton
+        AidKitButton,
+        JumpButton,
+        AimButton,
+        FistAttackButton,
+        ReloadButton,
+        SwitchCameraButton
     }
 }

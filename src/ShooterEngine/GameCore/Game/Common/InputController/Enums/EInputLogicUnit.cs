@@ -2,6 +2,8 @@ namespace ShooterEngine.GameCore.Game.Common.InputController.Enums
 {
 	public enum EInputLogicUnit
 	{
-		ButtonPressed
+		ButtonPressed,
+		ShotButtonHeld,
+		Look
 	}
 }

@@ -4,7 +4,7 @@ using Engine.Extensions.Unity.UnityEventMediator.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Bots.Implementations;
 using ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage.Interfaces;
-using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Weapon.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Characters.Bots.BotsDispersionDataProvider.Interfaces;
 using ShooterEngine.GameCore.Game.Survival.Landing.Airplane.Interfaces;
 using ShooterEngine.GameCore.Game.Survival.SpawnPoints.Interfaces;
 using UnityEngine;
@@ -22,16 +22,16 @@ namespace ShooterEngine.GameCore.Game.Survival.SpawnPoints.Controllers
 
         private readonly IBotMediator _botMediator;
         private readonly ICharactersStorage _charactersStorage;
-        private readonly IWeaponDataProvider _weaponDataProvider;
+        private readonly IBotsDispersionDataProvider _botsDispersionDataProvider;
         private readonly IUnityEventMediator _unityEventMediator;
         private readonly Dictionary<IBot, float> _timeToShoot = new Dictionary<IBot, float>();
         private IAirplaneController _airplaneController;
 
-        public BotSurvivalController(IBotMediator botMediator, ICharactersStorage charactersStorage, IWeaponDataProvider weaponDataProvider, IUnityEventMediator unityEventMediator)
+        public BotSurvivalController(IBotMediator botMediator, ICharactersStorage charactersStorage, IBotsDispersionDataProvider botsDispersionDataProvider, IUnityEventMediator unityEventMediator)
         {
             _botMediator = botMediator;
             _charactersStorage = charactersStorage;
-            _weaponDataProvider = weaponDataProvider;
+            _botsDispersionDataProvider = botsDispersionDataProvider;
             _unityEventMediator = unityEventMediator;
         }
 
@@ -75,7 +75,7 @@ namespace ShooterEngine.GameCore.Game.Survival.SpawnPoints.Controllers
                     continue;
 
                 _timeToShoot[bot] = BotDeathmatchController.ShotInterval;
-                BotDeathmatchController.ShootNearest(bot, _charactersStorage, _weaponDataProvider);
+                BotDeathmatchController.ShootNearest(bot, _charactersStorage, _botsDispersionDataProvider);
             }
         }
     }

@@ -14,8 +14,16 @@ namespace GameCore.Game.Common.Inventory.Weapons.Weapon.Controllers
             _binder = binder;
         }
 
+        public void Jump() => _binder.InvokeEvent(EWeaponAnimatorLogicUnit.Jump);
+
         public void Rebind() => _binder.InvokeEvent(EWeaponAnimatorLogicUnit.Rebind);
 
+        public void Reload() => _binder.InvokeEvent(EWeaponAnimatorLogicUnit.Reload);
+
         public void SetActive(bool active) => _binder.InvokeEvent(EWeaponAnimatorLogicUnit.SetActive, active);
+
+        public void SetAiming(bool aiming) => _binder.InvokeEvent(EWeaponAnimatorLogicUnit.SetAiming, aiming);
+
+        public void Shot() => _binder.InvokeEvent(EWeaponAnimatorLogicUnit.Shot);
     }
 }

@@ -1,4 +1,6 @@
+using ShooterEngine.GameCore.Game.Common.CameraControllerSwitcher.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces;
+using ShooterEngine.GameCore.Game.Common.InputController.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.WeaponSelector.Interfaces;
 using UnityEngine;
 using Zenject;
@@ -17,7 +19,8 @@ namespace GameCore.Game.Common.Inventory.Weapons.WeaponSelector.Controllers
 
         public void Build(IPlayer playerCharacter, Transform weaponSelectorParent)
         {
-            _container.Bind<IWeaponSelector>().FromInstance(new WeaponSelector(playerCharacter, weaponSelectorParent));
+            _container.Bind<IWeaponSelector>().FromInstance(new WeaponSelector(playerCharacter, weaponSelectorParent,
+                _container.Resolve<IInputController>(), _container.Resolve<ICameraControllerSwitcher>()));
         }
 
         public void Dispose()

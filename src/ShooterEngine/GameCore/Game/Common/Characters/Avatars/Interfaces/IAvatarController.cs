@@ -7,6 +7,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Avatars.Interfaces
     {
         void Dispose();
         void InputMoveAxis(Vector2 moveAxis);
+        void Jump();
         void SetCollisionState(bool state);
         void SetFlashing(float time);
         void SetRotation(Vector3 eulerAngles);

@@ -3,39 +3,38 @@ using System.Linq;
 using Engine.Extensions.Unity.UnityEventMediator.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage.Interfaces;
-using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Enums;
-using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Weapon.Interfaces;
+using ShooterEngine.GameCore.Game.Common.Characters.Bots.BotsDispersionDataProvider.Interfaces;
 using UnityEngine;
 
 namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Implementations
 {
     /// <summary>
     /// Plays the deathmatch bots. Once a second each living bot shoots the nearest living character
-    /// in range that is not invulnerable. A bot that falls comes back on a free spawn
+    /// in range that is not invulnerable, with its weapon and the stray the dispersion table gives,
+    /// and reloads when the magazine is empty. A bot that falls comes back on a free spawn
     /// point a few seconds later.
     /// </summary>
     public class BotDeathmatchController : IBotDeathmatchController
     {
         public const float ShotInterval = 1f;
         public const float ShotRange = 50f;
-        public const int ShotDamage = 10;
         public const float RespawnDelay = 5f;
 
         private readonly IUnityEventMediator _unityEventMediator;
         private readonly IBotMediator _botMediator;
         private readonly IBotSpawner _botSpawner;
         private readonly ICharactersStorage _charactersStorage;
-        private readonly IWeaponDataProvider _weaponDataProvider;
+        private readonly IBotsDispersionDataProvider _botsDispersionDataProvider;
         private readonly Dictionary<IBot, float> _timeToAct = new Dictionary<IBot, float>();
 
         public BotDeathmatchController(IUnityEventMediator unityEventMediator, IBotMediator botMediator, IBotSpawner botSpawner,
-            ICharactersStorage charactersStorage, IWeaponDataProvider weaponDataProvider)
+            ICharactersStorage charactersStorage, IBotsDispersionDataProvider botsDispersionDataProvider)
         {
             _unityEventMediator = unityEventMediator;
             _botMediator = botMediator;
             _botSpawner = botSpawner;
             _charactersStorage = charactersStorage;
-            _weaponDataProvider = weaponDataProvider;
+            _botsDispersionDataProvider = botsDispersionDataProvider;
         }
 
         public void Initialization()
@@ -57,7 +56,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Implementations
                 if (timeToAct <= 0)
                 {
                     if (bot.Model.IsLive)
-                        ShootNearest(bot, _charactersStorage, _weaponDataProvider);
+                        ShootNearest(bot, _charactersStorage, _botsDispersionDataProvider);
                     else
                         _botSpawner.SpawnBot(bot);
                     timeToAct = ShotInterval;
@@ -67,8 +66,8 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Implementations
             }
         }
 
-        /// <summary>One shot of a bot: at the nearest living character in range that can be hurt, with the bot's current weapon.</summary>
-        public static void ShootNearest(IBot bot, ICharactersStorage charactersStorage, IWeaponDataProvider weaponDataProvider)
+        /// <summary>One shot of a bot: its current weapon turns to the nearest living character in range that can be hurt and fires; an empty magazine is reloaded instead.</summary>
+        public static void ShootNearest(IBot bot, ICharactersStorage charactersStorage, IBotsDispersionDataProvider botsDispersionDataProvider)
         {
             var target = charactersStorage.GetCharacters()
                 .Where(character => character != bot && character.Model.IsLive && character.AvatarHittingController?.IsInvulnerability != true && character.AvatarHittingController?.TakesDamage != false)
@@ -79,8 +78,9 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Implementations
             if (target == null || weapon == null)
                 return;
 
-            var weaponId = weaponDataProvider.GetWeaponData(weapon.ToString()).Id;
-            target.Model.TakeDamage(ShotDamage, EHitType.Normal, EWeaponType.Melee, weaponId, bot.Id);
+            weapon.SetLookAtPosition(target.Position);
+            if (!weapon.Shot(botsDispersionDataProvider.GetRandomDispersion()))
+                weapon.Reload();
         }
 
         public void Dispose()

@@ -1,4 +1,5 @@
 using System.Linq;
+using GameCore.Game.Common.Characters.Enums;
 using ShooterEngine.GameCore.Game.Common.Characters.Bots.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Characters.CharacterStorage.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Inventory.Structure.Interfaces;
@@ -6,7 +7,7 @@ using ShooterEngine.GameCore.Game.Common.Inventory.Weapons.Weapon.Interfaces;
 
 namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Implementations
 {
-    /// <summary>Creates deathmatch bots, each with a name nobody in the match has and a random firearm with its bullets, and takes them all out again.</summary>
+    /// <summary>Creates deathmatch bots, each with a name nobody in the match has and a random firearm in its hands with its bullets, and takes them all out again.</summary>
     public class BotManager : IBotManager
     {
         public const string DeathmatchBotsSkinName = "Soldier";
@@ -44,6 +45,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.Implementations
             bot.Inventory.Ammos.Push(_inventoryItemFactory.CreateAmmo(bot, _weaponDataProvider.GetWeaponData(weaponKey).BulletName));
             bot.Inventory.Weapons.Push(_inventoryItemFactory.CreateWeapon(bot, weaponKey));
             bot.WeaponsContainer.SetCurrentWeapon(bot.Inventory.Weapons.GetContainsItems().First());
+            bot.WeaponsContainer.CurrentWeapon.SetParent(bot.AvatarTransformPoints.GetTransformByKey(ETransformPointKeys.ThirdPersonWeaponPivot.ToString()));
 
             _botMediator.AddBot(bot);
             if (spawn)

@@ -13,6 +13,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Containers.Interfaces
 
         IWeapon CurrentWeapon { get; }
         IWeapon DefaultWeapon { get; }
+        bool IsAiming { get; }
 
         void Dispose();
         void SetAimState(bool state);

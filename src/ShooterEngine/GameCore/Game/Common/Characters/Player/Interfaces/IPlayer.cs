@@ -13,6 +13,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Player.Interfaces
     {
         IAvatarsContainer AvatarsContainer { get; }
         INetworkContainer NetworkContainer { get; }
+        ECameraControllerType CameraControllerType { get; }
         IInventory Inventory { get; }
 
         event Action OnDispose;

@@ -2,6 +2,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Bots.BotsDispersionDataP
 {
     public interface IBotsDispersionDataProvider
     {
+        float GetRandomDispersion();
         void LoadData(string v);
     }
 }

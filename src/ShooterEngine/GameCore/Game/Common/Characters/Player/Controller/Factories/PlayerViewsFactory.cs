@@ -12,6 +12,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Player.Controller.Factor
         {
             var prefab = string.IsNullOrEmpty(skinName) ? null : Resources.Load<GameObject>(skinName);
             var view = prefab != null ? Object.Instantiate(prefab) : new GameObject(skinName);
+            view.SetActive(true);
             return view;
         }
     }
