@@ -1,8 +1,8 @@
 namespace ShooterEngine.GameCore.Game.Common.Inventory.Weapons.WeaponSelector.Interfaces
 {
-	public interface IWeaponSelector
-	{
-		void Dispose();
-		void UpdateControls();
-	}
+    public interface IWeaponSelector
+    {
+        void Dispose();
+        void UpdateControls();
+    }
 }
