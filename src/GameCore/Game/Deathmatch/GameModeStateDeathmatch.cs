@@ -188,6 +188,8 @@ namespace GameCore.Game.Deathmatch
             {
                 _analytics.AnalyticsBattleFinishController.SetGameStage(EStageGameType.GameFinish);
                 _analytics.UnbindGameEvents();
+                // A fall after the end, to a bullet still in flight, leaves the results open.
+                _localPlayer.Model.OnDie -= PlayerModelOnDie;
                 
                 CalculateAndSetRank();
                 CalculateAndSetReward();
