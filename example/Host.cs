@@ -20,6 +20,7 @@ using ShooterEngine.GameCore.Game.Common.Inventory.Bullets;
 using ShooterEngine.General.Offerwall.Common.Views;
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 
 namespace Example
 {
@@ -71,9 +72,19 @@ namespace Example
             start.SetActive(true);
         }
 
-        /// <summary>The lobby avatar's screen areas: a drag or a tap turns or jumps the avatar on the left two thirds, a press on the rest fires.</summary>
+        /// <summary>
+        /// The award window's parts inside its canvas group, saved closed (transparent and not
+        /// blocking), and the lobby avatar's screen areas: a drag or a tap turns or jumps the avatar
+        /// on the left two thirds, a press on the rest fires.
+        /// </summary>
         public static void LayOutLobby(LobbyMonoBehaviourStorage scene)
         {
+            var awardWindow = Field<CanvasGroup>(scene.ItemAwardWindowView, "_canvasGroup");
+            foreach (var part in scene.ItemAwardWindowView.transform.Cast<Transform>().Where(t => t != awardWindow.transform).ToList())
+                part.SetParent(awardWindow.transform, false);
+            awardWindow.alpha = 0f;
+            awardWindow.blocksRaycasts = false;
+
             var rotationArea = Field<RectTransform>(scene.LobbyAvatarInputView, "_areaForRotationAndJump");
             rotationArea.sizeDelta = new Vector2(Screen.width * 2 / 3, Screen.height);
             var shotArea = Field<RectTransform>(scene.LobbyAvatarInputView, "_areaForShot");
@@ -83,7 +94,7 @@ namespace Example
 
         /// <summary>
         /// The match scene's layout: each game control in the HUD's group of its name, so that the HUD
-        /// shows and hides it, the results' double-reward window with its parts, and the map's places: player spawn points within shot of their
+        /// shows and hides it, the results' double-reward window with its parts, the hidden offer button, and the map's places: player spawn points within shot of their
         /// neighbours with a barrel ahead of the first ten, the shooting range, the landing area, the
         /// airplane's way over the map, drop items and the camera's walk.
         /// </summary>
@@ -96,6 +107,8 @@ namespace Example
             // The results' double-reward window holds its offer and the button that takes it.
             foreach (var part in new[] { "_doubleRewardText", "_takeDoubleRewardButton" })
                 Field<Component>(scene.BattleResultsView, part).transform.SetParent(Field<GameObject>(scene.BattleResultsView, "_rewardWindow").transform, false);
+            // The offer button is saved hidden; the game shows it once an offer is found.
+            Field<Button>(scene.OfferwallInfoGameView, "_offerwallRewardButton").gameObject.SetActive(false);
 
             scene.SpawnPointProviderPlayerView.SpawnPoints = Enumerable.Range(0, 12).Select(i => Point(i * 40, 0)).ToArray();
             scene.SpawnPointProviderBarrelsView.SpawnPoints = Enumerable.Range(0, 10).Select(i => Point(i * 40, 3)).ToArray();

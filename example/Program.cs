@@ -79,12 +79,20 @@ namespace Example
                 case "screen":
                     PrintScreen();
                     break;
+                case "pause":
+                    // The app goes to the background, the server's clock runs on with no frames, and the app comes back.
+                    var away = float.Parse(argument, CultureInfo.InvariantCulture);
+                    MonoBehaviour.RunApplicationPause(true);
+                    Time.realtimeSinceStartup += away;
+                    MonoBehaviour.RunApplicationPause(false);
+                    break;
                 case "quit":
+                    MonoBehaviour.RunApplicationQuit();
                     return false;
                 case "":
                     break;
                 default:
-                    Console.WriteLine("Type: wait SECONDS | click NAME | press NAME | drag NAME DX DY | hold NAME SECONDS | release NAME | type NAME TEXT | slide NAME VALUE | screen | quit");
+                    Console.WriteLine("Type: wait SECONDS | click NAME | press NAME | drag NAME DX DY | hold NAME SECONDS | release NAME | type NAME TEXT | slide NAME VALUE | pause SECONDS | screen | quit");
                     break;
             }
             return true;
@@ -214,12 +222,12 @@ namespace Example
 
         /// <summary>
         /// The active objects in drawing order: the scene's hierarchy, depth first, so that what comes
-        /// later is drawn on top. As in the engine, what lies in a canvas group that is transparent or
-        /// not interactable can't be reached.
+        /// later is drawn on top. As in the engine, what lies in a canvas group that is transparent,
+        /// not interactable or not blocking can't be reached.
         /// </summary>
         private static IEnumerable<Transform> Shown() =>
             UnityEngine.Object.FindObjectsOfType<Transform>().Where(t => t.parent == null).SelectMany(Hierarchy)
-                .Where(t => t.gameObject.activeInHierarchy && Ancestors(t).Select(a => a.GetComponent<CanvasGroup>()).All(g => g == null || g.alpha > 0 && g.interactable));
+                .Where(t => t.gameObject.activeInHierarchy && Ancestors(t).Select(a => a.GetComponent<CanvasGroup>()).All(g => g == null || g.alpha > 0 && g.interactable && g.blocksRaycasts));
 
         private static IEnumerable<Transform> Ancestors(Transform transform)
         {

@@ -692,6 +692,7 @@ namespace Infrastructures
 				_container.Resolve<ISettingsGeneralController<EGameWindowType>>().Initialize();
 
 				_container.Resolve<IOfferwallStorage>().Initialization();
+				_container.Resolve<IOfferwallController>().CheckOffersAndShowButton(offerFound => { });
 
 				// Once the battle results open, the disconnect callback is cleared by setting it
 				// to null. A network drop after that point no longer runs

@@ -121,6 +121,11 @@ namespace Infrastructures
 				appRuntime.Initialize();
 				_sharedContainer.Container.Bind<IAppRuntime>().FromInstance(appRuntime);
 				_container.Bind<IAppRuntime>().FromInstance(appRuntime);
+				// The play time is saved on each pause and on quit, in whichever scene the app then is.
+				var runMediator = _container.Resolve<IUnityAPI>().CreateEventMediator();
+				Object.DontDestroyOnLoad((Component)runMediator);
+				runMediator.Register((IApplicationPauseListener)appRuntime);
+				runMediator.Register((IApplicationQuitListener)appRuntime);
 			}
 
 			_container.Bind<IOfferwallController>().To<OfferwallController>().AsSingle();
@@ -193,8 +198,6 @@ namespace Infrastructures
 
 			_container.Resolve<IOfferwallController>().CheckOffersAndShowButton(offerFound => { });
 
-			UnityEventMediator.Register((IApplicationPauseListener)_container.Resolve<IAppRuntime>());
-			UnityEventMediator.Register((IApplicationQuitListener)_container.Resolve<IAppRuntime>());
 		}
 
 		public override void Dispose()

@@ -264,6 +264,7 @@ namespace UnityEngine
         {
             Time.deltaTime = deltaTime;
             Time.time += deltaTime;
+            Time.realtimeSinceStartup += deltaTime;
             Physics.Simulate(deltaTime);
             var behaviours = ActiveBehaviours();
             foreach (var behaviour in behaviours.Where(b => b.enabled && !b.started))
@@ -282,6 +283,14 @@ namespace UnityEngine
         {
             foreach (var behaviour in ActiveBehaviours())
                 behaviour.CallMessage("OnApplicationPause", paused);
+        }
+
+        /// <summary>The host quitting the app as Unity does: calls OnApplicationQuit on every active behaviour, then writes the PlayerPrefs.</summary>
+        public static void RunApplicationQuit()
+        {
+            foreach (var behaviour in ActiveBehaviours())
+                behaviour.CallMessage("OnApplicationQuit");
+            PlayerPrefs.Save();
         }
 
         static List<MonoBehaviour> ActiveBehaviours() =>
@@ -373,6 +382,8 @@ namespace UnityEngine
         /// <summary>Set by the host's frame loop.</summary>
         public static float deltaTime { get; set; }
         public static float time { get; set; }
+        /// <summary>Real time since the start: it follows the frames that the host runs, and runs on while the app is paused.</summary>
+        public static float realtimeSinceStartup { get; set; }
         public static float unscaledDeltaTime { get; set; }
         public static float timeScale { get; set; } = 1f;
     }
@@ -396,9 +407,11 @@ namespace UnityEngine
         public static void LogError(object message) => Console.Error.WriteLine(message);
     }
 
+    /// <summary>Kept in a plain file beside the assembly, as Unity keeps them on disk: read at start, written by Save and when the app quits.</summary>
     public static class PlayerPrefs
     {
-        static readonly Dictionary<string, object> Values = new Dictionary<string, object>();
+        static readonly string FilePath = Path.Combine(AppContext.BaseDirectory, "PlayerPrefs.json");
+        static readonly Dictionary<string, object> Values = Load();
         public static bool HasKey(string key) => Values.ContainsKey(key);
         public static void SetInt(string key, int value) => Values[key] = value;
         public static int GetInt(string key, int defaultValue = 0) => Values.TryGetValue(key, out var v) && v is int i ? i : defaultValue;
@@ -408,7 +421,25 @@ namespace UnityEngine
         public static string GetString(string key, string defaultValue = "") => Values.TryGetValue(key, out var v) && v is string s ? s : defaultValue;
         public static void DeleteKey(string key) => Values.Remove(key);
         public static void DeleteAll() => Values.Clear();
-        public static void Save() { }
+
+        /// <summary>The file holds the ints, floats and strings each under its kind.</summary>
+        public static void Save() => File.WriteAllText(FilePath, System.Text.Json.JsonSerializer.Serialize(new Dictionary<string, Dictionary<string, object>>
+        {
+            ["ints"] = Values.Where(v => v.Value is int).ToDictionary(v => v.Key, v => v.Value),
+            ["floats"] = Values.Where(v => v.Value is float).ToDictionary(v => v.Key, v => v.Value),
+            ["strings"] = Values.Where(v => v.Value is string).ToDictionary(v => v.Key, v => v.Value),
+        }, new System.Text.Json.JsonSerializerOptions { Encoder = System.Text.Encodings.Web.JavaScriptEncoder.UnsafeRelaxedJsonEscaping }));
+
+        static Dictionary<string, object> Load()
+        {
+            var values = new Dictionary<string, object>();
+            if (!File.Exists(FilePath)) return values;
+            var kept = System.Text.Json.JsonSerializer.Deserialize<Dictionary<string, Dictionary<string, System.Text.Json.JsonElement>>>(File.ReadAllText(FilePath));
+            foreach (var v in kept["ints"]) values[v.Key] = v.Value.GetInt32();
+            foreach (var v in kept["floats"]) values[v.Key] = v.Value.GetSingle();
+            foreach (var v in kept["strings"]) values[v.Key] = v.Value.GetString();
+            return values;
+        }
     }
 
     public class TextAsset : Object

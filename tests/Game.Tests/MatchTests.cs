@@ -24,6 +24,8 @@ using ShooterEngine.GameCore.Game.Common.KillCamera.Controller;
 using ShooterEngine.GameCore.Game.Polygon.Operations.Implementations;
 using ShooterEngine.GameCore.Shared;
 using ShooterEngine.General.Enums;
+using ShooterEngine.General.Offerwall.AppRuntime.Controllers;
+using ShooterEngine.General.Offerwall.AppRuntime.Interfaces;
 using Engine.Extensions.WindowFSM.Interfaces;
 using ShooterEngine.GameCore.Game.Common.InputController.Views;
 using UnityEngine;
@@ -43,11 +45,17 @@ namespace Game.Tests
         }
 
         /// <summary>Starts the game scene as the game does after the lobby joined a room of the given mode on Map1, with the host's map places.</summary>
-        private static (GameInfrastructure, GameMonoBehaviorStorage, Zenject.DiContainer, ICharactersStorage) StartMatch(EGameMode gameMode, Action<GameMonoBehaviorStorage> layOutMap = null)
+        private static (GameInfrastructure, GameMonoBehaviorStorage, Zenject.DiContainer, ICharactersStorage) StartMatch(EGameMode gameMode, Action<GameMonoBehaviorStorage> layOutMap = null, string appRuntimeKept = null)
         {
             PlayerPrefs.DeleteAll();
+            if (appRuntimeKept != null)
+                PlayerPrefs.SetString("AppRuntimeController.AppRuntimeData", appRuntimeKept);
             Host.RegisterPrefabs();
             var shared = TestScene.Shared();
+            // As the first lobby of the run does, this launch is counted.
+            var appRuntime = new AppRuntimeController();
+            appRuntime.Initialize();
+            shared.Bind<IAppRuntime>().FromInstance(appRuntime);
             TestScene.JoinRoom(shared, "Map1", gameMode);
             SceneManager.LoadScene(ESceneType.Game.ToString());
             MonoBehaviour.RunFrame(0f);
@@ -160,6 +168,13 @@ namespace Game.Tests
 
             Host.Field<Zenject.DiContainer>(game, "_container").Resolve<IGameSceneLogic>().ExitGame();
             RunSeconds(1f);
+        }
+
+        [Fact]
+        public void MatchShowsTheOfferButtonOnTheThirdLaunchAfterTenMinutesOfPlay()
+        {
+            var (game, storage, shared, characters) = StartMatch(EGameMode.Deathmatch, appRuntimeKept: "{\"NumberLaunch\":2,\"TotalTime\":600,\"Enable\":true}");
+            Assert.True(Host.Field<Button>(storage.OfferwallInfoGameView, "_offerwallRewardButton").gameObject.activeInHierarchy);
         }
 
         [Fact]

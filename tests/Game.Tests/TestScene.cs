@@ -27,6 +27,13 @@ using Zenject;
 
 namespace Game.Tests
 {
+    /// <summary>The run starts with no PlayerPrefs, whatever an earlier run left in the prefs file.</summary>
+    internal static class NoKeptPrefs
+    {
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Clear() => PlayerPrefs.DeleteAll();
+    }
+
     /// <summary>A game scene container with the network, settings, audio and round bound as the game binds them, joined to a room.</summary>
     internal static class TestScene
     {

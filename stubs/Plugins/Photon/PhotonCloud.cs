@@ -1,6 +1,6 @@
 // Stand-in for the Photon Cloud networking service (Network.PhotonCloud): one local client and no
 // server. Rooms live in this process, so the local client is always the master of its room, the
-// room properties are a table in memory, and network time is the process clock. While the
+// room properties are a table in memory, and network time is PhotonNetwork.time. While the
 // PhotonStandIn.txt setting says the cloud is unreachable, connecting, creating and joining fail.
 using System;
 using System.Collections.Generic;

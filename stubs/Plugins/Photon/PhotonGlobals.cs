@@ -1,5 +1,5 @@
 // Stand-in for the Photon Unity Networking globals (no namespace in the real plug-in): the
-// region codes, the network clock and ping of the one local client, the photon and transform sync
+// region codes, the network clock (following the engine's real time) and ping of the one local client, the photon and transform sync
 // views, and the extension methods the game calls. Each region's ping and whether the cloud can be
 // reached come from the settings file PhotonStandIn.txt beside the assembly, read anew on each use,
 // so that it can be changed while the game runs.
@@ -12,8 +12,10 @@ public enum CloudRegionCode { eu, us, asia, jp, au, usw, sa, cae, kr, @in, ru, r
 
 public static class PhotonNetwork
 {
-	/// <summary>Seconds on the machine's monotonic clock, which, like the server clock, is well past zero when a client joins.</summary>
-	public static double time => Stopwatch.GetTimestamp() / (double)Stopwatch.Frequency;
+	/// <summary>The server's clock: well past zero when a client joins, it then follows real time, which runs on while the app is paused.</summary>
+	public static double time => ServerTimeAtStart + Time.realtimeSinceStartup;
+
+	static readonly double ServerTimeAtStart = Stopwatch.GetTimestamp() / (double)Stopwatch.Frequency;
 
 	/// <summary>The region the client connected to.</summary>
 	public static CloudRegionCode CloudRegion = CloudRegionCode.none;
