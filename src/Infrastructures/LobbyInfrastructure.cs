@@ -197,7 +197,6 @@ namespace Infrastructures
 			avatarController.SelectModel(skinName);
 
 			_container.Resolve<IOfferwallController>().CheckOffersAndShowButton(offerFound => { });
-
 		}
 
 		public override void Dispose()
