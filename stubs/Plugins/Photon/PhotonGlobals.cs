@@ -1,8 +1,8 @@
 // Stand-in for the Photon Unity Networking globals (no namespace in the real plug-in): the
 // region codes, the network clock (following the engine's real time) and ping of the one local
-// client, the photon and transform sync views, and the extension methods the game calls. Each region's ping and whether the cloud can be
-// reached come from the settings file PhotonStandIn.txt beside the assembly, read anew on each use,
-// so that it can be changed while the game runs.
+// client, the photon and transform sync views, and the extension methods the game calls. Each
+// region's ping and whether the cloud can be reached come from the settings file PhotonStandIn.txt
+// beside the assembly, read anew on each use, so that it can be changed while the game runs.
 using System;
 using System.Diagnostics;
 using System.Linq;
