@@ -37,10 +37,11 @@ public class OfferwallPanelAnimation : MonoBehaviour
 
     public void Play()
     {
-        // Stopping any running loop first keeps two loops from driving the same renderer at once.
+        // Stopping any running loop and its nested animation first keeps two loops from driving
+        // the same renderer at once.
         if (coroutineAnimation != null)
         {
-            StopCoroutine(coroutineAnimation);
+            StopAllCoroutines();
         }
 
         isPlaying = true;
@@ -52,12 +53,12 @@ public class OfferwallPanelAnimation : MonoBehaviour
         isPlaying = false;
         if (coroutineAnimation != null)
         {
-            StopCoroutine(coroutineAnimation);
+            StopAllCoroutines();
             coroutineAnimation = null;
         }
 
         canvasRenderer.SetColor(colorDefault);
-        transform.localScale = Vector3.one;
+        transformScale.localScale = Vector3.one;
     }
 
     private IEnumerator PlayAnimation()

@@ -36,6 +36,12 @@ namespace Game.Tests
             Assert.Equal("SELECT", ((ItemAwardWindowData)view.Values[1]).ButtonText);
             view.Press(EItemAwardWindowLogicUnity.ButtonClosePress);
             Assert.Equal(new[] { true, false }, answers);
+
+            // A closing callback that opens the next award gets that award's answer.
+            window.ShowSkin(null, "Soldier", first => window.ShowCurrency(ECurrencyType.Soft, "Daily reward", "500", answers.Add));
+            view.Press(EItemAwardWindowLogicUnity.ButtonClosePress);
+            view.Press(EItemAwardWindowLogicUnity.ButtonSelectPress);
+            Assert.Equal(new[] { true, false, true }, answers);
         }
     }
 }

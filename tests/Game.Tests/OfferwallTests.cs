@@ -125,6 +125,41 @@ namespace Game.Tests
             Assert.False(storage.GetOfferShowState(1));
             offerwall.CheckOffersAndShowButton(found => shown = found);
             Assert.True(shown);
+
+            // Once no offer is left, a later check hides the button it showed.
+            storage.SetOfferShowState(1, true);
+            offerwall.CheckOffersAndShowButton(found => shown = found);
+            Assert.False(shown);
+            Assert.Equal(EOfferwallInfoLogicUnit.Hide, info.Received[^1]);
+        }
+
+        [Fact]
+        public void WindowOpenedByTheFirstAnswerReportsItsOwnAnswer()
+        {
+            var offers = new OfferwallDataProvider(new UnityResourceProvider());
+            offers.LoadData("Jsons/Offerwall");
+            var controller = new OfferwallWindowController(new IconsDataProvider(), new I2TranslateController(() => "English", language => { }));
+            var window = new RecordingView<EOfferwallWindowLogicUnit>();
+            controller.Bind(window);
+
+            var answers = new System.Collections.Generic.List<bool>();
+            controller.Show(offers.GetOffer(0), first => controller.Show(offers.GetOffer(0), answers.Add));
+            window.Press(EOfferwallWindowLogicUnit.ButtonClosePress);
+            window.Press(EOfferwallWindowLogicUnit.ButtonSelectPress);
+            Assert.Equal(new[] { true }, answers);
+        }
+
+        [Fact]
+        public void PanelAnimationStopPutsItsScaledElementBack()
+        {
+            var animation = Host.InScene<OfferwallPanelAnimation>();
+            var scaled = Field<Transform>(animation, "transformScale");
+            animation.Play();
+            MonoBehaviour.RunFrame(0.05f);
+            MonoBehaviour.RunFrame(0.05f);
+            Assert.NotEqual(Vector3.one, scaled.localScale);
+            animation.Stop();
+            Assert.Equal(Vector3.one, scaled.localScale);
         }
 
         [Fact]

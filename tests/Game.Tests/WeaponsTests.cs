@@ -109,7 +109,9 @@ namespace Game.Tests
             var unarmed = Player();
             var unarmedSelector = new WeaponDefaultSelector(cameras);
             unarmedSelector.Initialize(unarmed);
+            cameras.SetCameraController(ECameraControllerType.FirstPerson);
             Assert.Throws<Exception>(() => unarmedSelector.Select());
+            unarmedSelector.Dispose();
         }
     }
 }

@@ -28,8 +28,8 @@ namespace ShooterEngine.General.AnalyticsEvents.Controllers
         public void Dispose() { }
 
         public void SendEventABTestStart(EABTestType testType, int groupId) => Send("ab_test_start", testType, groupId);
-        public void SendEventBattleFinish(EBattleFinishReason reason, EBattleFinishPlayerResult result, int place, int kills) =>
-            Send("battle_finish", reason, result, place, kills, _battleFinish.Stage, _battleFinish.AdsWatched, _battleFinish.ManualLanding);
+        public void SendEventBattleFinish(EBattleFinishReason reason, EBattleFinishPlayerResult result, int reward, int rank) =>
+            Send("battle_finish", reason, result, reward, rank, _battleFinish.Stage, _battleFinish.AdsWatched, _battleFinish.ManualLanding);
         public void SendEventBattleStart() => Send("battle_start");
         public void SendEventCustomVideo(EVideoAdsWatchPlacement placement, bool clickDownload) => Send("custom_video", placement, clickDownload);
         public void SendEventOfferwallClick(object result, object numberLaunch, object totalTime) => Send("offerwall_click", result, numberLaunch, totalTime);

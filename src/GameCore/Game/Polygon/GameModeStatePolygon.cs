@@ -395,12 +395,13 @@ namespace GameCore.Game.Polygon
         }
 
         /// <summary>
-        /// Removes the death handler added in Initialize and disposes the inventory operations this
-        /// class created.
+        /// Removes the death handler added in Initialize and the action button's handler, and disposes
+        /// the inventory operations this class created.
         /// </summary>
         public void Dispose()
         {
             _localPlayer.Model.OnDie -= PlayerModelOnDie;
+            _inputController.UnSubscribeButtons(EInputEvents.ActionButton, _inventoryOperations.OpenAndCollectDropItems);
             _inventoryOperations.Dispose();
         }
     }

@@ -23,8 +23,8 @@ namespace ShooterEngine.GameCore.Lobby.ItemAwardWindow.Controllers
         private readonly ITranslator _translator;
 
         /// <summary>
-        /// Pending result handler. It is cleared after its single invocation, so a repeated button
-        /// press does nothing.
+        /// Pending result handler. It is cleared before its single invocation, so a repeated button
+        /// press does nothing and a handler that shows the next award keeps that award's handler.
         /// </summary>
         private Action<bool> _onClosed;
         private IBinder<EItemAwardWindowLogicUnity> _binder;
@@ -90,18 +90,20 @@ namespace ShooterEngine.GameCore.Lobby.ItemAwardWindow.Controllers
         }
 
         /// <summary>
-        /// Select reports true and close reports false; both then drop the callback.
+        /// Select reports true and close reports false; both drop the callback before invoking it.
         /// </summary>
         private void ButtonSelectPress(object someObject)
         {
-            _onClosed?.Invoke(true);
+            var onClosed = _onClosed;
             _onClosed = null;
+            onClosed?.Invoke(true);
         }
 
         private void ButtonClosePress(object someObject)
         {
-            _onClosed?.Invoke(false);
+            var onClosed = _onClosed;
             _onClosed = null;
+            onClosed?.Invoke(false);
         }
 
         public void Dispose()

@@ -38,12 +38,12 @@ namespace ShooterEngine.General.Offerwall.AppRuntime.Controllers
         {
             _appRuntimeData = LoadData();
 
-            // When tracking is disabled, the launch is not counted and _totalTimeInStart stays 0.
-            // The incremented count is only saved on the next SaveData call, from pause, quit or
-            // SetEnable.
+            // When tracking is disabled, the launch is not counted, but the stored total is kept
+            // for a later SetEnable(true). The incremented count is only saved on the next
+            // SaveData call, from pause, quit or SetEnable.
+            _totalTimeInStart = _appRuntimeData.TotalTime;
             if (_appRuntimeData.Enable)
             {
-                _totalTimeInStart = _appRuntimeData.TotalTime;
                 _appRuntimeData.NumberLaunch++;
             }
         }

@@ -83,6 +83,7 @@ namespace ShooterEngine.General.Offerwall.Common.Controllers
         private void CheckOffers(PlayerSettingsData playerSettings)
         {
             // The player's own package name is passed in so the game never offers itself.
+            var previousOfferItem = _currentOfferItem;
             _currentOfferItem = GetFreeOffer(playerSettings.PackageName);
 
             if (_currentOfferItem != null)
@@ -101,6 +102,12 @@ namespace ShooterEngine.General.Offerwall.Common.Controllers
             }
             else
             {
+                // A button shown by an earlier check has no offer behind it any more.
+                if (previousOfferItem != null)
+                {
+                    _offerwallInfoController.SetIsShowOfferwall(false);
+                    _offerwallInfoController.HideButton();
+                }
                 _onGetPlayerSettingsCallback?.Invoke(false);
             }
 

@@ -1,7 +1,7 @@
 /*
  * Manages the offer confirmation window. Show builds localized window data from the offer and
  * stores a close callback. Select sends Close and reports true; the close button or Close() sends
- * Close and reports false. Either way the callback runs once and is then cleared.
+ * Close and reports false. Either way the callback is cleared and then runs once.
  */
 using System;
 using Engine.LBV.Interfaces;
@@ -65,16 +65,19 @@ namespace ShooterEngine.General.Offerwall.Common.Controllers
             // The view is closed before the callback runs, so a callback that opens the store or
             // shows another window acts on a closed window.
             _binder.InvokeEvent(EOfferwallWindowLogicUnit.Close);
-            _onWindowClose?.Invoke(false);
-            // Cleared so a repeated press or Close cannot invoke the same callback twice.
+            // Cleared before it runs, so a repeated press or Close cannot invoke the same callback
+            // twice, and a callback that shows another window keeps that window's callback.
+            var onWindowClose = _onWindowClose;
             _onWindowClose = null;
+            onWindowClose?.Invoke(false);
         }
 
         private void OnSelectPress(object someObject)
         {
             _binder.InvokeEvent(EOfferwallWindowLogicUnit.Close);
-            _onWindowClose?.Invoke(true);
+            var onWindowClose = _onWindowClose;
             _onWindowClose = null;
+            onWindowClose?.Invoke(true);
         }
 
         /// <summary>

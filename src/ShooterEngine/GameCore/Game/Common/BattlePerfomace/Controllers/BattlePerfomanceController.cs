@@ -132,12 +132,12 @@ namespace ShooterEngine.GameCore.Game.Common.BattlePerfomace.Controllers
 
         private void UpdateFps()
         {
-            // For example, 20 frames over 0.33 s gives about 60.6 fps; 0.3 is then subtracted and
-            // the remaining 0.03 s carries into the next interval.
+            // For example, 20 frames over 0.33 s gives about 60.6 fps; the next interval starts
+            // from zero, since those frames covered all of the 0.33 s.
             _fpsCurrent = _framesCount / _deltaTime;
             _framesCount = 0;
 
-            _deltaTime -= TimeToUpdate;
+            _deltaTime = 0f;
 
             if (_fpsCurrent < _fpsMin)
                 _fpsMin = _fpsCurrent;

@@ -98,8 +98,13 @@ namespace ShooterEngine.GameCore.Game.Common.GameRound.Views
                 yield return null;
             }
 
-            // Puts the main text back at the position captured in Start, undoing any shake.
+            // Puts the main text back at the position captured in Start, undoing any shake, and
+            // back to the default colour when the level dropped to 0 mid-animation.
             _timerText.transform.localPosition = _localPosition;
+            if (!_animationState)
+            {
+                _timerText.color = _colorDefault;
+            }
         }
 
         private Vector3 GetShiftLocalPosition(float interpolator)

@@ -59,9 +59,13 @@ namespace GameCore.Game.Common.Inventory.Weapons.WeaponSelector.Controllers
 
 		private void UpdateDefaultWeaponState()
 		{
-            // Reads the default weapon from the container directly, not from _defaultWeapon; only
-            // Select checks it for null.
+            // Reads the default weapon from the container directly, not from _defaultWeapon; a
+            // character with none has nothing to update.
             IWeapon weapon = _owner.WeaponsContainer.DefaultWeapon;
+			if (weapon == null)
+			{
+				return;
+			}
 			if (_cameraControllerSwitcher.CurrentType == ECameraControllerType.FirstPerson)
 			{
 				// In first person, a selected default weapon moves to the first-person pivot with
