@@ -115,7 +115,7 @@ namespace GameCore.Game.Polygon
         /// <summary>
         /// Advanced to NothingWindow when the local player dies.
         /// </summary>
-        private Engine.Extensions.WindowFSM.Interfaces.IWindowFSM<EGameWindowType> _windowFsm;
+        private IWindowFSM<EGameWindowType> _windowFsm;
 
         public GameModeStatePolygon(DiContainer container,
             IView<EPlayerInfoLogicUnit> playerInfoView,
