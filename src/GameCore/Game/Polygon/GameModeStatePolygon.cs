@@ -147,7 +147,6 @@ namespace GameCore.Game.Polygon
             _playerInfoController.Bind(_playerInfoView);
             _spawnPointProvider.Bind(_pointDataProviderPolygonView);
 
-            // Resolves.
             _gameRoundController = _container.Resolve<IGameRoundController>();
             _playerSpawner = _container.Resolve<IPlayerSpawnerBehavior>();
             _radar = _container.Resolve<IRadar>();
