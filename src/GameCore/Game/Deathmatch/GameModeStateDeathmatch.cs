@@ -249,7 +249,6 @@ namespace GameCore.Game.Deathmatch
             _sharedData.GamesCount++;
             _sharedData.Save();
             _gameSceneLogic.ExitGame();
-
         }
 
         /// <summary>
