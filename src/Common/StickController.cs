@@ -110,7 +110,6 @@ namespace Common
                 m_VerticalVirtualAxis.Update(0);
                 CrossPlatformInputManager.UnRegisterVirtualAxis(verticalAxisName);
             }
-                
         }
 
         public void OnPointerDown(PointerEventData eventData)
