@@ -116,11 +116,11 @@ namespace GameCore.Lobby.LobbyAvatarAnimationController.Views {
         }
 
         /// <summary>
-        /// The binder is disposed through a cast to IDisposable; a null binder is skipped.
+        /// The binder is disposed; a null binder is skipped.
         /// </summary>
         public void OnDestroy()
         {
-            ((System.IDisposable)_binder)?.Dispose();
+            _binder?.Dispose();
         }
     }
 }
