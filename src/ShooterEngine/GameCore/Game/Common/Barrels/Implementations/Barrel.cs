@@ -66,14 +66,14 @@ namespace ShooterEngine.GameCore.Game.Common.Barrels.Implementations
                 Hp = 0;
         }
 
-        private void Hit(object someObject)
+        private void Hit(object bulletObject)
         {
             // A barrel that has already exploded ignores further hits and leaves those bullets
             // alone.
             if (Hp == 0)
                 return;
 
-            IBullet bullet = (IBullet) someObject;
+            IBullet bullet = (IBullet) bulletObject;
             int damage = bullet.Damage;
             SetHp(Hp - damage);
             // Only the hit that takes hp to zero triggers the explosion, so a barrel explodes at
