@@ -81,7 +81,6 @@ namespace ShooterEngine.GameCore.Game.Common.Barrels.Implementations
             if (Hp == 0)
             {
                 Explode(bullet);
-                
             }
             bullet.Despawn();
         }
