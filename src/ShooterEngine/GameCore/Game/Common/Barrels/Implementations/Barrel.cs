@@ -5,6 +5,7 @@
  * play its effect. SetPosition must be called after the binder is set, because it raises an event
  * through it.
  */
+using System.Collections.Generic;
 using Engine.LBV.Interfaces;
 using ShooterEngine.General.Pool.Interfaces;
 using ShooterEngine.GameCore.Game.Common.Barrels.BarrelsInfoDataProvider.Data;
@@ -87,7 +88,7 @@ namespace ShooterEngine.GameCore.Game.Common.Barrels.Implementations
 
         private void Explode(IBullet bullet)
         {
-            System.Collections.Generic.IEnumerable<ICharacter> characters = _charactersStorage.GetCharacters();
+            IEnumerable<ICharacter> characters = _charactersStorage.GetCharacters();
 
             foreach (ICharacter character in characters)
             {
