@@ -4,6 +4,7 @@
  * an object of named entries; names are dropped and each entry is keyed by its own Type field.
  */
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using LitJson;
 using ShooterEngine.GameCore.Game.Common.Barrels.BarrelsInfoDataProvider.Data;
@@ -17,7 +18,7 @@ namespace ShooterEngine.GameCore.Game.Common.Barrels.BarrelsInfoDataProvider.Imp
     public class BarrelsInfoDataProvider : IBarrelsInfoDataProvider
     {
         private readonly IUnityResourceProvider _resourceProvider;
-        private System.Collections.Generic.IDictionary<EBarrelType, BarrelsData> _barrelsData;
+        private IDictionary<EBarrelType, BarrelsData> _barrelsData;
 
         public BarrelsInfoDataProvider(IUnityResourceProvider resourceProvider)
         {
@@ -34,7 +35,7 @@ namespace ShooterEngine.GameCore.Game.Common.Barrels.BarrelsInfoDataProvider.Imp
 
             // The outer JSON keys are discarded; two entries with the same Type make ToDictionary
             // throw an ArgumentException.
-            _barrelsData = JsonMapper.ToObject<System.Collections.Generic.Dictionary<string, BarrelsData>>(textAsset.text)
+            _barrelsData = JsonMapper.ToObject<Dictionary<string, BarrelsData>>(textAsset.text)
                 .ToDictionary(kvp => kvp.Value.Type, kvp => kvp.Value);
         }
 
