@@ -333,8 +333,8 @@ namespace ShooterEngine.GameCore.Game.Common.BattleResults.Controllers
         private void SendAnalyticsBattleFinish()
         {
             // Rank 1 is reported as a win and any other rank as a loss.
-            EBattleFinishPlayerResult battleLogicUnit = _rank == 1 ? EBattleFinishPlayerResult.Win : EBattleFinishPlayerResult.Lose;
-            _analyticsEvents.SendEventBattleFinish(EBattleFinishReason.Normal, battleLogicUnit, _reward + _bonusReward, _rank);
+            EBattleFinishPlayerResult playerResult = _rank == 1 ? EBattleFinishPlayerResult.Win : EBattleFinishPlayerResult.Lose;
+            _analyticsEvents.SendEventBattleFinish(EBattleFinishReason.Normal, playerResult, _reward + _bonusReward, _rank);
         }
 
         private void SendAnalyticsReward(int reward)
