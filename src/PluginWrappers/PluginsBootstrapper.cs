@@ -13,6 +13,7 @@ using PluginWrappers.Analytics.Interface;
 using PluginWrappers.Analytics.YandexMetrica.Controller;
 using PluginWrappers.IAPs.UnityIAP.Controller;
 using PluginWrappers.PhotonTypes;
+using ShooterEngine.GameCore.Shared;
 using UnityEngine;
 using Zenject;
 
@@ -59,7 +60,7 @@ namespace PluginWrappers
             var iapController = new UnityIAPController(_container.Resolve<IPurchaseController>());
             iapController.Initialize(skuProvider.GetAllSKU());
 
-            var sharedData = _container.Resolve<ShooterEngine.GameCore.Shared.SharedData>();
+            var sharedData = _container.Resolve<SharedData>();
             var translater = new I2TranslateController(
                 () => sharedData.SystemLanguage,
                 (TargetLanguage) =>
