@@ -785,9 +785,8 @@ namespace Infrastructures
 				UnityEventMediator.Register(_container.Resolve<IFollowingCamera>());
 				UnityEventMediator.Register(_container.Resolve<IDecalController>());
 				UnityEventMediator.Register(_container.Resolve<IScreenFadeController>());
-				// The casts hand the round controllers to Register as IApplicationPauseListener.
-				UnityEventMediator.Register((IApplicationPauseListener)_container.Resolve<IGameRoundController>());
-				UnityEventMediator.Register((IApplicationPauseListener)_container.Resolve<IGameRoundLandingAreaController>());
+				UnityEventMediator.Register(_container.Resolve<IGameRoundController>());
+				UnityEventMediator.Register(_container.Resolve<IGameRoundLandingAreaController>());
 				UnityEventMediator.Register(_container.Resolve<IBotSyncSender>());
 				UnityEventMediator.Register(_container.Resolve<ICrosshairHitController>());
 				UnityEventMediator.Register(_container.Resolve<IAliveCounterBehavior>());
