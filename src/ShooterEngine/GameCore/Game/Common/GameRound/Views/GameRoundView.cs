@@ -24,17 +24,16 @@ namespace ShooterEngine.GameCore.Game.Common.GameRound.Views
             _binder.AddListenerObject(EGameRoundLogicUnit.SetAnimationLevel, SetAnimationLevel);
         }
 
-        private void SetAnimationLevel(object someObject)
+        private void SetAnimationLevel(object level)
         {
-            int level =(int)someObject;
-            _timeView.SetAnimationLevel(level);
+            _timeView.SetAnimationLevel((int)level);
         }
 
-        private void SetTimeLeft(object someObject)
+        private void SetTimeLeft(object timeLeft)
         {
             // The no-limit duration 999999 becomes 11 days, 13 hours, 46 minutes and 39 seconds,
             // so the text reads 46:39 because days and hours are dropped.
-            TimeSpan timeSpan = TimeSpan.FromSeconds((int)someObject);
+            TimeSpan timeSpan = TimeSpan.FromSeconds((int)timeLeft);
             _timeView.SetText(timeSpan.Minutes, timeSpan.Seconds);
         }
 
