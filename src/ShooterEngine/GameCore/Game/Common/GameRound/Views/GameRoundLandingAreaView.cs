@@ -24,17 +24,16 @@ namespace ShooterEngine.GameCore.Game.Common.GameRound.Views
             _binder.AddListenerObject(EGameRoundLandingAreaLogicUnit.SetAnimationLevel, SetAnimationLevel);
         }
 
-        private void SetAnimationLevel(object someObject)
+        private void SetAnimationLevel(object level)
         {
-            int level =(int)someObject;
-            _timeView.SetAnimationLevel(level);
+            _timeView.SetAnimationLevel((int)level);
         }
 
-        private void SetTimeLeft(object someObject)
+        private void SetTimeLeft(object timeLeft)
         {
             // Example: 125 becomes 2:05. TimeSpan.Minutes drops whole hours, so 3600 seconds or
             // more show only the minutes within the hour.
-            TimeSpan timeSpan = TimeSpan.FromSeconds((int)someObject);
+            TimeSpan timeSpan = TimeSpan.FromSeconds((int)timeLeft);
             _timeView.SetText(timeSpan.Minutes, timeSpan.Seconds);
         }
 
