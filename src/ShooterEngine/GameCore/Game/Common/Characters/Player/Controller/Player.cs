@@ -49,7 +49,7 @@ namespace ShooterEngine.GameCore.Game.Common.Characters.Player.Controller
 
         public INetworkContainer NetworkContainer { get; }
         public IAvatarsContainer AvatarsContainer { get; }
-        public Containers.Interfaces.IWeaponsContainer WeaponsContainer { get; }
+        public IWeaponsContainer WeaponsContainer { get; }
         
         public ECameraControllerType CameraControllerType { get; private set; }
 
