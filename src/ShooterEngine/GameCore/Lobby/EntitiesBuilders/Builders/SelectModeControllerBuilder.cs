@@ -70,7 +70,7 @@ namespace ShooterEngine.GameCore.Lobby.EntitiesBuilders.Builders
                 // FirstOrDefault returns the default value.
                 var currentTag = mapInfoDataProvider.GetAllMapsInfo().OrderBy(m => UnityEngine.Random.value)
                     .Where(m => m.Enabled).FirstOrDefault();
-                var podratPobedIga = currentTag.Key;
+                var mapKey = currentTag.Key;
 
                 // Above the ping limit the matchmaking filter is skipped. A room named Room plus a
                 // number from 1000 to 9998 is created or joined directly, because the integer
@@ -79,7 +79,7 @@ namespace ShooterEngine.GameCore.Lobby.EntitiesBuilders.Builders
                 {
                     networkRoomCreator.CreateJoinRoom(
                         $"Room{UnityEngine.Random.Range(1000, 9999)}",
-                        podratPobedIga, maxPlayersCountInRoom, gameMode, _container.Resolve<SharedData>().PlayerDangerInternal, roomCreated =>
+                        mapKey, maxPlayersCountInRoom, gameMode, _container.Resolve<SharedData>().PlayerDangerInternal, roomCreated =>
                         {
                             if (roomCreated)
                             {
@@ -100,7 +100,7 @@ namespace ShooterEngine.GameCore.Lobby.EntitiesBuilders.Builders
 
                 // The lobby filter is built from the mode and the player cap. The callback's bool
                 // reports whether a room was joined or created.
-                _container.Resolve<INetworkMatchmaking<EGameMode>>().JoinOrCreateRoom(podratPobedIga, maxPlayersCountInRoom,
+                _container.Resolve<INetworkMatchmaking<EGameMode>>().JoinOrCreateRoom(mapKey, maxPlayersCountInRoom,
                     gameMode, _container.Resolve<IMatchmakingRules>().GetSqlFilter(gameMode, maxPlayersCountInRoom),
                     _container.Resolve<SharedData>().PlayerDangerInternal, result =>
                     {
