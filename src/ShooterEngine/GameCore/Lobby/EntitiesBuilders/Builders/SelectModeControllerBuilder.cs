@@ -68,9 +68,9 @@ namespace ShooterEngine.GameCore.Lobby.EntitiesBuilders.Builders
                 // Sorting by a fresh random value for each element shuffles the maps, so taking
                 // the first enabled one picks a random enabled map. If no map is enabled,
                 // FirstOrDefault returns the default value.
-                var currentTag = mapInfoDataProvider.GetAllMapsInfo().OrderBy(m => UnityEngine.Random.value)
+                var randomMap = mapInfoDataProvider.GetAllMapsInfo().OrderBy(m => UnityEngine.Random.value)
                     .Where(m => m.Enabled).FirstOrDefault();
-                var mapKey = currentTag.Key;
+                var mapKey = randomMap.Key;
 
                 // Above the ping limit the matchmaking filter is skipped. A room named Room plus a
                 // number from 1000 to 9998 is created or joined directly, because the integer
