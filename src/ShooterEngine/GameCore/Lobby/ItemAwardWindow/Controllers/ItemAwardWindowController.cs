@@ -49,7 +49,7 @@ namespace ShooterEngine.GameCore.Lobby.ItemAwardWindow.Controllers
         {
             _onClosed = onClosed;
 
-            var data = new Data.ItemAwardWindowData()
+            var data = new ItemAwardWindowData()
             {
                 ContentType = EItemAwardContentType.Skin,
                 Sprite = sprite,
@@ -69,7 +69,7 @@ namespace ShooterEngine.GameCore.Lobby.ItemAwardWindow.Controllers
         {
             _onClosed = onClosed;
 
-            var data = new Data.ItemAwardWindowData()
+            var data = new ItemAwardWindowData()
             {
                 ContentType = EItemAwardContentType.Currency,
                 Sprite = _iconProvider.GetCurrencyBigSprite(currencyType),
