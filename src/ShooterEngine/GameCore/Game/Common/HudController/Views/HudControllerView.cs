@@ -116,8 +116,8 @@ namespace ShooterEngine.GameCore.Game.Common.HudController.Views {
             };
         }
 
-        private void Initialize(object someObject) {
-            _isDebugBuild = (bool)someObject;
+        private void Initialize(object isDebugBuild) {
+            _isDebugBuild = (bool)isDebugBuild;
             // A debug build changes nothing here, and the debug groups keep whatever state the
             // scene gave them.
             if (!_isDebugBuild) {
