@@ -75,10 +75,10 @@ namespace ShooterEngine.General.MessageBox.Views
             _actionButtonText.text = info.ActionButtonText;
         }
 
-        private void SetActionButtonState(object someObject)
+        private void SetActionButtonState(object isVisible)
         {
             // The payload is unboxed as bool, so a null or non-bool payload throws.
-            _actionButton.gameObject.SetActive((bool) someObject);
+            _actionButton.gameObject.SetActive((bool) isVisible);
         }
 
         private void Show(object someObject)
