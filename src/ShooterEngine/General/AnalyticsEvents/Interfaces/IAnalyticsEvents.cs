@@ -18,7 +18,7 @@ namespace ShooterEngine.General.AnalyticsEvents.Interfaces
         void Dispose();
         void InitializeGame(Func<object> value, IGameRoundController gameRoundController, IBattlePerfomanceController battlePerfomanceController, ICharactersStorage charactersStorage);
         void SendEventABTestStart(EABTestType battleResultsCloseButtonTest, int abTestsGroupId);
-        void SendEventBattleFinish(EBattleFinishReason reason, EBattleFinishPlayerResult noResult, int v1, int v2);
+        void SendEventBattleFinish(EBattleFinishReason reason, EBattleFinishPlayerResult result, int reward, int rank);
         void SendEventBattleStart();
         void SendEventCustomVideo(EVideoAdsWatchPlacement placement, bool clickDownload);
         void SendEventOfferwallClick(object result, object numberLaunch, object totalTime);
